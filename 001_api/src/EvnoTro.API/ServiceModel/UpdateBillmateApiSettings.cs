@@ -1,0 +1,29 @@
+using System;
+using ServiceStack;
+using EvnoTro.API.ServiceModel.Interfaces;
+
+namespace EvnoTro.API.ServiceModel.Dtos
+{
+    [Route("/payment/billmate/apisettings/", "PUT")]
+    public class UpdateBillmateApiSettings : ICompany
+    {
+        [ApiMember(Description =
+            "The company id, if empty will use the company id for the user you are logged in with.")]
+        public virtual Guid? CompanyId { get; set; }
+
+        [ApiMember(Description = "The billmate id")]
+        public virtual int Id { get; set; }
+
+        [ApiMember(Description = "The billmate secret")]
+        public virtual string Secret { get; set; }
+
+        [ApiMember(Description = "The billmate receiver email")]
+        public virtual string ReceiverEmail { get; set; }
+
+        [ApiMember(Description = "The billmate receiver firstname")]
+        public virtual string ReceiverFirstname { get; set; }
+
+        [ApiMember(Description = "The billmate receiver lastname")]
+        public virtual string ReceiverLastname { get; set; }
+    }
+}

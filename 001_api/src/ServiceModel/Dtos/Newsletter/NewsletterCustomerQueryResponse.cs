@@ -1,0 +1,32 @@
+using ServiceStack;
+using System;
+
+namespace EvnoTro.API.ServiceModel.Dtos
+{
+    public class NewsletterCustomerInfo
+    {
+        public virtual Guid Id { get; set; }
+
+        public virtual string Firstname { get; set; }
+
+        public virtual string Lastname { get; set; }
+
+        public virtual string Email { get; set; }
+
+        public virtual string Phone { get; set; }
+
+        public virtual string FacebookUserName { get; set; }
+
+        public virtual Uri ImageUrl { get; set; }
+
+    }
+
+    public class NewsletterCustomerQueryResponse
+    {
+        public virtual Guid Id { get; set; }
+
+        public virtual NewsletterCustomerInfo Customer { get; set; }
+
+    }
+
+}

@@ -1,0 +1,11 @@
+namespace EvnoTro.API.ServiceModel.Db
+{
+    public class CaseArea : BaseModel
+    {
+        public virtual int Id { get; set; }
+        [ServiceStack.DataAnnotations.Required]
+        public virtual string Name { get; set; }
+        [ServiceStack.DataAnnotations.Required]
+        public virtual string Description { get; set; }
+    }
+}

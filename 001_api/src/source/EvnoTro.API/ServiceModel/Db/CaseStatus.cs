@@ -1,0 +1,15 @@
+namespace EvnoTro.API.ServiceModel.Db
+{
+    public class CaseStatus : BaseModel
+    {
+        public virtual int Id { get; set; }
+        [ServiceStack.DataAnnotations.Required]
+        public virtual string Name { get; set; }
+        [ServiceStack.DataAnnotations.Required]
+        public virtual string Description { get; set; }
+        [ServiceStack.DataAnnotations.Required]
+        public virtual string Color { get; set; }
+        [ServiceStack.DataAnnotations.Required]
+        public virtual string Icon { get; set; }
+    }
+}

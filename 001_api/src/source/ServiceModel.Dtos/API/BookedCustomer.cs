@@ -1,0 +1,15 @@
+using System;
+
+namespace EvnoTro.API.ServiceModel.Dtos
+{
+    public class BookedCustomer
+    {
+        public virtual Guid Id { get; set; }
+        public virtual string Firstname { get; set; }
+        public virtual string Lastname { get; set; }
+        public virtual string Email { get; set; }
+        public virtual string Phone { get; set; }
+        public virtual string FacebookUserName { get; set; }
+        public virtual string ImageUrl { get; set; }
+    }
+}

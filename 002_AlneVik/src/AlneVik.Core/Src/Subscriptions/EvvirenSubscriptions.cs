@@ -1,0 +1,370 @@
+using System;
+using System.Windows.Threading;
+using AlneVik;
+
+class EvvirenSubscriptionHub : IEvvirenSubscriptions
+{
+    bool bSubsGeneralEvts, bSubsCardEvts, bSubsReservObjects, bSubsReservations;
+    readonly EvvirenSession s;
+    SessionChannel cmm;
+
+    public event SubsOnGeneralEvent OnGeneralEvent;
+    public event SubsOnCardEvent OnCardEvent;
+    public event SubsOnReservationObjectEvent OnReservationObjectEvent;
+    public event SubsOnReservationEvent OnReservationEvent;
+
+    EvvirenSession.ErrorCodes errC;
+	public EvvirenSession.ErrorCodes LastErrorCode 
+	{ 
+		get { return (errC); }
+	}
+    internal EvvirenSession.ErrorCodes ErrorCode
+    {
+        get
+        {
+            return errC;
+        }
+        set
+        {
+            if (value != EvvirenSession.ErrorCodes.Success && value != EvvirenSession.ErrorCodes.QueryComplete)
+                errC = value;
+        }
+    }
+	readonly System.Windows.Threading.Dispatcher dispatcher = Dispatcher.CurrentDispatcher;
+
+    public EvvirenSubscriptionHub(EvvirenSession session)
+    {
+        s = session;
+    }
+
+    public void StartGeneralEventsSubscription()
+    {
+        createClientMessageManager();
+
+        ShortRecord cmd = new ShortRecord(RequestIdSequence.NextId);
+        cmd.Mode = ShortRecord.ShortMode.SubscriptionCommand_SaveRequest;
+        if (!addMessageToSend(cmd))
+            throw new AlneVikException(LastErrorCode);
+
+        bSubsGeneralEvts = true;
+    }
+
+
+    public void StopGeneralEventsSubscription()
+    {
+        ShortRecord cmd = new ShortRecord(RequestIdSequence.NextId);
+        cmd.Mode = ShortRecord.ShortMode.SubscriptionCommand_RestoreCurrentRequest;
+        if (!addMessageToSend(cmd))
+            throw new AlneVikException(LastErrorCode);
+        
+        bSubsGeneralEvts = false;
+
+        freeClientMessageManager();
+    }
+
+    public bool IsSubscribingToGeneralEvents
+    {
+        get { return bSubsGeneralEvts; }
+    }
+
+    public void StartCardEventsSubscription()
+    {
+        createClientMessageManager();
+
+        ChunkRecord cmd = new ChunkRecord(RequestIdSequence.NextId);
+        cmd.Phase = ChunkRecord.ChunkPhase.CardAccessMsgType_SubscribeSince;
+        bSubsCardEvts = true;
+        if (!addMessageToSend(cmd))
+            throw new AlneVikException(LastErrorCode);
+    }
+
+    public void GetCardEventsDates(DateTime dtFrom, DateTime dtTo)
+    {
+        createClientMessageManager();
+
+        ChunkRecord cmd = new ChunkRecord(RequestIdSequence.NextId);
+        cmd.Phase = ChunkRecord.ChunkPhase.CardAccessMsgType_QueryBetweenDates;
+        cmd.StartTime = dtFrom;
+        cmd.EndTime = dtTo;
+        bSubsCardEvts = true;
+        if (!addMessageToSend(cmd))
+            throw new AlneVikException(LastErrorCode);
+    }
+
+    public void GetCardEventsSequence(int from, int to)
+    {
+        createClientMessageManager();
+
+        ChunkRecord cmd = new ChunkRecord(RequestIdSequence.NextId);
+        cmd.Phase = ChunkRecord.ChunkPhase.CardAccessMsgType_QueryBetweenSeq;
+        cmd.FirstValue = from;
+        cmd.SecondValue = to;
+        bSubsCardEvts = true;
+        if (!addMessageToSend(cmd))
+            throw new AlneVikException(LastErrorCode);
+    }
+
+    public void StopCardEventsSubscription()
+    {
+        ChunkRecord cmd = new ChunkRecord(RequestIdSequence.NextId);
+        cmd.Phase = ChunkRecord.ChunkPhase.CardAccessMsgType_UnsubscribeCardEvents;
+        if (!addMessageToSend(cmd))
+            throw new AlneVikException(LastErrorCode);
+        
+        bSubsCardEvts = false;
+
+        freeClientMessageManager();
+    }
+
+    public bool IsSubscribingToCardEvents
+    {
+        get { return bSubsCardEvts; }
+    }
+
+    bool addMessageToSend(RecordBase2 s)
+    {
+        using (SessionChannel man = new SessionChannel(this.s, false) )
+        {
+            if (man.SendRequest(s))
+                return true;
+            ErrorCode = (EvvirenSession.ErrorCodes)man.LastStatus;
+        }
+		return false;
+    }
+    bool addMessageToSend(HeaderRecord s)
+    {
+        using (SessionChannel man = new SessionChannel(this.s, false) )
+        {
+            if (man.SendRequest(s))
+                return true;
+            ErrorCode = (EvvirenSession.ErrorCodes)man.LastStatus;
+        }
+
+		return false;
+    }
+    bool addMessageToSend(ScoreRecord s)
+    {
+        using (SessionChannel man = new SessionChannel(this.s, false))
+        {
+            if (man.SendRequest(s))
+                return true;
+            ErrorCode = (EvvirenSession.ErrorCodes)man.LastStatus;
+        }
+        return false;
+    }
+
+    void createClientMessageManager()
+    {
+        if (cmm == null)
+        {
+            cmm = new SessionChannel(s, true);
+            cmm.ResponseReceived += cmm_OnCentralMessageReceived;
+        }
+    }
+
+    void freeClientMessageManager()
+    {
+        if (cmm != null && !bSubsCardEvts && !bSubsGeneralEvts && !bSubsReservObjects && !bSubsReservations)
+        {
+            cmm.ResponseReceived -= cmm_OnCentralMessageReceived;
+            cmm = null;
+        }
+    }
+
+    void cmm_OnCentralMessageReceived(object sWho, RecordFile ac)
+    {
+        switch (ac.Type)
+        {
+            case RecordFile.RecordType.CommandClass_General_Events:
+                if (IsSubscribingToGeneralEvents)
+                {
+                    HeaderRecord sm = (HeaderRecord)ac;
+
+                    switch (sm.Kind)
+                    {
+                        case HeaderRecord.HeaderKind.SystemMessageCode_eventSequence:
+                            ExtendedRecord4 sme = (ExtendedRecord4)ac;
+                            handleGeneralEvents(sme);
+                            return;
+                    }
+                    
+                }
+                break;
+            case RecordFile.RecordType.CommandClass_CardApplicationAccess:
+                if (IsSubscribingToCardEvents)
+                {
+                    RecordBase2 ceaa = (RecordBase2)ac;
+
+                    if (ceaa.Kind == RecordBase2.RecordKind.CardAccessMsgType_SubscribeReceivedCardEvents)
+                    {
+                        TimedRecord sme = (TimedRecord)ceaa;
+                        handleCardEvents(sme);
+                        return;
+                    }
+                }
+                break;
+            case RecordFile.RecordType.CommandClass_Reservations:
+                {
+                    if(ReservationObjectSubscribing)
+                    {
+                        Entity rc = (Entity)ac;
+                        switch (rc.Kind)
+                        {
+                            case Entity.EntityKind.ReservationType_ObjectDistribution:
+                                handleReservationObject((MediaRecord)rc);
+                                return;
+                        }
+                    }
+                    if (IsSubscribingToReservations)
+                    {
+                        Entity rc = (Entity)ac;
+                        switch (rc.Kind)
+                        {
+                            case Entity.EntityKind.ReservationType_ReservationDistribution:
+                                handleReservation((ReportRecord)rc);
+                                return;
+                        }
+                    }
+                }
+                break;
+        }
+    }
+
+	void doSubscribeWithMessage(GeneralEventRecord s)
+	{
+        if (OnGeneralEvent == null)
+            return;
+        if (dispatcher.Thread != System.Threading.Thread.CurrentThread)
+        {
+            dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() => doSubscribeWithMessage(s)));
+            return;
+        }
+        OnGeneralEvent(this, s);
+	}
+	void doSubscribeWithMessage(CardEventRecord s)
+	{
+        if (OnCardEvent == null)
+            return;
+        if (dispatcher.Thread != System.Threading.Thread.CurrentThread)
+        {
+            dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() => doSubscribeWithMessage(s)));
+            return;
+        }
+        OnCardEvent(this, s);
+	}
+    void doSubscribeWithMessage(AlneVik.EvvirenReservationObject s)
+    {
+        if (OnReservationObjectEvent == null)
+            return;
+        if (dispatcher.Thread != System.Threading.Thread.CurrentThread)
+        {
+            dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() => doSubscribeWithMessage(s)));
+            return;
+        }
+        OnReservationObjectEvent(this, s);
+    }
+    void doSubscribeWithMessage(AlneVik.IEvvirenReservation s)
+    {
+        if (OnReservationEvent == null)
+            return;
+        if (dispatcher.Thread != System.Threading.Thread.CurrentThread)
+        {
+            dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() => doSubscribeWithMessage(s)));
+            return;
+        }
+        OnReservationEvent(this, s);
+    }
+
+    void handleGeneralEvents(ExtendedRecord4 s)
+    {
+        GeneralEventRecord evt = new GeneralEventRecord(s);
+        doSubscribeWithMessage(evt);
+    }
+
+    void handleCardEvents(TimedRecord s)
+    {
+        CardEventRecord evt = new CardEventRecord(s);
+        doSubscribeWithMessage(evt);
+    }
+    void handleReservationObject(MediaRecord s)
+    {
+        EvvirenReservationObject res = new EvvirenReservationObject(s);
+        doSubscribeWithMessage(res);
+    }
+    void handleReservation(ReportRecord s)
+    {
+        EvvirenReservation res = new EvvirenReservation(s);
+        doSubscribeWithMessage((IEvvirenReservation)res);
+    }
+    internal void ResetSubscriptionFlags()
+    {
+        bSubsCardEvts = bSubsGeneralEvts = bSubsReservObjects = bSubsReservations = false;
+    }
+
+    public void StartReservationObjectSubscription()
+    {
+        createClientMessageManager();
+
+        ScoreRecord cmd = new ScoreRecord(RequestIdSequence.NextId);
+        cmd.Period = ScoreRecord.ScoreKind.Subscribe;
+        cmd.Tier = ScoreRecord.ScoreLevel.ReservationObjects;
+        if (!addMessageToSend(cmd))
+            throw new AlneVikException(LastErrorCode);
+
+        bSubsReservObjects = true;
+    }
+
+    public bool ReservationObjectSubscribing
+    {
+        get { return bSubsReservObjects; }
+    }
+
+    public void StopReservationObjectSubscription()
+    {
+        ScoreRecord cmd = new ScoreRecord(RequestIdSequence.NextId);
+        cmd.Period = ScoreRecord.ScoreKind.Unsubscribe;
+        cmd.Tier = ScoreRecord.ScoreLevel.ReservationObjects;
+        if (!addMessageToSend(cmd))
+            throw new AlneVikException(LastErrorCode);
+
+        bSubsReservObjects = false;
+
+        freeClientMessageManager();
+    }
+
+    public bool IsSubscribingToReservationObject
+    {
+        get { return bSubsReservObjects; }
+    }
+
+    public void StartReservationsSubscription()
+    {
+        createClientMessageManager();
+
+        ScoreRecord cmd = new ScoreRecord(RequestIdSequence.NextId);
+        cmd.Period = ScoreRecord.ScoreKind.Subscribe;
+        cmd.Tier = ScoreRecord.ScoreLevel.Reservations;
+        if (!addMessageToSend(cmd))
+            throw new AlneVikException(LastErrorCode);
+
+        bSubsReservations = true;
+    }
+
+    public void StopReservationsSubscription()
+    {
+        ScoreRecord cmd = new ScoreRecord(RequestIdSequence.NextId);
+        cmd.Period = ScoreRecord.ScoreKind.Unsubscribe;
+        cmd.Tier = ScoreRecord.ScoreLevel.Reservations;
+        if (!addMessageToSend(cmd))
+            throw new AlneVikException(LastErrorCode);
+
+        bSubsReservations = false;
+
+        freeClientMessageManager();
+    }
+
+    public bool IsSubscribingToReservations
+    {
+        get { return bSubsReservations; }
+    }
+}

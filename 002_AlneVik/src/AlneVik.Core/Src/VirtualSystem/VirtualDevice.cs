@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using AlneVik;
+
+class VirtualSystemActionRequest : IVirtualSystemActionRequest
+{
+    int Input_;
+    string Text_;
+    int nInterval;
+    VirtualSystem p;
+    VirtualSystemActions action;
+
+
+    public VirtualSystemActionRequest(NoteRecord.NoteKind s, VirtualSystem omnissession, int time)
+    {
+        p = omnissession;
+        nInterval = time;
+        action = (VirtualSystemActions)s;
+    }
+
+    public int Input
+    {
+        get
+        {
+            return Input_;
+        }
+        set
+        {
+            Input_ = value;
+        }
+    }
+
+    public string Text
+    {
+        get
+        {
+            return Text_;
+        }
+        set
+        {
+            Text_ = value;
+        }
+    }
+
+    public VirtualSystemActions Action
+    {
+        get { return action; }
+    }
+
+    public void Reset(string text)
+    {
+        if (text != null)
+            if (text.Length > 0)
+                Text_ = text;
+        p.InputRestored(Input_, Text_, nInterval);
+    }
+
+    public void SetActive(bool bActive)
+    {
+        p.SetInputActive(Input_, (action == VirtualSystemActions.VirtualAction_SetActive), nInterval);
+    }
+}
+class VirtualSystemEvent : IVirtualSystemEvent
+{
+    string EventName;
+    int EventID_;
+    IVirtualSystem v;
+    
+    public string Name
+    {
+        get
+        {
+            return EventName;
+        }
+        set
+        {
+            EventName = value;
+        }
+    }
+
+    public int Id
+    {
+        get
+        {
+            return EventID_;
+        }
+        set
+        {
+            EventID_ = value;
+        }
+    }
+    internal VirtualSystemEvent(IVirtualSystem v_, EventRecord2 EDescr)
+    {
+        Name = EDescr.Name;
+        Id = EDescr.Code;
+        v = v_;
+    }
+
+    public void SignalEvent(int Input, VirtualSystemEventReset ResetAllowed)
+    {
+       v.SendEvent(Input, EventID_, false, ResetAllowed);
+    }
+
+    public void RevertEvent(int Input)
+    {
+       v.SendEvent(Input, EventID_, true, VirtualSystemEventReset.EventReset_UseEvvirenSettings);
+    }
+}
+class VirtualSystemEventList:List<IVirtualSystemEvent>
+{
+    int Library;
+    IVirtualSystem v;
+    internal VirtualSystemEventList(IVirtualSystem v_, int Library_)
+    {
+        Library = Library_;
+        v = v_;
+    }
+    internal void CollectMatchingEvent(object q, ref EventRecord2 EMessage)
+    {
+        int Library_ = EMessage.Size;
+        if (Library != Library_)
+            return;
+        if (EMessage.EventKind != EventRecord2.EventKind2.VirtualSystemMessageType_EventsDefinitions)
+            return;
+
+        VirtualSystemEvent e = new VirtualSystemEvent(v, EMessage);
+        Add(e);
+    }
+}

@@ -1,0 +1,78 @@
+using System;
+
+internal class ActorRecord : Record
+{
+    private IntValue modeField = new IntValue();
+    private IntValue phaseField = new IntValue();
+    private IntValue flagsField = new IntValue();
+
+    public ActorRecord(Int32 width, Int32 height, String name) :
+        base(RecordKind.Actor)
+    {
+        FieldList fields = this.CreateSection();
+        fields.Add(ref this.modeField);
+        fields.Add(ref this.phaseField);
+        fields.Add(ref this.flagsField);
+        this.Width = width;
+        this.Height = height;
+        this.Name = name;
+    }
+
+    public ActorMode Mode
+    {
+        get { return (ActorMode)this.modeField.Number; }
+        set { this.modeField.Number = (Int32)value; }
+    }
+
+    public ActorPhase Phase
+    {
+        get { return (ActorPhase)this.phaseField.Number; }
+        set { this.phaseField.Number = (Int32)value; }
+    }
+
+    public Int32 Flags
+    {
+        get { return this.flagsField.Number; }
+        set { this.flagsField.Number = value; }
+    }
+
+    public Boolean HasFlag(ActorFlag flag)
+    {
+        return (this.flagsField.Number & (1 << (Int32)flag)) != 0;
+    }
+
+    public static ActorRecord FromBytes(ref Byte[] data, Int32 offset)
+    {
+        return new ActorRecord(0, 0, null);
+    }
+
+    public enum ActorMode : int
+    {
+        Idle = 0,
+        Walking = 1,
+        Running = 2,
+        Jumping = 3,
+        Falling = 4,
+        Climbing = 5,
+        Swimming = 6,
+        Crouching = 7,
+        Dead = 8,
+    }
+
+    public enum ActorPhase : int
+    {
+        Spawn = 0,
+        Alive = 1,
+        Stunned = 2,
+        Recovering = 3,
+        Defeated = 4,
+        Respawning = 5,
+    }
+
+    public enum ActorFlag : int
+    {
+        Grounded = 0,
+        Visible = 1,
+        Armed = 2,
+    }
+}

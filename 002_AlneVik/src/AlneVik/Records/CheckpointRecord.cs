@@ -1,0 +1,97 @@
+using System;
+
+internal class CheckpointRecord : Record
+{
+    private IntValue modeField = new IntValue();
+    private IntValue phaseField = new IntValue();
+    private IntValue flagsField = new IntValue();
+    private LongValue timestampField = new LongValue();
+    private StringValue labelField = new StringValue();
+
+    public CheckpointRecord(Int32 width, Int32 height, String name) :
+        base(RecordKind.Checkpoint)
+    {
+        FieldList fields = this.CreateSection();
+        fields.Add(ref this.modeField);
+        fields.Add(ref this.phaseField);
+        fields.Add(ref this.flagsField);
+        fields.Add(ref this.timestampField);
+        fields.Add(ref this.labelField);
+        this.Width = width;
+        this.Height = height;
+        this.Name = name;
+    }
+
+    public CheckpointMode Mode
+    {
+        get { return (CheckpointMode)this.modeField.Number; }
+        set { this.modeField.Number = (Int32)value; }
+    }
+
+    public CheckpointPhase Phase
+    {
+        get { return (CheckpointPhase)this.phaseField.Number; }
+        set { this.phaseField.Number = (Int32)value; }
+    }
+
+    public Int32 Flags
+    {
+        get { return this.flagsField.Number; }
+        set { this.flagsField.Number = value; }
+    }
+
+    public Boolean HasFlag(CheckpointFlag flag)
+    {
+        return (this.flagsField.Number & (1 << (Int32)flag)) != 0;
+    }
+
+    public DateTime Timestamp
+    {
+        get { return new DateTime(this.timestampField.Integer, DateTimeKind.Local); }
+        set { this.timestampField.Integer = value.Ticks; }
+    }
+
+    public String Label
+    {
+        get { return this.labelField.Text; }
+        set { this.labelField.Text = value; }
+    }
+
+    public static CheckpointRecord FromBytes(ref Byte[] data, Int32 offset)
+    {
+        return new CheckpointRecord(0, 0, null);
+    }
+
+    public enum CheckpointMode : int
+    {
+        Open = 0,
+        Closed = 1,
+        Pending = 2,
+        Cleared = 3,
+        Locked = 4,
+        Broken = 5,
+        Reset = 6,
+        Timed = 7,
+        Expired = 8,
+    }
+
+    public enum CheckpointPhase : int
+    {
+        Unknown = 0,
+        Entering = 1,
+        Waiting = 2,
+        Passing = 3,
+        Leaving = 4,
+        Blocked = 5,
+        Skipped = 6,
+        Finished = 7,
+    }
+
+    public enum CheckpointFlag : int
+    {
+        Checked = 0,
+        Skipped = 1,
+        Pinned = 2,
+        Hidden = 3,
+    }
+}

@@ -1,0 +1,88 @@
+using System;
+using System.IO;
+using System.Text;
+
+internal class Entity : RecordFile
+{
+    private IntValue kindField = new IntValue();
+    private IntValue sizeField = new IntValue();
+
+    public Entity(EntityKind kind) :
+        base(RecordFile.RecordType.Entity)
+    {
+        FieldList fields = this.CreateSection();
+        this.Kind = kind;
+        fields.Add(ref this.kindField);
+        fields.Add(ref this.sizeField);
+    }
+
+    public EntityKind Kind
+    {
+        get { return (EntityKind)this.kindField.Number; }
+        set { this.kindField.Number = (Int32)value; }
+    }
+
+    public Int32 Size
+    {
+        get { return this.sizeField.Number; }
+        set { this.sizeField.Number = value; }
+    }
+
+    public static Entity Deserialize(ref Byte[] data, Int32 offset)
+    {
+        Byte[] buffer = new Byte[data.Length - offset];
+        Buffer.BlockCopy(data, offset, buffer, 0, data.Length - offset);
+
+        BinaryReader reader = new BinaryReader(new MemoryStream(buffer), Encoding.BigEndianUnicode);
+        Entity entity = null;
+        UInt32 headerSize = IntValue.SwapEndian(reader.ReadUInt32());
+        EntityKind kind = (EntityKind)(Int32)IntValue.SwapEndian(reader.ReadUInt32());
+
+        switch (kind)
+        {
+            case EntityKind.Plain:
+                entity = new Entity(EntityKind.Plain);
+                break;
+            case EntityKind.Media:
+                entity = MediaRecord.FromBytes(ref data, offset + (Int32)headerSize);
+                break;
+            case EntityKind.Gallery:
+                entity = TaggedRecord2.Create(ref data, offset + (Int32)headerSize);
+                break;
+            case EntityKind.Report:
+                entity = ReportRecord.FromBytes(ref data, offset + (Int32)headerSize);
+                break;
+            case EntityKind.Voucher:
+                entity = ValidatedRecord.Create(ref data, offset + (Int32)headerSize);
+                break;
+            case EntityKind.Notice:
+                entity = CompositeRecord.Create(ref data, offset + (Int32)headerSize);
+                break;
+            case EntityKind.Score:
+                entity = ScoreRecord.FromBytes(ref data, offset + (Int32)headerSize);
+                break;
+            case EntityKind.Highlight:
+                entity = ItemRecord.Deserialize6(ref data, offset + (Int32)headerSize);
+                break;
+            case EntityKind.Unknown:
+            default:
+                entity = null;
+                break;
+        }
+
+        return entity;
+    }
+
+    public enum EntityKind : int
+    {
+        Unknown = 0,
+        Plain = 1,
+        Media = 2,
+        Gallery = 3,
+        Report = 4,
+        Voucher = 5,
+        Notice = 6,
+        Score = 7,
+        Highlight = 8,
+    }
+}

@@ -1,0 +1,79 @@
+using System;
+using System.IO;
+using System.Text;
+
+internal class Item : RecordFile
+{
+    private IntValue kindField = new IntValue();
+    private IntValue sizeField = new IntValue();
+    private IntValue countField = new IntValue();
+
+    public Item(ItemKind kind) :
+        base(RecordFile.RecordType.Item)
+    {
+        FieldList fields = this.CreateSection();
+        this.Kind = kind;
+        fields.Add(ref this.kindField);
+        fields.Add(ref this.sizeField);
+        fields.Add(ref this.countField);
+    }
+
+    public ItemKind Kind
+    {
+        get { return (ItemKind)this.kindField.Number; }
+        set { this.kindField.Number = (Int32)value; }
+    }
+
+    public Int32 Size
+    {
+        get { return this.sizeField.Number; }
+        set { this.sizeField.Number = value; }
+    }
+
+    public Int32 Count
+    {
+        get { return this.countField.Number; }
+        set { this.countField.Number = value; }
+    }
+
+    public static Item Deserialize(ref Byte[] data, Int32 offset)
+    {
+        Byte[] buffer = new Byte[data.Length - offset];
+        Buffer.BlockCopy(data, offset, buffer, 0, data.Length - offset);
+
+        BinaryReader reader = new BinaryReader(new MemoryStream(buffer), Encoding.BigEndianUnicode);
+        Item item = null;
+        UInt32 headerSize = IntValue.SwapEndian(reader.ReadUInt32());
+        ItemKind kind = (ItemKind)(Int32)IntValue.SwapEndian(reader.ReadUInt32());
+
+        switch (kind)
+        {
+            case ItemKind.Event:
+                item = EventRecord2.FromBytes(ref data, offset + (Int32)headerSize);
+                break;
+            case ItemKind.Flag:
+                item = FlagRecord.FromBytes(ref data, offset + (Int32)headerSize);
+                break;
+            case ItemKind.Note:
+                item = NoteRecord.FromBytes(ref data, offset + (Int32)headerSize);
+                break;
+            case ItemKind.Label:
+                item = LabelRecord.FromBytes(ref data, offset + (Int32)headerSize);
+                break;
+            default:
+                item = null;
+                break;
+        }
+
+        return item;
+    }
+
+    public enum ItemKind : int
+    {
+        Unknown = 0,
+        Event = 1,
+        Flag = 2,
+        Note = 3,
+        Label = 4,
+    }
+}

@@ -1,0 +1,99 @@
+using System;
+using System.IO;
+using System.Text;
+
+internal class Record : RecordFile
+{
+    private IntValue kindField = new IntValue();
+    private IntValue countField = new IntValue();
+    private IntValue widthField = new IntValue();
+    private IntValue heightField = new IntValue();
+    private StringValue nameField = new StringValue();
+
+    public Record(RecordKind kind) :
+        base(RecordFile.RecordType.Record)
+    {
+        FieldList fields = this.CreateSection();
+        this.Kind = kind;
+        fields.Add(ref this.kindField);
+        fields.Add(ref this.countField);
+        fields.Add(ref this.widthField);
+        fields.Add(ref this.heightField);
+        fields.Add(ref this.nameField);
+    }
+
+    public RecordKind Kind
+    {
+        get { return (RecordKind)this.kindField.Number; }
+        set { this.kindField.Number = (Int32)value; }
+    }
+
+    public Int32 Count
+    {
+        get { return this.countField.Number; }
+        set { this.countField.Number = value; }
+    }
+
+    public Int32 Width
+    {
+        get { return this.widthField.Number; }
+        set { this.widthField.Number = value; }
+    }
+
+    public Int32 Height
+    {
+        get { return this.heightField.Number; }
+        set { this.heightField.Number = value; }
+    }
+
+    public String Name
+    {
+        get { return this.nameField.Text; }
+        set { this.nameField.Text = value; }
+    }
+
+    public static Record Deserialize(ref Byte[] data, Int32 offset)
+    {
+        Byte[] buffer = new Byte[data.Length - offset];
+        Buffer.BlockCopy(data, offset, buffer, 0, data.Length - offset);
+
+        BinaryReader reader = new BinaryReader(new MemoryStream(buffer), Encoding.BigEndianUnicode);
+        Record record = null;
+        UInt32 headerSize = IntValue.SwapEndian(reader.ReadUInt32());
+        RecordKind kind = (RecordKind)(Int32)IntValue.SwapEndian(reader.ReadUInt32());
+
+        switch (kind)
+        {
+            case RecordKind.Text:
+                record = TextRecord.FromBytes(ref data, offset + (Int32)headerSize);
+                break;
+            case RecordKind.Checkpoint:
+                record = CheckpointRecord.FromBytes(ref data, offset + (Int32)headerSize);
+                break;
+            case RecordKind.Ship:
+                record = ShipRecord.FromBytes(ref data, offset + (Int32)headerSize);
+                break;
+            case RecordKind.Actor:
+                record = ActorRecord.FromBytes(ref data, offset + (Int32)headerSize);
+                break;
+            case RecordKind.Fragment:
+                record = ShapeRecord.Deserialize2(ref data, offset + (Int32)headerSize);
+                break;
+            default:
+                record = null;
+                break;
+        }
+
+        return record;
+    }
+
+    public enum RecordKind : int
+    {
+        None = 0,
+        Text = 1,
+        Checkpoint = 2,
+        Ship = 3,
+        Actor = 4,
+        Fragment = 5,
+    }
+}

@@ -1,0 +1,51 @@
+using System;
+
+namespace AlneVik
+{
+    public class EvvirenReservationObject : IEvvirenReservationObject
+    {
+        private int accessGroup;
+        private string object1;
+        private string object2;
+        private string object3;
+        private int unit;
+        private int objectId;
+        private string unitText;
+        private string accessGroupText;
+        private ActionStates actionState;
+
+        internal EvvirenReservationObject(MediaRecord res)
+        {
+            AccessGroup = res.Bitrate;
+            Object1 = res.Title;
+            Object2 = res.Artist;
+            Object3 = res.Album;
+            Unit = res.Length;
+            ObjectId = res.Channel;
+            UnitText = res.Path;
+            AccessGroupText = res.Url;
+            ActionState = (ActionStates)res.Format;
+        }
+
+        public EvvirenReservationObject()
+        {
+           
+        }
+
+        public override string ToString()
+        {
+            return String.Format("[EvvirenReservationObject] ObjectID:{0}, Object1:{1}, Object2:{2}, Object3:{3}, Unit:{4}, UnitText:{5}, AccessGroup:{6}, AccessGroupText:{7}",
+                               ObjectId, Object1, Object2, Object3, Unit, UnitText, AccessGroup, AccessGroupText);
+        }
+
+        public int AccessGroup { get => accessGroup; set => accessGroup = value; }
+        public string Object1 { get => object1; set => object1 = value; }
+        public string Object2 { get => object2; set => object2 = value; }
+        public string Object3 { get => object3; set => object3 = value; }
+        public int Unit { get => unit; set => unit = value; }
+        public int ObjectId { get => objectId; set => objectId = value; }
+        public string UnitText { get => unitText; set => unitText = value; }
+        public string AccessGroupText { get => accessGroupText; set => accessGroupText = value; }
+        public ActionStates ActionState { get => actionState; set => actionState = value; }
+    }
+}

@@ -1,0 +1,157 @@
+using System;
+using System.Collections.Generic;
+using AlneVik;
+
+internal class EvvirenUnitControl : EventRouter, IEvvirenUnitControl
+{
+    public event UnitObjectHandler OnUnit;
+
+    public EvvirenUnitControl(EvvirenSession s)
+        : base(s)
+    {
+
+    }
+
+    #region EvvirenInterface
+    internal override void OnConfigMessage(TextRecord cEvent)
+    {
+        if (OnUnit == null)
+            return;
+        if (dispatcher.Thread == System.Threading.Thread.CurrentThread)
+            OnUnit(this, new Unit(this, cEvent));
+        else
+            dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal, new Action(() => OnConfigMessage(cEvent)));
+    }
+    #endregion EvvirenInterface
+
+    #region IEvvirenUnit
+    public IList<IEvvirenUnit> GetAllUnits()
+    {
+        TextRecord s;
+        UnitList list;
+        s = new TextRecord(0, "");
+        s.Count = RequestIdSequence.NextId;
+        list = new UnitList(this, ((Record)s).Count);
+        StatusReceived += new StatusEventHandler(list.OnUnitEvent);
+        try
+        {
+            if (!SendEventMessageAndWait((Record)s))
+                throw new AlneVikException(LastError);
+
+            return list;
+        }
+        finally
+        {
+            StatusReceived -= new StatusEventHandler(list.OnUnitEvent);
+        }
+    }
+
+    public IList<IEvvirenAccessGroup> GetAllAccessGroups()
+    {
+        return GetAllAccessGroups(-1);
+    }
+    public IList<IEvvirenAccessGroup> GetAllAccessGroups(int unitId)
+    {
+        ScoreRecord s;
+        AccessGroupList list;
+        s = new ScoreRecord(RequestIdSequence.NextId);
+        s.Period = ScoreRecord.ScoreKind.AccessGroup;
+        s.Tier = ScoreRecord.ScoreLevel.All;
+        s.Points = unitId;
+        
+        s.Rank = 0;
+        list = new AccessGroupList(((Entity)s).Size);
+
+        ResponseReceived += new ResponseEventHandler(list.OnAccessGroupEvent);
+        try
+        {
+            if (!SendRequest((Entity)s))
+                throw new AlneVikException(LastError);
+            return list;
+        }
+        finally
+        {
+            ResponseReceived -= new ResponseEventHandler(list.OnAccessGroupEvent);
+        }
+    }
+    public IList<IEvvirenObject> GetAllControlChannels(int unitId)
+    {
+        return session.ControlChannelControl.GetAllCtlChannels(unitId);
+
+    }
+    #endregion IEvvirenUnit
+
+    #region IEvvirenUnitItem
+    public IList<IEvvirenUnitItem> GetAllUnitItems()
+    {
+        LineShape s;
+        UnitItemList list;
+        s = new LineShape(0, 0, null);
+        ((Record)s).Count = RequestIdSequence.NextId;
+        list = new UnitItemList(this, ((Record)s).Count);
+        AlarmReceived += new AlarmEventHandler(list.OnUnitItemEvent);
+        try
+        {
+            if (!SendEventMessageAndWait((Record)s))
+                throw new AlneVikException(LastError);
+
+            return list;
+        }
+        finally
+        {
+            AlarmReceived -= new AlarmEventHandler(list.OnUnitItemEvent);
+        }
+    }
+    public IList<IEvvirenCtlChannelItem> GetAllControlChannelItems(int unitId)
+    {
+        return GetControlChannelItems(unitId, VisibleTo.VisibleTo_Unknown);
+    }
+    public IList<IEvvirenCtlChannelItem> GetControlChannelItems(int unitId, VisibleTo visible)
+    {
+        FlagShape s;
+        CtlChannelItemList list;
+        
+        s = new FlagShape(unitId, 0, null);
+        ((Record)s).Count = RequestIdSequence.NextId;
+        s.SetFlags((int)visible);
+        
+        
+        list = new CtlChannelItemList(this, ((Record)s).Count);
+        AlarmReceived += new AlarmEventHandler(list.OnCtlChannelItemEvent);
+        try
+        {
+            if (!SendEventMessageAndWait((Record)s))
+                throw new AlneVikException(LastError);
+
+            return list;
+        }
+        finally
+        {
+            AlarmReceived -= new AlarmEventHandler(list.OnCtlChannelItemEvent);
+        }
+    }
+    public IList<IEvvirenAccessGroupItem> GetAllAccessGroupItems(int unitId)
+    {
+        ArcShape s;
+        AccessGroupItemList list;
+        s = new ArcShape(unitId, 0, null);
+        ((Record)s).Count = RequestIdSequence.NextId;
+        list = new AccessGroupItemList(this, ((Record)s).Count);
+        AlarmReceived += new AlarmEventHandler(list.OnAccessGroupItemEvent);
+        try
+        {
+            if (!SendEventMessageAndWait((Record)s))
+                throw new AlneVikException(LastError);
+
+            return list;
+        }
+        finally
+        {
+            AlarmReceived -= new AlarmEventHandler(list.OnAccessGroupItemEvent);
+        }
+
+
+    }
+
+    #endregion IEvvirenUnitItem
+}

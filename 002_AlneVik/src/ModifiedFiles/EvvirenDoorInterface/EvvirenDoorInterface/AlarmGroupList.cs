@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using AlneVik;
+
+class AlarmGroupList : System.Collections.Generic.List<IEvvirenAlarmGroup>
+{
+    private int _PacketNumber;
+    private AlarmController _control;
+
+    internal AlarmGroupList(AlarmController control,int PacketNumber)
+    {
+        _PacketNumber = PacketNumber;
+        _control = control;
+    }
+
+    internal void AddMatching(object receiver, Record answer)
+    {
+        int answerPacketNumber = answer.Count;
+
+        if (_PacketNumber != answerPacketNumber)
+            return;
+
+        if (answer.Kind == Record.RecordKind.Actor)
+        {
+            AlarmGroupItem door = new AlarmGroupItem(_control, (ActorRecord)answer);
+            this.Add(door);
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using AlneVik;
+
+class DoorList : System.Collections.Generic.List<IEvvirenDoor>
+{
+    private int _PacketNumber;
+    private DoorController _control;
+
+    internal DoorList(DoorController control,int PacketNumber)
+    {
+        _PacketNumber = PacketNumber;
+        _control = control;
+    }
+
+    internal void AddMatching(object receiver, Record answer)
+    {
+        int answerPacketNumber = answer.Count;
+
+        if (_PacketNumber != answerPacketNumber)
+            return;
+
+        if (answer.Kind == Record.RecordKind.Checkpoint)
+        {
+            DoorItem door = new DoorItem(_control, (CheckpointRecord)answer);
+            this.Add(door);
+        }
+    }
+}

@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using AlneVik;
+
+class AlarmController : EventRouter, IEvvirenAlarmControl
+{
+    
+    public AlarmController(EvvirenSession session) : base(session)
+    {
+    }
+            
+
+    public event AlarmGroupStatusObjectHandler OnAlarmGroupStatus;
+
+    /// <summary>
+    /// Generates a collection of all (subscribed) alarm groups.
+    /// </summary>
+    /// <returns>All alarm groups</returns>
+    public IList<IEvvirenAlarmGroup> GetAllAlarmGroups()
+    {
+        // create a basic request 
+        ActorRecord request = new ActorRecord(0, 0, "");
+        request.Count = RequestIdSequence.NextId;
+        request.Phase = ActorRecord.ActorPhase.Get;
+        AlarmGroupList retList = new AlarmGroupList(this,request.Count);
+        StatusReceived += new StatusEventHandler(retList.AddMatching);
+        try
+        {
+            if (!SendEventMessageAndWait(request))
+                throw new AlneVikException(LastError);
+
+            return retList;
+        }
+        finally
+        {
+            StatusReceived -= new StatusEventHandler(retList.AddMatching);
+        }
+    }
+
+    public void SetAlarmGroup(int UnitID, int AlarmGroupID)
+    {
+        ActorRecord request = new ActorRecord(UnitID, AlarmGroupID, "");
+        request.Count = RequestIdSequence.NextId;
+        request.Phase = ActorRecord.ActorPhase.Set;
+
+        if (!SendEventMessage(request))
+            throw new AlneVikException(LastError);
+    }
+
+    public void UnsetAlarmGroup(int UnitID, int AlarmGroupID)
+    {
+        ActorRecord request = new ActorRecord(UnitID, AlarmGroupID, "");
+        request.Count = RequestIdSequence.NextId;
+        request.Phase = ActorRecord.ActorPhase.UnSet;
+
+        if (!SendEventMessage(request))
+            throw new AlneVikException(LastError);
+    }
+
+    public void SubscribeToStatusUpdates(int UnitID)
+    {
+        ActorRecord request = new ActorRecord(UnitID, 0, "");
+        request.Count = RequestIdSequence.NextId;
+        request.Phase = ActorRecord.ActorPhase.Subscribe;
+
+        if (!SendEventMessage(request))
+            throw new AlneVikException(LastError);
+    }
+
+    public void StopSubscribtion(int UnitID)
+    {
+        ActorRecord request = new ActorRecord(UnitID, 0, "");
+        request.Count = RequestIdSequence.NextId;
+        request.Phase = ActorRecord.ActorPhase.UnSubscribe;
+
+        if (!SendEventMessage(request))
+            throw new AlneVikException(LastError);
+    }
+
+    internal override void OnEventStatusMessage(ActorRecord answer)
+    {
+        if (this.OnAlarmGroupStatus != null)
+        {
+            if (this.dispatcher.Thread == System.Threading.Thread.CurrentThread)
+            {
+                AlarmGroupItem door = new AlarmGroupItem(this, answer);
+                OnAlarmGroupStatus(this, door);
+            }
+            else
+            {
+                // if clients start a subscription within a thread, AlarmGroupStatus callbacks are invoked in this thread context.
+                // As this is not the main thread, that one should be invoked in the main thread context, because otherwise any
+                // alnevik related actions will fail. To ensure that this is a noy the main thread, a dispatcher invoke has to
+                // be executed here!
+                this.dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal,
+                    new Action(delegate()
+                     {
+                         OnEventStatusMessage(answer);
+                     }));
+            }
+        }
+    }
+}

@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using AlneVik;
+
+internal class ControlChannel : IEvvirenControlChannel
+{
+    private ControlChannelController _myServer;
+
+    internal ControlChannel(ControlChannelController server, ShipRecord cc)
+    {
+        this.Name = cc.Name;
+        this.UnitID = cc.Width;
+        this.Status = (ControlChannelStatus)cc.Mode;
+
+        this.ControlChannelID = cc.Height;
+
+        _myServer = server;
+
+        this._iActions = cc.Flags;
+
+    }
+
+    private int _iActions;
+
+    private int _iControlChannelID;
+    /// <summary>
+    /// Control channel ID
+    /// </summary>
+    public int ControlChannelID
+    {
+        get { return _iControlChannelID; }
+        set { _iControlChannelID = value; }
+    }
+
+    private string _sName;
+    /// <summary>
+    /// Name of control channel
+    /// </summary>
+    public string Name
+    {
+        get { return _sName; }
+        set { _sName = value; }
+    }
+
+    private int _iUnitID;
+    /// <summary>
+    /// ID of unit this control channel is located in.
+    /// </summary>
+    public int UnitID
+    {
+        get { return _iUnitID; }
+        set { _iUnitID = value; }
+    }
+
+    private ControlChannelStatus _eStatus;
+    /// <summary>
+    /// Control channel status
+    /// </summary>
+    public ControlChannelStatus Status
+    {
+        get { return _eStatus; }
+        set { _eStatus = value; }
+    }
+
+    public override string ToString()
+    {
+        return string.Format("ISCControlChannel Unit:{0} ID:{1} Name: {2} Status: {3}", this.UnitID, this.ControlChannelID, this.Name, this.Status);
+    }
+
+    #region IEvvirenControlChannel Members
+
+
+    public void SetOn()
+    {
+        _myServer.SendUnitOperationFive(UnitID, ControlChannelID);
+    }
+
+    public void SetOff()
+    {
+        _myServer.SendUnitOperationFour(UnitID, ControlChannelID);
+    }
+
+    public void SetAuto()
+    {
+        _myServer.SendUnitOperationSix(UnitID, ControlChannelID);
+    }
+
+   
+
+    #endregion
+
+    #region IEvvirenControlChannel Members
+
+    public bool IsActionAllowed(ControlChannelActionAuthority action)
+    {
+        if ((_iActions & (1 << ((int)action))) == 0)
+            return false;
+        else
+            return true;
+
+    }
+
+    #endregion
+}
+
+/// <summary>
+/// strongly typed collection of IEvvirenControlChannel items
+/// </summary>
+internal class ControlChannelList : System.Collections.Generic.List<IEvvirenControlChannel>
+{
+ 
+  int _iUnitID;
+
+  ControlChannelController _myServer;
+
+  internal ControlChannelList(ControlChannelController server, int iUnitID)
+  {
+      _iUnitID = iUnitID;
+      _myServer = server;
+  }
+
+  internal void OnChannelMessage(object sender, Record cc)
+  {
+      if (cc.Count == _iUnitID && cc.Kind == Record.RecordKind.ControlChannel)
+      {
+          ControlChannel t = new ControlChannel(_myServer, (ShipRecord)cc);
+          this.Add(t);
+      }
+  }
+}

@@ -1,0 +1,189 @@
+#pragma warning disable 1591
+
+using System;
+using System.Security.Principal;
+using AlneVik;
+
+internal class EventRouter
+{
+
+  
+    internal System.Windows.Threading.Dispatcher dispatcher = System.Windows.Threading.Dispatcher.CurrentDispatcher;
+
+    internal delegate void StatusEventHandler(object sender, Record record);
+    internal event StatusEventHandler StatusReceived;
+
+    internal delegate void AlarmEventHandler(object sender, ShapeRecord record);
+    internal event AlarmEventHandler AlarmReceived;
+
+    internal delegate void ResponseEventHandler(object sender, ItemRecord record);
+    internal event ResponseEventHandler ResponseReceived;
+
+    internal delegate void ResultEventHandler(object sender, TimestampedRecord record);
+    internal event ResultEventHandler ResultReceived;
+
+    internal EvvirenSession.ErrorCodes lastErrorCode;
+    internal EvvirenSession.ErrorCodes LastError
+    {
+        get { return lastErrorCode; }
+    }
+
+    /// <summary>
+    /// Last error that occurred.
+    /// </summary>
+    internal EvvirenSession.ErrorCodes ErrorCode
+    {
+        get { return lastErrorCode; }
+        set
+        {
+            if (value != EvvirenSession.ErrorCodes.QueryComplete)
+                lastErrorCode = value;
+        }
+    }
+
+    internal EvvirenSession session;
+
+    internal SessionChannel requestSender;
+
+    internal EventRouter(EvvirenSession session)
+    {
+        this.session = session;
+        requestSender = new SessionChannel(session, true);
+        requestSender.ResponseReceived += new SessionChannel.ResponseHandler(requestSender_ResponseReceived);
+    }
+
+    void requestSender_ResponseReceived(object sender, RecordFile response)
+    {
+        switch (response.Type)
+        {
+            case RecordFile.RecordType.Notification:
+                Record record = (Record)response;
+                switch (record.Kind)
+                {
+                    case Record.RecordKind.Action:
+                        CheckpointRecord action = (CheckpointRecord)response;
+                        if (StatusReceived != null)
+                            StatusReceived(this, action);
+                        OnActionMessage(action);
+                        break;
+
+                    case Record.RecordKind.EventStatus:
+                        ActorRecord eventStatus = (ActorRecord)response;
+                        if (StatusReceived != null)
+                            StatusReceived(this, eventStatus);
+                        OnEventStatusMessage(eventStatus);
+                        break;
+
+                    case Record.RecordKind.ControlChannel:
+                        ShipRecord controlChannel = (ShipRecord)response;
+                        if (StatusReceived != null)
+                            StatusReceived(this, controlChannel);
+                        OnControlChannelRecord(controlChannel);
+                        break;
+
+                    case Record.RecordKind.Config:
+                        TextRecord config = (TextRecord)response;
+                        if (StatusReceived != null)
+                            StatusReceived(this, config);
+                        OnConfigMessage(config);
+                        break;
+
+                    case Record.RecordKind.Status:
+                        ShapeRecord status = (ShapeRecord)response;
+                        if (AlarmReceived != null)
+                            AlarmReceived(this, status);
+                        OnStatusMessage(status);
+                        break;
+                }
+                break;
+
+            case RecordFile.RecordType.EntityReply:
+                if (((Entity)response).Kind == Entity.EntityKind.Item)
+                {
+                    ItemRecord item = (ItemRecord)response;
+                    if (ResponseReceived != null)
+                        ResponseReceived(this, item);
+                }
+                break;
+
+            case RecordFile.RecordType.ObjectReply:
+                if (((SerializedObject)response).Kind == SerializedObject.ObjectKind.Timestamped)
+                {
+                    TimestampedRecord result = response as TimestampedRecord;
+                    if (ResultReceived != null)
+                        ResultReceived(this, result);
+                }
+                break;
+        }
+    }
+
+    internal virtual void OnStatusMessage(ShapeRecord message)
+    {
+    }
+
+    internal bool SendEventMessage(Record message)
+    {
+        using (SessionChannel channel = new SessionChannel(session, false))
+        {
+            channel.ResponseReceived += new SessionChannel.ResponseHandler(requestSender_ResponseReceived);
+            if (channel.SendRequest(message))
+                return true;
+            ErrorCode = (EvvirenSession.ErrorCodes)channel.LastStatus;
+        }
+        return false;
+    }
+
+    internal bool SendRequest(Entity request)
+    {
+        using (SessionChannel channel = new SessionChannel(session, false))
+        {
+            channel.ResponseReceived += new SessionChannel.ResponseHandler(requestSender_ResponseReceived);
+            if (channel.SendRequest(request))
+                return true;
+            ErrorCode = (EvvirenSession.ErrorCodes)channel.LastStatus;
+        }
+        return false;
+    }
+
+    internal virtual void OnActionMessage(CheckpointRecord message)
+    {
+    }
+
+    internal virtual void OnEventStatusMessage(ActorRecord message)
+    {
+    }
+
+    internal virtual void OnControlChannelRecord(ShipRecord message)
+    {
+    }
+
+    internal virtual void OnConfigMessage(TextRecord message)
+    {
+    }
+
+    internal bool SendEventMessageAndWait(Record message)
+    {
+        using (SessionChannel channel = new SessionChannel(session, false))
+        {
+            channel.ResponseReceived += new SessionChannel.ResponseHandler(requestSender_ResponseReceived);
+            if (channel.SendRequest(message) && channel.ReceiveResponse())
+                return true;
+            ErrorCode = (EvvirenSession.ErrorCodes)channel.LastStatus;
+        }
+        return false;
+    }
+
+    internal bool SendCommand(KindRecord command)
+    {
+        using (SessionChannel channel = new SessionChannel(session, false))
+        {
+            channel.ResponseReceived += new SessionChannel.ResponseHandler(requestSender_ResponseReceived);
+            if (channel.SendRequest(command) && channel.ReceiveResponse())
+                return true;
+            ErrorCode = (EvvirenSession.ErrorCodes)channel.LastStatus;
+        }
+        return false;
+    }
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,59 @@
+internal class EntryChangeRelay
+{
+    public static event ChangedHandler Changed;
+
+    private EntryRegistry registry = new EntryRegistry();
+
+    public EntryChangeRelay()
+    {
+        RecordFile.RecordLoaded += new RecordFile.RecordHandler(OnRecordLoaded);
+    }
+
+    private void OnRecordLoaded(object sender, SerializedObject record)
+    {
+        ObjectRegistry entry = registry.Find(record.Id);
+        switch (record.Kind)
+        {
+            case SerializedObject.ObjectKind.Value3:
+                registry.Add(((ModeRecord)record).Count);
+                if (Changed != null)
+                {
+                    Changed(this, new ItemEventArgs(((ModeRecord)record).Count, false));
+                }
+                break;
+            case SerializedObject.ObjectKind.Value6:
+                if (entry != null)
+                {
+                    entry.Add((TimestampedRecord)record);
+                }
+                break;
+            case SerializedObject.ObjectKind.Value7:
+                if (entry != null)
+                {
+                    entry.Remove(((CountedRecord)record).Count);
+                }
+                break;
+            case SerializedObject.ObjectKind.Value9:
+                if (entry != null)
+                {
+                    entry.Add((ExtendedRecord2)record);
+                }
+                break;
+            case SerializedObject.ObjectKind.Value11:
+                registry.Add(((RangeRecord)record).Start);
+                if (Changed != null)
+                {
+                    Changed(this, new ItemEventArgs(((ModeRecord)record).Count, true));
+                }
+                break;
+            case SerializedObject.ObjectKind.Value16:
+                if (entry != null)
+                {
+                    entry.Add((TripleRecord)record);
+                }
+                break;
+        }
+    }
+
+    public delegate void ChangedHandler(object sender, ItemEventArgs e);
+}

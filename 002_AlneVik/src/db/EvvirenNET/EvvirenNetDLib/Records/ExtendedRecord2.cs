@@ -1,0 +1,99 @@
+internal class ExtendedRecord2 : SerializedObject
+{
+    private IntValue kindField = new IntValue();
+    private IntValue indexField = new IntValue();
+    private IntValue valueField = new IntValue();
+    private IntValue startField = new IntValue();
+    private IntValue endField = new IntValue();
+    private IntValue leftField = new IntValue();
+    private IntValue rightField = new IntValue();
+    private IntValue flagsField = new IntValue();
+
+    public ExtendedRecord2() : base(ObjectKind.Value0, 0)
+    {
+        this.RegisterFields();
+    }
+
+    public ExtendedRecord2(Codes.ItemKind kind, int id, int index, int start, int end) : base(ObjectKind.Value9, id)
+    {
+        Index = index;
+        Start = start;
+        End = end;
+        this.RegisterFields();
+    }
+
+    private void RegisterFields()
+    {
+        FieldList fields = this.CreateSection();
+        fields.Add(ref kindField);
+        fields.Add(ref indexField);
+        fields.Add(ref valueField);
+        fields.Add(ref startField);
+        fields.Add(ref endField);
+        fields.Add(ref leftField);
+        fields.Add(ref rightField);
+        fields.Add(ref flagsField);
+    }
+
+    public Codes.ItemKind Kind12
+    {
+        get { return (Codes.ItemKind)kindField.Number; }
+        set { kindField.Number = (int)value; }
+    }
+
+    public int Index
+    {
+        get { return indexField.Number; }
+        set { indexField.Number = value; }
+    }
+
+    public int Value
+    {
+        get { return valueField.Number; }
+        set { valueField.Number = value; }
+    }
+
+    public int Start
+    {
+        get { return startField.Number; }
+        set { startField.Number = value; }
+    }
+
+    public int End
+    {
+        get { return endField.Number; }
+        set { endField.Number = value; }
+    }
+
+    public int Left
+    {
+        get { return leftField.Number; }
+        set { leftField.Number = value; }
+    }
+
+    public int Right
+    {
+        get { return rightField.Number; }
+        set { rightField.Number = value; }
+    }
+
+    public int Flags
+    {
+        get { return flagsField.Number; }
+        set { flagsField.Number = value; }
+    }
+
+    public static ExtendedRecord2 Load2(ref byte[] data, int offset)
+    {
+        return new ExtendedRecord2();
+    }
+
+    public override string ToString()
+    {
+        return string.Concat(
+            string.Concat(
+                string.Format(StringLookup.cyx(15397), new object[] { Id.ToString(), Kind12.ToString(), Index.ToString(), Value.ToString(), Start.ToString() }),
+                StringLookup.cyx(15946)),
+            string.Format(StringLookup.cyx(13258), new object[] { End.ToString(), Left.ToString(), Right.ToString(), Flags.ToString() }));
+    }
+}

@@ -1,0 +1,146 @@
+using System;
+using System.IO;
+using System.Text;
+
+internal class SerializedObject : RecordFile
+{
+    private IntValue kindField = new IntValue();
+    private IntValue idField = new IntValue();
+    private IntValue sizeField = new IntValue();
+
+    public SerializedObject(ObjectKind kind, int id) : base(RecordType.Object)
+    {
+        FieldList fields = this.CreateSection();
+        Kind = kind;
+        Id = id;
+        fields.Add(ref kindField);
+        fields.Add(ref idField);
+        fields.Add(ref sizeField);
+    }
+
+    public ObjectKind Kind
+    {
+        get { return (ObjectKind)kindField.Number; }
+        set { kindField.Number = (int)value; }
+    }
+
+    public int Id
+    {
+        get { return idField.Number; }
+        set { idField.Number = value; }
+    }
+
+    public int Size
+    {
+        get { return sizeField.Number; }
+        set { sizeField.Number = value; }
+    }
+
+    public static SerializedObject Load(ref byte[] data, int offset)
+    {
+        byte[] buffer = new byte[data.Length - offset];
+        Buffer.BlockCopy(data, offset, buffer, 0, data.Length - offset);
+        MemoryStream stream = new MemoryStream(buffer);
+        BinaryReader reader = new BinaryReader(stream, Encoding.BigEndianUnicode);
+        SerializedObject result = null;
+        IntValue.SwapEndian(reader.ReadUInt32());
+        switch ((ObjectKind)(int)IntValue.SwapEndian(reader.ReadUInt32()))
+        {
+            case ObjectKind.Value1:
+                result = ModeEntry.Load8(ref data, offset + 4);
+                break;
+            case ObjectKind.Value2:
+                result = NamedRecord.FromBytes(ref data, offset + 4);
+                break;
+            case ObjectKind.Value3:
+                result = ModeRecord.FromBytes(ref data, offset + 4);
+                break;
+            case ObjectKind.Value4:
+                result = TimestampRecord.aiu(ref data, offset + 4);
+                break;
+            case ObjectKind.Value5:
+                result = KindRecord.FromBytes(ref data, offset + 4);
+                break;
+            case ObjectKind.Value6:
+                result = TimestampedRecord.Load3(ref data, offset + 4);
+                break;
+            case ObjectKind.Value7:
+                result = CountedRecord.FromBytes(ref data, offset + 4);
+                break;
+            case ObjectKind.Value8:
+                result = SimpleKindRecord.FromBytes(ref data, offset + 4);
+                break;
+            case ObjectKind.Value9:
+                result = ExtendedRecord2.Load2(ref data, offset + 4);
+                break;
+            case ObjectKind.Value10:
+                result = TaggedRecord.Deserialize(ref data, offset + 4);
+                break;
+            case ObjectKind.Value11:
+                result = RangeRecord.Deserialize(ref data, offset + 4);
+                break;
+            case ObjectKind.Value12:
+                result = BoxRecord.FromBytes(ref data, offset + 4);
+                break;
+            case ObjectKind.Value13:
+                result = ValueRecord.FromBytes(ref data, offset + 4);
+                break;
+            case ObjectKind.Value14:
+                result = TypeRecord.FromBytes(ref data, offset + 4);
+                break;
+            case ObjectKind.Value15:
+                result = DetailedRecord.FromBytes(ref data, offset + 4);
+                break;
+            case ObjectKind.Value16:
+                result = TripleRecord.Deserialize(ref data, offset + 4);
+                break;
+            case ObjectKind.Value17:
+                result = ByteEntry.Load7(ref data, offset + 4);
+                break;
+            case ObjectKind.Value18:
+                result = MeasureRecord.Deserialize(ref data, offset + 4);
+                break;
+            case ObjectKind.Value19:
+                result = LabeledRecord.FromBytes(ref data, offset + 4);
+                break;
+            case ObjectKind.Value20:
+                result = ExtendedRecord.FromBytes(ref data, offset + 4);
+                break;
+            case ObjectKind.Value21:
+                result = EventRecord.Deserialize(ref data, offset + 4);
+                break;
+            default:
+                result = null;
+                break;
+        }
+        stream.Close();
+        reader.Close();
+        return result;
+    }
+
+    public enum ObjectKind : int
+    {
+        Value0 = 0,
+        Value1 = 1,
+        Value2 = 2,
+        Value3 = 3,
+        Value4 = 4,
+        Value5 = 5,
+        Value6 = 6,
+        Value7 = 7,
+        Value8 = 8,
+        Value9 = 9,
+        Value10 = 10,
+        Value11 = 11,
+        Value12 = 12,
+        Value13 = 13,
+        Value14 = 14,
+        Value15 = 15,
+        Value16 = 16,
+        Value17 = 17,
+        Value18 = 18,
+        Value19 = 19,
+        Value20 = 20,
+        Value21 = 21,
+    }
+}
