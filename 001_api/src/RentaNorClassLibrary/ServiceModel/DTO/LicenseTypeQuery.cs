@@ -7,7 +7,7 @@ namespace EvnoTro.API.ServiceModel.Dtos
 
     [ApiResponse(Description = "You were unauthorized to call this service", StatusCode = 401)]
     [Route("/licenses/types/", "GET")]
-    public class LicenseTypeQuery : QueryDb<LicenseType, LicenseTypeQueryResponse>, IReturn<QueryResponse<LicenseTypeQueryResponse>>
+    public class LicenseTypeQuery : QueryDb<Db.LicenseType, LicenseTypeQueryResponse>, IReturn<QueryResponse<LicenseTypeQueryResponse>>
     {
         [ApiMember(DataType = "boolean", ParameterType = "query", Description = "If you want to only select Extra license options")]
         public virtual bool? ExtraLicenseOption { get; set; }
