@@ -20,6 +20,14 @@ namespace AlneVik
         CtlState_Auto_OFF,				// Controll channel is AUTO and OFF
     }
 
+    public enum ControlChannelActionAuthority : int
+    {
+        eAuth_None = 0,         // no actions are authorized
+        eAuth_SetOn,            // Operators is authorized to set the channel on
+        eAuth_SetOff,           // Operators is authorized to set the channel off
+        eAuth_SetAuto,          // Operators is authorized to set the channel to automatic
+    }
+
     // standard object event
     public delegate void ControlChannelStatusObjectHandler(object sender, IEvvirenControlChannel ControlChannel);
 
@@ -87,6 +95,25 @@ namespace AlneVik
 
 
     #region ---------------  Alarm groups  ---------------
+
+    public enum AlarmGroupStatus : int
+    {
+        AlarmGroupState_Unknown = 0,
+        AlarmGroupState_Offline,        // alarm group offline
+        AlarmGroupState_Set,            // alarm group is set
+        AlarmGroupState_UnSet,          // alarm group is unset
+        AlarmGroupState_Alarm,          // alarm group is in alarm
+    }
+
+    public enum AlarmGroupActionAuthority : int
+    {
+        eAuth_None = 0,         // no actions are authorized
+        eAuth_Set,              // Operators is authorized to set the alarm group
+        eAuth_UnSet,            // Operators is authorized to unset the alarm group
+    }
+
+    // standard object event
+    public delegate void AlarmGroupStatusObjectHandler(object sender, IEvvirenAlarmGroup AlarmGroup);
 
     public interface IEvvirenAlarmGroup
     {
@@ -283,6 +310,18 @@ namespace AlneVik
         eSt_Virtual
     }
 
+    public enum ActionAuthorities : int
+    {
+        eAa_None = 0,                       // bit of EventActionFlags.None
+        eAa_AckText,
+        eAa_Ack,
+        eAa_DeleteInactive,
+        eAa_Reset,
+        eAa_SectCtrl,
+        eAa_SirenSilence,
+        eAa_SirenTerminate
+    }
+
     public delegate void EventQueueOnEventItem(object sender, IEventQueueEventItem EventItem);
 
     /// <summary>
@@ -428,11 +467,27 @@ namespace AlneVik
     #endregion
 
 
+    #region ---------------  Objects  ---------------
+
+    public interface IEvvirenObject
+    {
+    }
+    #endregion
+
+
     #region ---------------  Connection manager  ---------------
 
     /// <summary>
     /// Session with the Evviren server
     /// </summary>
+    public enum ConnectionMsg : int
+    {
+        Connected = 0,
+        ErrIPCom,               // no connection to the server
+        ErrLoginTimedOut,       // the server did not answer the login
+        ErrIdentifier           // the server refused the identifier
+    }
+
     public interface IEvvirenSession : IDisposable
     {
         //Connect Disconnect
@@ -667,6 +722,10 @@ namespace AlneVik
     /// <summary>
     /// Read and modify person access interface for a specific person and unit
     /// </summary>
+    public interface IEvvirenPersonEvent
+    {
+    }
+
     public interface IEvvirenPersonAccess
     {
         /// <summary>
@@ -721,6 +780,10 @@ namespace AlneVik
     /// <summary>
     /// RelType_AND or RelType_OR
     /// </summary>
+    public class PersonalFieldQueryBase
+    {
+    }
+
     public enum QueryOperationType : int
     {
 
@@ -751,6 +814,13 @@ namespace AlneVik
     #endregion
 
     #region ---------------  Reservation   ---------------
+    public enum ActionStates : int
+    {
+        ActionState_Unknown = 0,
+        ActionState_Added,
+        ActionState_Modified,
+        ActionState_Deleted,
+    }
     public enum ReservationStates : int
     {
         RS_Unknown = 0,

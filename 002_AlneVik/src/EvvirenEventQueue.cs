@@ -285,3 +285,4 @@ internal class EventQueue : IEvvirenEventQueue
     #endregion EvvirenInterface
    
 }
+internal delegate void EventQueueHandler(object sender, TypedRecordBase record);

@@ -469,7 +469,8 @@ namespace AlneVik {
             QueryParameterOutOfRange = 5,
             ParameterOutOfRange = 6,
             Data_NAK = 7,
-            PIN_Required = 8
+            PIN_Required = 8,
+            Success = ACK,
         }
     }
 }

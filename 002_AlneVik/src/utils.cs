@@ -1,13 +1,13 @@
 using System;
 
-internal class ByteArrayEventArgs : EventArgs {
+internal class DataReceivedEventArgs : EventArgs {
     private byte[] bytes;
-    public ByteArrayEventArgs(ref byte[] s)
+    public DataReceivedEventArgs(byte[] s)
     {
         bytes = s;
     }
 
-    public byte[] GetBytes()
+    public byte[] GetData()
     {
         return bytes;
     }

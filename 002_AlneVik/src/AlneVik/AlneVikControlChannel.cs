@@ -10,7 +10,7 @@ internal class ControlChannelController : EventRouter, IEvvirenControlChannelCon
 	#region Events
 	public event ControlChannelStatusObjectHandler OnControlChannelStatus;
 
-	internal override void RaiseStatus(ShipRecord controlChannelStatus)
+	internal override void OnControlChannelRecord(ShipRecord controlChannelStatus)
 	{
 		#region Update Client
 		if (OnControlChannelStatus != null)
@@ -45,7 +45,7 @@ internal class ControlChannelController : EventRouter, IEvvirenControlChannelCon
 
     public IList<IEvvirenObject> GetAllCtlChannels(int unitId)
     {
-		ExtendedKindRecord requestStream = new ExtendedKindRecord(Codes.ItemKind.ControlChannel, 0, 0);
+		ExtendedKindRecord requestStream = new ExtendedKindRecord(Codes.ItemKind.ControlChannel, 0, unitId);
 		requestStream.Size = RequestIdSequence.NextId;
 		requestStream.Kind = SerializedObject.ObjectKind.List;
         requestStream.Depth = 1;

@@ -40,9 +40,6 @@ internal class ResponseWaiter {
     /// Stores a response and wakes the waiting caller; ignored when nobody waits.
     /// </summary>
     public void Complete(SerializedObject obj) {
-        if (expectedId == 0) {
-            return;
-        }
         response = obj;
         signal.Set();
     }

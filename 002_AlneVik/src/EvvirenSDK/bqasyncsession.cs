@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Threading;
+using RecordType = RecordFile.RecordType;
+using ObjectKind = SerializedObject.ObjectKind;
+using ModeKind = ModeEntry.ModeKind;
 
 /// <summary>
 /// Sends requests through an <see cref="AlneVik.EvvirenSession"/> and waits for the matching replies.

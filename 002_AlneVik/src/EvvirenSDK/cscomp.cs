@@ -299,7 +299,7 @@ internal class StringValue:Value2 {
         if (iString.Length <= 0) {
                     return 5;
                 }
-        return 5 + iString.Length;
+        return 5 + System.Text.Encoding.Default.GetByteCount(iString);
     }
     /// <summary>
     /// Writes the string to <paramref name="m"/> with its length in network byte order (overriden from base class).
@@ -334,10 +334,10 @@ internal class StringValue:Value2 {
         m.ReadByte();
         if(0<i) {
             iString = System.Text.Encoding.Default.GetString(m.ReadBytes(i));
-            return i+4;
+            return i+5;
         }
         iString = "";
-        return i+4;
+        return i+5;
     }
 
     /// <summary>

@@ -67,6 +67,11 @@ internal class ActorRecord : Record
         Recovering = 3,
         Defeated = 4,
         Respawning = 5,
+        Get = 1,
+        Set = 2,
+        UnSet = 3,
+        Subscribe = 4,
+        UnSubscribe = 5,
     }
 
     public enum ActorFlag : int

@@ -85,6 +85,12 @@ internal class CheckpointRecord : Record
         Blocked = 5,
         Skipped = 6,
         Finished = 7,
+        Get = 1,
+        Open = 2,
+        Close = 3,
+        SetOpen = 4,
+        Subscribe = 5,
+        UnSubscribe = 6,
     }
 
     public enum CheckpointFlag : int

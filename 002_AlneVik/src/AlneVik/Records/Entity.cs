@@ -84,5 +84,15 @@ internal class Entity : RecordFile
         Notice = 6,
         Score = 7,
         Highlight = 8,
+        ReservationObjectRequest = 1,
+        ReservationObject = 2,
+        ReservationType_ObjectDistribution = 2,
+        Tagged = 3,
+        Reservation = 4,
+        ReservationType_ReservationDistribution = 4,
+        Validated = 5,
+        Composite = 6,
+        AccessGroup = 8,
+        Item = 8,
     }
 }

@@ -85,6 +85,12 @@ internal class EventRecord2 : Item
         Created = 0,
         Updated = 1,
         Deleted = 2,
+        VirtualSystemMessageType_InputsDefinitions = 3,
+        VirtualSystemMessageType_EventsDefinitions = 4,
+        VirtualSystemMessageType_InputStatus = 5,
+        VirtualSystemMessageType_SendEvent = 6,
+        VirtualSystemMessageType_DeleteInput = 7,
+        VirtualSystemMessageType_DeleteEvent = 8,
     }
 
     public enum EventSource : int

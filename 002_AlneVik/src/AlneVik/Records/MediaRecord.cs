@@ -93,5 +93,8 @@ internal class MediaRecord : Entity
         Video = 1,
         Image = 2,
         Document = 3,
+        Add = 1,
+        ModAtID = 2,
+        DelAtID = 3,
     }
 }

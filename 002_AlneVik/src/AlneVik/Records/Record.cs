@@ -95,5 +95,11 @@ internal class Record : RecordFile
         Ship = 3,
         Actor = 4,
         Fragment = 5,
+        Config = 1,
+        Unit = 1,
+        Action = 2,
+        ControlChannel = 3,
+        EventStatus = 4,
+        Status = 5,
     }
 }

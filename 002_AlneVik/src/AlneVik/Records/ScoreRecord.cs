@@ -53,6 +53,10 @@ internal class ScoreRecord : Entity
         Mid = 1,
         High = 2,
         Max = 3,
+        AccessGroup = 1,
+        AccessGroups = 1,
+        Subscribe = 2,
+        Unsubscribe = 3,
     }
 
     public enum ScoreLevel : int
@@ -61,5 +65,9 @@ internal class ScoreRecord : Entity
         Silver = 1,
         Gold = 2,
         Platinum = 3,
+        All = 1,
+        LoadAll = 1,
+        ReservationObjects = 2,
+        Reservations = 3,
     }
 }

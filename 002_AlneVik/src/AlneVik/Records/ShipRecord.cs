@@ -66,6 +66,12 @@ internal class ShipRecord : Record
         Hold = 4,
         Escort = 5,
         Flee = 6,
+        List = 1,
+        Subscribe = 2,
+        Unsubscribe = 3,
+        OperationFour = 4,
+        OperationFive = 5,
+        OperationSix = 6,
     }
 
     public enum ShipFlag : int

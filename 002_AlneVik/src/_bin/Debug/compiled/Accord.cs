@@ -959,6 +959,37 @@ internal class RecordFile : System.ICloneable
         Type18 = 18,
         Type19 = 19,
         Type20 = 20,
+        UNKNOWN = 0,
+        BREAK = 1,
+        CALLBACK = 2,
+        Object = 3,
+        ObjectReply = 3,
+        RESULT = 3,
+        Message = 7,
+        OTPDG_FILE_PERSONAL = 7,
+        Entity = 9,
+        EntityReply = 9,
+        ReservationData = 9,
+        CommandClass_Reservations = 9,
+        ENTITY = 9,
+        Header = 10,
+        CommandClass_General_Events = 10,
+        HEADER = 10,
+        Item = 11,
+        ERRCOMP = 11,
+        Record2 = 12,
+        CommandClass_CardApplicationAccess = 12,
+        CLIENT = 12,
+        Record = 13,
+        Notification = 13,
+        ERR = 13,
+        TypedRecord = 14,
+        NOTIFICATION = 14,
+        Raw = 14,
+        Node = 16,
+        Chunk = 17,
+        RawBlock = 18,
+        State = 20,
     }
 
     public static event RecordHandler RecordLoaded;
@@ -1252,6 +1283,7 @@ internal class ExtendedKindRecord : KindRecord
         section.Add(ref width);
         section.Add(ref height);
         section.Add(ref depth);
+        Width = value;
     }
 
     public Codes.ItemKind PrimaryKind

@@ -216,7 +216,10 @@ internal class CompositeRecord : Entity {
     public enum ProcessingLevel {
         Off, 
         Standard, 
-        Extended
+        Extended,
+        AddModWithObject = Off,
+        AddModWithObjectID = Standard,
+        AddModWithAccessID = Extended,
     }
     public enum ValueVariant {
         None, 
@@ -336,7 +339,8 @@ internal class RecordBase2 : RecordFile {
     public enum RecordKind {
         None, 
         Chunk, 
-        Timed
+        Timed,
+        CardAccessMsgType_SubscribeReceivedCardEvents = Timed,
     }
 }
 internal class ChunkRecord : RecordBase2 {
@@ -405,7 +409,11 @@ internal class ChunkRecord : RecordBase2 {
         Started, 
         Running, 
         Finished, 
-        Stopped
+        Stopped,
+        CardAccessMsgType_SubscribeSince = Started,
+        CardAccessMsgType_UnsubscribeCardEvents = Running,
+        CardAccessMsgType_QueryBetweenDates = Finished,
+        CardAccessMsgType_QueryBetweenSeq = Stopped,
     }
 }
 internal class ValidatedRecord : Entity {
@@ -457,7 +465,9 @@ internal class ValidatedRecord : Entity {
         None, 
         Numeric, 
         Alphanumeric, 
-        Custom
+        Custom,
+        DelListed = Numeric,
+        DelAll = Alphanumeric,
     }
 }
 internal class SizedRecord : TypedRecordBase {
@@ -498,7 +508,14 @@ internal class SizedRecord : TypedRecordBase {
         Slot4, 
         Slot5, 
         Slot6, 
-        Slot7
+        Slot7,
+        Reset = Slot1,
+        Acknowledge = Slot2,
+        Silence = Slot3,
+        Activate = Slot4,
+        Deactivate = Slot5,
+        Terminate = Slot6,
+        Delete = Slot7,
     }
 }
 internal class TypedRecordBase : RecordFile {
@@ -567,7 +584,8 @@ internal class TypedRecordBase : RecordFile {
         None, 
         Stage, 
         Large, 
-        Sized
+        Sized,
+        EventItem = Large,
     }
 }
 internal class LargeRecord : TypedRecordBase {
@@ -1020,7 +1038,10 @@ internal class StageRecord : TypedRecordBase {
         Step3, 
         Step4, 
         Step5, 
-        Step6
+        Step6,
+        GetEvents = Step1,
+        Subscribe = Step2,
+        Unsubscribe = Step3,
     }
 }
 internal class ExtendedRecord4 : HeaderRecord {
@@ -1295,7 +1316,8 @@ internal class HeaderRecord : RecordFile {
     public enum HeaderKind {
         None, 
         Kernel, 
-        Table
+        Table,
+        SystemMessageCode_eventSequence = Table,
     }
 }
 internal class ShortRecord : HeaderRecord {
@@ -1318,7 +1340,9 @@ internal class ShortRecord : HeaderRecord {
     public enum ShortMode {
         Default, 
         Fast, 
-        Slow
+        Slow,
+        SubscriptionCommand_SaveRequest = Fast,
+        SubscriptionCommand_RestoreCurrentRequest = Slow,
     }
 }
 internal class TaggedRecord2 : Entity {
@@ -1359,6 +1383,7 @@ internal class TaggedRecord2 : Entity {
     public enum TaggedKind {
         None, 
         Short, 
-        Long
+        Long,
+        GetAllReservations = Short,
     }
 }

@@ -19,6 +19,7 @@ internal class Codes
         Value14 = 14,
         Value15 = 15,
         Value16 = 16,
+        ControlChannel = 3,
     }
 
     public enum ItemCategory : int

@@ -82,5 +82,10 @@ internal class ModeEntry : SerializedObject
         Value5 = 5,
         Value6 = 6,
         Value7 = 7,
+        Error = 0,
+        Success = 1,
+        Aborted = 3,
+        Idle = 4,
+        Warning = 6,
     }
 }

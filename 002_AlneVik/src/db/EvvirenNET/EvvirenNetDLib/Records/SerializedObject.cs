@@ -56,7 +56,7 @@ internal class SerializedObject : RecordFile
                 result = ModeRecord.FromBytes(ref data, offset + 4);
                 break;
             case ObjectKind.Value4:
-                result = TimestampRecord.aiu(ref data, offset + 4);
+                result = TimestampRecord.FromBytes(ref data, offset + 4);
                 break;
             case ObjectKind.Value5:
                 result = KindRecord.FromBytes(ref data, offset + 4);
@@ -142,5 +142,44 @@ internal class SerializedObject : RecordFile
         Value19 = 19,
         Value20 = 20,
         Value21 = 21,
+        None = 0,
+        Mode = 1,
+        ModeEntry = 1,
+        Named = 2,
+        NamedRecord = 2,
+        Attach = 3,
+        ModeRecord = 3,
+        HeartBeat = 4,
+        Timestamp = 4,
+        TimestampRecord = 4,
+        Kind = 5,
+        List = 5,
+        KindRecord = 5,
+        Status = 6,
+        Timestamped = 6,
+        TimestampedRecord = 6,
+        Counted = 7,
+        CountedRecord = 7,
+        SimpleKind = 8,
+        SimpleKindRecord = 8,
+        ExtendedRecord2 = 9,
+        TaggedRecord = 10,
+        RangeRecord = 11,
+        Box = 12,
+        BoxRecord = 12,
+        Value = 13,
+        ValueRecord = 13,
+        Selection = 14,
+        TypeRecord = 14,
+        Detailed = 15,
+        DetailedRecord = 15,
+        TripleRecord = 16,
+        ByteEntry = 17,
+        MeasureRecord = 18,
+        Labeled = 19,
+        LabeledRecord = 19,
+        Extended = 20,
+        ExtendedRecord = 20,
+        EventRecord = 21,
     }
 }

@@ -200,7 +200,7 @@ internal class EvvirenSessionClient : IDisposable
 
         while ((p = PendingMessage) != null)
         {
-            if (p.Type == EvvirenMessage.MessageType.Response)
+            if (p.this_id == EvvirenMessage.MessageType.Response)
             {
                 return (EvvirenResponse)p;
             }
@@ -285,7 +285,7 @@ internal class EvvirenSessionClient : IDisposable
             }
         }
 
-        if (p.Type != EvvirenMessage.MessageType.Response)
+        if (p.this_id != EvvirenMessage.MessageType.Response)
         {
             return true;
         }

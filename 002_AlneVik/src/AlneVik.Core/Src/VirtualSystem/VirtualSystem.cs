@@ -1,0 +1,250 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Threading;
+using AlneVik;
+
+/// <summary>
+/// The virtual system of the session: inputs and events that this client owns and reports to Evviren.
+/// Definitions travel as <see cref="EventRecord2"/> messages, list requests as <see cref="LabelRecord"/>,
+/// the active state of an input as <see cref="FlagRecord"/> and action requests (both ways) as <see cref="NoteRecord"/>.
+/// </summary>
+class VirtualSystem : IVirtualSystem
+{
+    internal delegate void DefinitionHandler(object sender, ref EventRecord2 definition);
+
+    EvvirenSession session;
+    SessionChannel listener;
+    EvvirenSession.ErrorCodes errorCode;
+    Dispatcher dispatcher = Dispatcher.CurrentDispatcher;
+
+    public event vsOnActionRequest OnActionRequest;
+    internal event DefinitionHandler DefinitionReceived;
+
+    public EvvirenSession.ErrorCodes LastErrorCode
+    {
+        get { return errorCode; }
+    }
+
+    public VirtualSystem(EvvirenSession session)
+    {
+        this.session = session;
+        listener = new SessionChannel(session, true);
+        listener.ResponseReceived += new SessionChannel.ResponseHandler(Callback);
+    }
+
+    void Callback(object sender, RecordFile message)
+    {
+        if (message.Type != RecordFile.RecordType.Item)
+            return;
+        Item item = (Item)message;
+        switch (item.Kind)
+        {
+            case Item.ItemKind.Event:
+                EventRecord2 definition = (EventRecord2)item;
+                if (DefinitionReceived != null)
+                    DefinitionReceived(this, ref definition);
+                break;
+            case Item.ItemKind.Note:
+                NoteRecord note = (NoteRecord)item;
+                VirtualSystemActionRequest request = new VirtualSystemActionRequest(note.Kind16, this, note.Count);
+                request.Input = note.Priority;
+                request.Text = note.Body;
+                NotifyActionRequest(request);
+                break;
+        }
+    }
+
+    void NotifyActionRequest(VirtualSystemActionRequest request)
+    {
+        if (OnActionRequest == null)
+            return;
+        if (dispatcher.Thread != System.Threading.Thread.CurrentThread)
+        {
+            dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() => NotifyActionRequest(request)));
+            return;
+        }
+        OnActionRequest(this, request);
+    }
+
+    void Send(Item request)
+    {
+        using (SessionChannel channel = new SessionChannel(session, false))
+        {
+            if (channel.SendRequest(request))
+                return;
+            errorCode = (EvvirenSession.ErrorCodes)channel.LastStatus;
+        }
+        throw new AlneVikException(errorCode);
+    }
+
+    EventRecord2 Definition(EventRecord2.EventKind2 kind, int idx)
+    {
+        EventRecord2 definition = new EventRecord2(RequestIdSequence.NextId, EventRecord2.EventSource.Remote);
+        definition.EventKind = kind;
+        definition.Code = idx;
+        return definition;
+    }
+
+    void Query(LabelRecord request, DefinitionHandler collect)
+    {
+        DefinitionReceived += collect;
+        try
+        {
+            Send(request);
+        }
+        finally
+        {
+            DefinitionReceived -= collect;
+        }
+    }
+
+    LabelRecord ListRequest(EventRecord2.EventKind2 kind)
+    {
+        LabelRecord request = new LabelRecord((int)kind);
+        request.Size = RequestIdSequence.NextId;
+        return request;
+    }
+
+    public IVirtualSystemInput GetInput(int Idx)
+    {
+        return GetAllInputs().FirstOrDefault(x => x.Id == Idx);
+    }
+
+    public IList<IVirtualSystemInput> GetAllInputs()
+    {
+        List<IVirtualSystemInput> inputs = new List<IVirtualSystemInput>();
+        LabelRecord request = ListRequest(EventRecord2.EventKind2.VirtualSystemMessageType_InputsDefinitions);
+        Query(request, delegate (object sender, ref EventRecord2 definition)
+        {
+            if (definition.Size == request.Size && definition.EventKind == EventRecord2.EventKind2.VirtualSystemMessageType_InputsDefinitions)
+                inputs.Add(new VirtualSystemInput(this, definition));
+        });
+        return inputs;
+    }
+
+    public void AddOrUpdateInput(int Idx, string Name, bool isPassive = false, bool canSetPassiveFromOPPGM = true)
+    {
+        EventRecord2 definition = Definition(EventRecord2.EventKind2.VirtualSystemMessageType_InputsDefinitions, Idx);
+        definition.Name = Name;
+        definition.Repeat = isPassive;
+        definition.Enabled = canSetPassiveFromOPPGM;
+        Send(definition);
+    }
+
+    public void SetInputStatusText(int Idx, string Status, string Info)
+    {
+        EventRecord2 definition = Definition(EventRecord2.EventKind2.VirtualSystemMessageType_InputStatus, Idx);
+        definition.Message = Status;
+        definition.Detail = Info;
+        Send(definition);
+    }
+
+    public void DeleteInput(int Idx)
+    {
+        Send(Definition(EventRecord2.EventKind2.VirtualSystemMessageType_DeleteInput, Idx));
+    }
+
+    public void SetInputActive(int Idx, bool Active, int PersonId = 0)
+    {
+        FlagRecord state = new FlagRecord(RequestIdSequence.NextId);
+        state.Revision = Idx;
+        state.Active = Active;
+        state.Version = PersonId;
+        Send(state);
+    }
+
+    public void InputRestored(int Idx, string Text = "", int PersonId = 0)
+    {
+        NoteRecord note = new NoteRecord(RequestIdSequence.NextId);
+        note.Kind16 = (NoteRecord.NoteKind)VirtualSystemActions.VirtualAction_Restored;
+        note.Priority = Idx;
+        note.Body = Text;
+        note.Count = PersonId;
+        Send(note);
+    }
+
+    public IVirtualSystemEvent GetEvent(int Idx)
+    {
+        return GetAllEvents().FirstOrDefault(x => x.Id == Idx);
+    }
+
+    public IList<IVirtualSystemEvent> GetAllEvents()
+    {
+        LabelRecord request = ListRequest(EventRecord2.EventKind2.VirtualSystemMessageType_EventsDefinitions);
+        VirtualSystemEventList events = new VirtualSystemEventList(this, request.Size);
+        Query(request, events.CollectMatchingEvent);
+        return events;
+    }
+
+    public void SendEvent(int InputIdx, int EventIdx, bool Revert = false, VirtualSystemEventReset ResetAllowed = VirtualSystemEventReset.EventReset_UseEvvirenSettings)
+    {
+        EventRecord2 definition = Definition(EventRecord2.EventKind2.VirtualSystemMessageType_SendEvent, EventIdx);
+        definition.Count = InputIdx;
+        definition.Repeat = Revert;
+        definition.Enabled = ResetAllowed != VirtualSystemEventReset.EventReset_NotAllowed;
+        Send(definition);
+    }
+
+    public void AddOrUpdateEvent(int Idx, string Name)
+    {
+        EventRecord2 definition = Definition(EventRecord2.EventKind2.VirtualSystemMessageType_EventsDefinitions, Idx);
+        definition.Name = Name;
+        Send(definition);
+    }
+
+    public void DeleteEvent(int Idx)
+    {
+        Send(Definition(EventRecord2.EventKind2.VirtualSystemMessageType_DeleteEvent, Idx));
+    }
+}
+
+/// <summary>
+/// An input of the virtual system as the server holds it.
+/// </summary>
+class VirtualSystemInput : IVirtualSystemInput
+{
+    IVirtualSystem v;
+
+    internal VirtualSystemInput(IVirtualSystem v_, EventRecord2 definition)
+    {
+        v = v_;
+        Id = definition.Code;
+        Name = definition.Name;
+        CanSetPassive = definition.Enabled;
+        IsActive = !definition.Repeat;
+        Status = definition.Message;
+        Info = definition.Detail;
+    }
+
+    public int Id { get; private set; }
+    public string Name { get; private set; }
+    public bool CanSetPassive { get; private set; }
+    public string Info { get; private set; }
+    public string Status { get; private set; }
+    public bool IsActive { get; private set; }
+
+    public void SetStatusAndInfoText(string StatusText, string InfoText)
+    {
+        v.SetInputStatusText(Id, StatusText, InfoText);
+        Status = StatusText;
+        Info = InfoText;
+    }
+
+    public void SetActive(bool Active)
+    {
+        v.SetInputActive(Id, Active);
+        IsActive = Active;
+    }
+
+    public void SetCanSetPassiveFromEvviren(bool PassivationAllowed)
+    {
+        v.AddOrUpdateInput(Id, Name, !IsActive, PassivationAllowed);
+        CanSetPassive = PassivationAllowed;
+    }
+
+    public void Reset(string Text = "")
+    {
+        v.InputRestored(Id, Text);
+    }
+}

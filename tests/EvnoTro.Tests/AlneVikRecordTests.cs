@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+
+namespace EvnoTro.Tests
+{
+    public class AlneVikRecordTests
+    {
+        [Fact]
+        public void RecordsOfEachFamilyLoadBackEqual()
+        {
+            var person = new PersonRecord("Åsa", "Öberg", null, 2, 100, 7) { otpdg_EXT_ID = "ext-1", otpdg_PIN = "1234" };
+            person.addObjToList(new CardCodeRecord("A1B2", 1, 7, "kort"));
+            var batch = new RequestBatch(0);
+            batch.add_info_object(person);
+            var access = new PersonAccessRequest("ext-1") { UnitId = 3 };
+            access._otpdg_pfeAdd(new StateRecord { Id = 5, Start = new DateTime(2026, 1, 1) });
+            var records = new List<RecordFile>
+            {
+                new ModeRecord(2) { Kind = SerializedObject.ObjectKind.Attach, Text = "Evviren 1.0" }, new ExtendedRecord3(1, 2) { Label = "Ärende" },
+                person, batch, access, new EvvirenResponse(EvvirenResponse.ResponseStatus.Done),
+                new ReportRecord(4) { Title = "bokning-1" }, new ExtendedRecord4(5) { Text1 = "händelse" },
+                new EventRecord2(6, EventRecord2.EventSource.Remote) { Name = "ingång" }, new TimedRecord(7),
+                new ShipRecord(1, 2, "kanal"), new FlagShape(1, 2, "styrkanal"), new LargeRecord(1, 2, 3) { Text5 = "larm" },
+                new SettingsBlock(), new SettingRecord { Label = "x" }, new RawBlock { Data = new byte[] { 1, 2 } },
+            };
+            foreach (var record in records)
+            {
+                var bytes = record.Serialize();
+                var loaded = RecordFile.Load(bytes);
+                Assert.Equal(record.GetType(), loaded.GetType());
+                Assert.Equal(bytes, loaded.Serialize());
+            }
+            var loadedBatch = (RequestBatch)RecordFile.Load(batch.Serialize());
+            int index = 0;
+            var loadedPerson = (PersonRecord)loadedBatch.ReadInfoObject(ref index);
+            Assert.Equal("Åsa", loadedPerson.dut);
+            Assert.Equal("Öberg", loadedPerson.dvc);
+            index = 0;
+            Assert.Equal("A1B2", loadedPerson.cst(ref index).CardCode);
+            Assert.Null(loadedPerson.cst(ref index));
+        }
+
+        [Fact]
+        public void FramingCutsAStreamArrivingInPieces()
+        {
+            var sender = new LoginObserver();
+            var first = new NamedRecord("Östra grind").Serialize();
+            var second = new TimestampRecord(0) { Ticks = 42 }.Serialize();
+            var stream = sender.cwh(ref first).Concat(sender.cwh(ref second)).ToArray();
+            var receiver = new LoginObserver();
+            var packets = new List<byte[]>();
+            for (int i = 0; i < stream.Length; i += 5)
+            {
+                var piece = stream.Skip(i).Take(5).ToArray();
+                receiver.cwg(ref piece, piece.Length);
+                while (receiver.dwz > 0)
+                    packets.Add(receiver.cww());
+            }
+            Assert.Equal(new[] { first, second }, packets);
+            Assert.Equal("Östra grind", ((NamedRecord)RecordFile.Load(packets[0])).Name);
+        }
+    }
+}
