@@ -22,7 +22,7 @@ namespace EvnoTro.Tests
                 person, batch, access, new EvvirenResponse(EvvirenResponse.ResponseStatus.Done),
                 new ReportRecord(4) { Title = "bokning-1" }, new ExtendedRecord4(5) { Text1 = "händelse" },
                 new EventRecord2(6, EventRecord2.EventSource.Remote) { Name = "ingång" }, new TimedRecord(7),
-                new ShipRecord(1, 2, "kanal"), new FlagShape(1, 2, "styrkanal"), new LargeRecord(1, 2, 3) { Text5 = "larm" },
+                new ShipRecord(1, 2, "kanal"), new ExtendedKindRecord(Codes.ItemKind.ControlChannel, 0, 5), new FlagShape(1, 2, "styrkanal"), new LargeRecord(1, 2, 3) { Text5 = "larm" },
                 new SettingsBlock(), new SettingRecord { Label = "x" }, new RawBlock { Data = new byte[] { 1, 2 } },
             };
             foreach (var record in records)

@@ -43,7 +43,7 @@ internal class SerializedObject : RecordFile
         MemoryStream stream = new MemoryStream(buffer);
         BinaryReader reader = new BinaryReader(stream, Encoding.BigEndianUnicode);
         SerializedObject result = null;
-        IntValue.SwapEndian(reader.ReadUInt32());
+        int headerSize = (int)IntValue.SwapEndian(reader.ReadUInt32());
         switch ((ObjectKind)(int)IntValue.SwapEndian(reader.ReadUInt32()))
         {
             case ObjectKind.Value1:
@@ -59,7 +59,7 @@ internal class SerializedObject : RecordFile
                 result = TimestampRecord.FromBytes(ref data, offset + 4);
                 break;
             case ObjectKind.Value5:
-                result = KindRecord.FromBytes(ref data, offset + 4);
+                result = KindRecord.FromBytes(ref data, offset + headerSize);
                 break;
             case ObjectKind.Value6:
                 result = TimestampedRecord.Load3(ref data, offset + 4);
@@ -68,7 +68,7 @@ internal class SerializedObject : RecordFile
                 result = CountedRecord.FromBytes(ref data, offset + 4);
                 break;
             case ObjectKind.Value8:
-                result = SimpleKindRecord.FromBytes(ref data, offset + 4);
+                result = SimpleKindRecord.FromBytes(ref data, offset + headerSize);
                 break;
             case ObjectKind.Value9:
                 result = ExtendedRecord2.Load2(ref data, offset + 4);

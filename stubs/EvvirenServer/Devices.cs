@@ -1,0 +1,183 @@
+// Stand-in for the Evviren server: units and their items, doors, alarm groups and control channels,
+// with the status records pushed to the clients that subscribe to a unit (0 for all).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using AlneVik;
+
+namespace EvvirenServer
+{
+    public partial class Server
+    {
+        private void HandleDevices(Client client, Record request)
+        {
+            bool success = true;
+            int finals = 1;
+            switch (request.Kind)
+            {
+                case Record.RecordKind.Unit:
+                    foreach (NamedItem unit in data.Units)
+                        client.Send(new TextRecord(unit.Id, unit.Name) { Height = unit.Code, Count = request.Count });
+                    finals = 2;
+                    break;
+                case Record.RecordKind.Status:
+                    SendItems(client, (ShapeRecord)request);
+                    finals = 2;
+                    break;
+                case Record.RecordKind.Action:
+                    CheckpointRecord door = (CheckpointRecord)request;
+                    success = Operate(client, "doors", data.Doors, door, (int)door.Phase, (int)CheckpointRecord.CheckpointPhase.Get, (int)CheckpointRecord.CheckpointPhase.Subscribe,
+                        (int)CheckpointRecord.CheckpointPhase.UnSubscribe, DoorAction((CheckpointRecord.CheckpointPhase)door.Phase), (d, id) => ToRecord(new CheckpointRecord(d.UnitId, d.Id, d.Name), d, id));
+                    finals = door.Phase == CheckpointRecord.CheckpointPhase.Get ? 2 : 1;
+                    break;
+                case Record.RecordKind.EventStatus:
+                    ActorRecord alarm = (ActorRecord)request;
+                    success = Operate(client, "alarmgroups", data.AlarmGroups, alarm, (int)alarm.Phase, (int)ActorRecord.ActorPhase.Get, (int)ActorRecord.ActorPhase.Subscribe,
+                        (int)ActorRecord.ActorPhase.UnSubscribe, AlarmAction(alarm.Phase), (d, id) => ToRecord(new ActorRecord(d.UnitId, d.Id, d.Name), d, id));
+                    finals = alarm.Phase == ActorRecord.ActorPhase.Get ? 2 : 1;
+                    break;
+                case Record.RecordKind.ControlChannel:
+                    ShipRecord channel = (ShipRecord)request;
+                    success = Operate(client, "controlchannels", data.ControlChannels, channel, (int)channel.Phase, (int)ShipRecord.ShipPhase.List, (int)ShipRecord.ShipPhase.Subscribe,
+                        (int)ShipRecord.ShipPhase.Unsubscribe, ChannelAction(channel.Phase), (d, id) => ToRecord(new ShipRecord(d.UnitId, d.Id, d.Name), d, id));
+                    finals = channel.Phase == ShipRecord.ShipPhase.List ? 2 : 1;
+                    break;
+                default:
+                    success = false;
+                    break;
+            }
+            Final(client, request.Count, success, finals);
+        }
+
+        /// <summary>
+        /// The authority bit an action needs and the status it leaves (door, alarm group or control channel).
+        /// </summary>
+        private class DeviceAction
+        {
+            public int Authority;
+            public int Status;
+            public string Text;
+        }
+
+        private static DeviceAction DoorAction(CheckpointRecord.CheckpointPhase phase)
+        {
+            switch (phase)
+            {
+                case CheckpointRecord.CheckpointPhase.Open: return new DeviceAction { Authority = (int)DoorActionAuthority.eAuth_Open, Status = (int)DoorStatus.DoorState_Unlocked, Text = "Unlocked" };
+                case CheckpointRecord.CheckpointPhase.Close: return new DeviceAction { Authority = (int)DoorActionAuthority.eAuth_SetClosed, Status = (int)DoorStatus.DoorState_Locked, Text = "Locked" };
+                case CheckpointRecord.CheckpointPhase.SetOpen: return new DeviceAction { Authority = (int)DoorActionAuthority.eAuth_SetOpen, Status = (int)DoorStatus.DoorState_ControlOpen, Text = "ControlOpen" };
+                default: return null;
+            }
+        }
+
+        private static DeviceAction AlarmAction(ActorRecord.ActorPhase phase)
+        {
+            switch (phase)
+            {
+                case ActorRecord.ActorPhase.Set: return new DeviceAction { Authority = (int)AlarmGroupActionAuthority.eAuth_Set, Status = (int)AlarmGroupStatus.AlarmGroupState_Set, Text = "Set" };
+                case ActorRecord.ActorPhase.UnSet: return new DeviceAction { Authority = (int)AlarmGroupActionAuthority.eAuth_UnSet, Status = (int)AlarmGroupStatus.AlarmGroupState_UnSet, Text = "UnSet" };
+                default: return null;
+            }
+        }
+
+        private static DeviceAction ChannelAction(ShipRecord.ShipPhase phase)
+        {
+            switch (phase)
+            {
+                case ShipRecord.ShipPhase.OperationFive: return new DeviceAction { Authority = (int)ControlChannelActionAuthority.eAuth_SetOn, Status = (int)ControlChannelStatus.CtlState_ON, Text = "ON" };
+                case ShipRecord.ShipPhase.OperationFour: return new DeviceAction { Authority = (int)ControlChannelActionAuthority.eAuth_SetOff, Status = (int)ControlChannelStatus.CtlState_OFF, Text = "OFF" };
+                case ShipRecord.ShipPhase.OperationSix: return new DeviceAction { Authority = (int)ControlChannelActionAuthority.eAuth_SetAuto, Status = (int)ControlChannelStatus.CtlState_AUTO, Text = "AUTO" };
+                default: return null;
+            }
+        }
+
+        /// <summary>
+        /// Lists, subscribes to, or acts on the devices of one kind: Width is the unit and Height the device of a request.
+        /// An action the device's authority bits forbid is refused; a change is pushed to the unit's subscribers.
+        /// </summary>
+        private bool Operate(Client client, string subscription, List<Device> devices, Record request, int phase, int list, int subscribe, int unsubscribe,
+            DeviceAction action, Func<Device, int, Record> toRecord)
+        {
+            if (phase == list)
+            {
+                foreach (Device device in devices.Where(x => request.Width == 0 || x.UnitId == request.Width))
+                    client.Send(toRecord(device, request.Count));
+                return true;
+            }
+            if (phase == subscribe || phase == unsubscribe)
+            {
+                if (phase == subscribe)
+                    client.Subscriptions.Add(subscription + ":" + request.Width);
+                else
+                    client.Subscriptions.Remove(subscription + ":" + request.Width);
+                return true;
+            }
+            Device target = devices.FirstOrDefault(x => x.UnitId == request.Width && x.Id == request.Height);
+            if (action == null || target == null || (target.Authority & (1 << action.Authority)) == 0)
+                return false;
+            if (target.Status != action.Status)
+            {
+                target.Status = action.Status;
+                Record status = toRecord(target, 0);
+                foreach (Client subscriber in clients.Where(x => x.Subscriptions.Contains(subscription + ":0") || x.Subscriptions.Contains(subscription + ":" + target.UnitId)))
+                    subscriber.Send(status);
+                GeneralEvent(client, target.UnitId, target.Name + ": " + action.Text);
+                if (devices == data.Doors)
+                    CardEvent(client, target, action.Text);
+            }
+            return true;
+        }
+
+        private static Record ToRecord(CheckpointRecord record, Device device, int requestId)
+        {
+            record.Mode = (CheckpointRecord.CheckpointMode)device.Status;
+            record.Flags = device.Authority;
+            record.Count = requestId;
+            return record;
+        }
+
+        private static Record ToRecord(ActorRecord record, Device device, int requestId)
+        {
+            record.Mode = (ActorRecord.ActorMode)device.Status;
+            record.Flags = device.Authority;
+            record.Count = requestId;
+            return record;
+        }
+
+        private static Record ToRecord(ShipRecord record, Device device, int requestId)
+        {
+            record.Mode = (ShipRecord.ShipMode)device.Status;
+            record.Flags = device.Authority;
+            record.Count = requestId;
+            return record;
+        }
+
+        /// <summary>
+        /// Unit items (lines), the control channel items of a unit (flags: a VisibleTo value to filter by, 0 for all)
+        /// and the access group items of a unit (arcs).
+        /// </summary>
+        private void SendItems(Client client, ShapeRecord request)
+        {
+            List<ShapeRecord> items = new List<ShapeRecord>();
+            if (request.Form == ShapeRecord.ShapeKind.Line)
+                items.AddRange(data.Units.Select(x => new LineShape(x.Id, x.Code, x.Name)));
+            else if (request.Form == ShapeRecord.ShapeKind.Arc)
+                items.AddRange(data.AccessGroups.Where(x => x.UnitId == request.Width).Select(x => new ArcShape(x.UnitId, x.Id, x.Name)));
+            else if (request.Form == ShapeRecord.ShapeKind.Flag)
+            {
+                int visible = ((FlagShape)request).GetFlags();
+                foreach (Device channel in data.ControlChannels.Where(x => x.UnitId == request.Width && (visible == 0 || (x.Visibility & (1 << visible)) != 0)))
+                {
+                    FlagShape item = new FlagShape(channel.UnitId, channel.Id, channel.Name);
+                    item.SetFlags(channel.Visibility);
+                    items.Add(item);
+                }
+            }
+            foreach (ShapeRecord item in items)
+            {
+                item.Count = request.Count;
+                client.Send(item);
+            }
+        }
+    }
+}

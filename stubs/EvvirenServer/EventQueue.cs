@@ -1,0 +1,353 @@
+// Stand-in for the Evviren server: the event queue, general events, card events and the virtual systems of the clients.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using AlneVik;
+
+namespace EvvirenServer
+{
+    public partial class Server
+    {
+        private const string EventQueueEvents = "eventqueue";
+        private const string GeneralEvents = "general";
+        private const string CardEvents = "cardevents";
+        private readonly List<VirtualInput> inputs = new List<VirtualInput>();
+        private readonly List<NamedItem> virtualEvents = new List<NamedItem>();
+        private int logNumber;
+
+        private class VirtualInput
+        {
+            public int Idx;
+            public string Name;
+            public bool Passive;
+            public bool CanSetPassive;
+            public string Status;
+            public string Info;
+            public Client Owner;
+        }
+
+        private void HandleEventQueue(Client client, TypedRecordBase request)
+        {
+            bool success = true;
+            int finals = 1;
+            if (request.Kind == TypedRecordBase.TypedKind.Stage)
+            {
+                StageRecord stage = (StageRecord)request;
+                if (stage.Stage == StageRecord.StageKind.GetEvents)
+                {
+                    foreach (EventItem item in data.EventItems)
+                        client.Send(ToRecord(item, request.Tertiary));
+                    finals = 2;
+                }
+                else if (stage.Stage == StageRecord.StageKind.Subscribe)
+                    client.Subscriptions.Add(EventQueueEvents);
+                else
+                    client.Subscriptions.Remove(EventQueueEvents);
+            }
+            else if (request.Kind == TypedRecordBase.TypedKind.Sized)
+                success = Act((SizedRecord)request);
+            else
+                success = false;
+            Final(client, request.Tertiary, success, finals);
+        }
+
+        /// <summary>
+        /// Acts on an event item when its action flags allow it. Reset and (de)activation of an item that a virtual
+        /// input raised are asked of the client that owns the input.
+        /// </summary>
+        private bool Act(SizedRecord request)
+        {
+            EventItem item = data.EventItems.FirstOrDefault(x => x.EventId == request.Primary && x.EventItemId == request.Secondary);
+            if (item == null)
+                return false;
+            ActionAuthorities needed;
+            switch (request.Slot)
+            {
+                case SizedRecord.SlotKind.Reset: needed = ActionAuthorities.eAa_Reset; break;
+                case SizedRecord.SlotKind.Acknowledge: needed = ActionAuthorities.eAa_Ack; break;
+                case SizedRecord.SlotKind.Silence: needed = ActionAuthorities.eAa_SirenSilence; break;
+                case SizedRecord.SlotKind.Terminate: needed = ActionAuthorities.eAa_SirenTerminate; break;
+                case SizedRecord.SlotKind.Delete: needed = ActionAuthorities.eAa_DeleteInactive; break;
+                default: needed = ActionAuthorities.eAa_SectCtrl; break;
+            }
+            if ((item.ActionFlags & (1 << (int)needed)) == 0)
+                return false;
+            VirtualInput input = inputs.FirstOrDefault(x => x.Idx == item.InputIdx);
+            switch (request.Slot)
+            {
+                case SizedRecord.SlotKind.Reset:
+                    if (Has(item, EventStatuses.eEs_ResetTextMandatory) && string.IsNullOrEmpty(request.Caption))
+                        return false;
+                    if (input != null)
+                        return AskOwner(input, VirtualSystemActions.VirtualAction_ResetRequest, request.Caption);
+                    item.ClosedTime = DateTime.Now;
+                    item.ClosedText = request.Caption;
+                    Deactivate(item);
+                    break;
+                case SizedRecord.SlotKind.Acknowledge:
+                    item.EventFlags |= 1 << (int)EventStatuses.eEs_Acked;
+                    item.AckedTime = DateTime.Now;
+                    break;
+                case SizedRecord.SlotKind.Silence:
+                    item.ActionFlags &= ~(int)EventActionFlags.SirenSilence;
+                    break;
+                case SizedRecord.SlotKind.Terminate:
+                    item.ActionFlags &= ~(int)EventActionFlags.SirenTerminate;
+                    break;
+                case SizedRecord.SlotKind.Delete:
+                    if (Has(item, EventStatuses.eEs_Alert))
+                        return false;
+                    data.EventItems.Remove(item);
+                    return true;
+                default:
+                    bool active = request.Slot == SizedRecord.SlotKind.Activate;
+                    if (input != null)
+                        return AskOwner(input, active ? VirtualSystemActions.VirtualAction_SetActive : VirtualSystemActions.VirtualAction_SetPassive, request.Caption);
+                    if (active)
+                        item.EventFlags = (item.EventFlags | (1 << (int)EventStatuses.eEs_Alert)) & ~(1 << (int)EventStatuses.eEs_Inactive);
+                    else
+                        Deactivate(item);
+                    break;
+            }
+            Publish(EventQueueEvents, ToRecord(item, 0));
+            return true;
+        }
+
+        private static bool Has(EventItem item, EventStatuses status)
+        {
+            return (item.EventFlags & (1 << (int)status)) != 0;
+        }
+
+        private static void Deactivate(EventItem item)
+        {
+            item.EventFlags = (item.EventFlags & ~(1 << (int)EventStatuses.eEs_Alert)) | (1 << (int)EventStatuses.eEs_Inactive);
+        }
+
+        private bool AskOwner(VirtualInput input, VirtualSystemActions action, string text)
+        {
+            if (!clients.Contains(input.Owner))
+                return false;
+            NoteRecord note = new NoteRecord(0);
+            note.Kind16 = (NoteRecord.NoteKind)action;
+            note.Priority = input.Idx;
+            note.Body = text;
+            input.Owner.Send(note);
+            return true;
+        }
+
+        private static LargeRecord ToRecord(EventItem item, int requestId)
+        {
+            LargeRecord record = new LargeRecord(item.EventId, item.EventItemId, requestId);
+            record.Counter8 = item.Event;
+            record.Text5 = item.EventText;
+            record.Counter1 = item.UnitId;
+            record.Text1 = item.UnitName;
+            record.Counter5 = item.Priority;
+            record.PrimaryFlags = item.ActionFlags;
+            record.SecondaryFlags = item.EventFlags;
+            record.Moment3 = item.AlarmTime;
+            record.Moment1 = item.AlarmTime;
+            record.Moment5 = item.AckedTime;
+            record.Moment2 = item.ClosedTime;
+            record.Text14 = item.ClosedText;
+            record.Counter11 = item.InputIdx;
+            record.Mode = item.InputIdx >= 0 ? (LargeRecord.LargeMode)SystemTypes.eSt_Virtual : (LargeRecord.LargeMode)SystemTypes.eSt_Localnet;
+            return record;
+        }
+
+        private void HandleGeneralEvents(Client client, HeaderRecord request)
+        {
+            bool success = request.Kind == HeaderRecord.HeaderKind.Kernel;
+            if (success && ((ShortRecord)request).Mode == ShortRecord.ShortMode.SubscriptionCommand_SaveRequest)
+                client.Subscriptions.Add(GeneralEvents);
+            else
+                client.Subscriptions.Remove(GeneralEvents);
+            Final(client, request.Version, success);
+        }
+
+        /// <summary>
+        /// Logs a general event, caused by <paramref name="client"/>'s operator, to the clients that subscribe to them.
+        /// </summary>
+        private void GeneralEvent(Client client, int unitId, string text)
+        {
+            ExtendedRecord4 record = new ExtendedRecord4(0);
+            record.Counter1 = ++logNumber;
+            record.Moment1 = DateTime.Now;
+            record.Text1 = text;
+            record.Counter5 = unitId;
+            record.Text2 = UnitName(unitId);
+            record.Text6 = client.Identifier;
+            Publish(GeneralEvents, record);
+        }
+
+        private void HandleCardEvents(Client client, RecordBase2 request)
+        {
+            bool success = request.Kind == RecordBase2.RecordKind.Chunk;
+            if (success)
+            {
+                ChunkRecord chunk = (ChunkRecord)request;
+                if (chunk.Phase == ChunkRecord.ChunkPhase.CardAccessMsgType_SubscribeSince)
+                    client.Subscriptions.Add(CardEvents);
+                else if (chunk.Phase == ChunkRecord.ChunkPhase.CardAccessMsgType_UnsubscribeCardEvents)
+                    client.Subscriptions.Remove(CardEvents);
+                else
+                {
+                    bool byDates = chunk.Phase == ChunkRecord.ChunkPhase.CardAccessMsgType_QueryBetweenDates;
+                    foreach (CardEvent cardEvent in data.CardEvents.Where(x => byDates ? x.LogTime >= chunk.StartTime && x.LogTime <= chunk.EndTime
+                        : x.Sequence >= chunk.FirstValue && x.Sequence <= chunk.SecondValue))
+                        client.Send(ToRecord(cardEvent));
+                }
+            }
+            Final(client, request.Version, success);
+        }
+
+        /// <summary>
+        /// Logs a card event (a door that <paramref name="client"/>'s operator worked) to the clients that subscribe to them.
+        /// </summary>
+        private void CardEvent(Client client, Device door, string operation)
+        {
+            CardEvent cardEvent = new CardEvent
+            {
+                Sequence = data.CardEvents.Select(x => x.Sequence).DefaultIfEmpty(0).Max() + 1, Identifier = client.Identifier,
+                LogTime = DateTime.Now, Operation = operation, Unit = door.UnitId, SubUnit = door.Id
+            };
+            data.CardEvents.Add(cardEvent);
+            Publish(CardEvents, ToRecord(cardEvent));
+        }
+
+        private static TimedRecord ToRecord(CardEvent cardEvent)
+        {
+            TimedRecord record = new TimedRecord(0);
+            record.Title = cardEvent.Identifier;
+            record.Timestamp = cardEvent.LogTime;
+            record.Summary = cardEvent.Operation;
+            record.Count = cardEvent.Sequence;
+            record.Flags = cardEvent.SubUnit;
+            record.Code = cardEvent.Unit;
+            return record;
+        }
+
+        private void HandleVirtualSystem(Client client, Item request)
+        {
+            bool success = true;
+            VirtualInput input = null;
+            switch (request.Kind)
+            {
+                case Item.ItemKind.Label:
+                    bool inputList = ((LabelRecord)request).Order == (int)EventRecord2.EventKind2.VirtualSystemMessageType_InputsDefinitions;
+                    if (inputList)
+                    {
+                        foreach (VirtualInput item in inputs)
+                            client.Send(new EventRecord2(request.Size, EventRecord2.EventSource.Remote)
+                            {
+                                EventKind = EventRecord2.EventKind2.VirtualSystemMessageType_InputsDefinitions, Code = item.Idx, Name = item.Name,
+                                Repeat = item.Passive, Enabled = item.CanSetPassive, Message = item.Status, Detail = item.Info
+                            });
+                    }
+                    else
+                    {
+                        foreach (NamedItem item in virtualEvents)
+                            client.Send(new EventRecord2(request.Size, EventRecord2.EventSource.Remote)
+                            {
+                                EventKind = EventRecord2.EventKind2.VirtualSystemMessageType_EventsDefinitions, Code = item.Id, Name = item.Name
+                            });
+                    }
+                    break;
+                case Item.ItemKind.Event:
+                    success = Define(client, (EventRecord2)request);
+                    break;
+                case Item.ItemKind.Flag:
+                    FlagRecord state = (FlagRecord)request;
+                    input = inputs.FirstOrDefault(x => x.Idx == state.Revision);
+                    success = input != null;
+                    if (success)
+                        input.Passive = !state.Active;
+                    break;
+                case Item.ItemKind.Note:
+                    NoteRecord note = (NoteRecord)request;
+                    input = inputs.FirstOrDefault(x => x.Idx == note.Priority);
+                    success = input != null;
+                    if (success)
+                        Restore(input, note.Body);
+                    break;
+                default:
+                    success = false;
+                    break;
+            }
+            Final(client, request.Size, success);
+        }
+
+        private bool Define(Client client, EventRecord2 request)
+        {
+            VirtualInput input = inputs.FirstOrDefault(x => x.Idx == (request.EventKind == EventRecord2.EventKind2.VirtualSystemMessageType_SendEvent ? request.Count : request.Code));
+            NamedItem virtualEvent = virtualEvents.FirstOrDefault(x => x.Id == request.Code);
+            switch (request.EventKind)
+            {
+                case EventRecord2.EventKind2.VirtualSystemMessageType_InputsDefinitions:
+                    if (input == null)
+                    {
+                        input = new VirtualInput { Idx = request.Code };
+                        inputs.Add(input);
+                    }
+                    input.Name = request.Name;
+                    input.Passive = request.Repeat;
+                    input.CanSetPassive = request.Enabled;
+                    input.Owner = client;
+                    return true;
+                case EventRecord2.EventKind2.VirtualSystemMessageType_InputStatus:
+                    if (input == null)
+                        return false;
+                    input.Status = request.Message;
+                    input.Info = request.Detail;
+                    return true;
+                case EventRecord2.EventKind2.VirtualSystemMessageType_DeleteInput:
+                    return inputs.Remove(input);
+                case EventRecord2.EventKind2.VirtualSystemMessageType_EventsDefinitions:
+                    if (virtualEvent == null)
+                    {
+                        virtualEvent = new NamedItem { Id = request.Code };
+                        virtualEvents.Add(virtualEvent);
+                    }
+                    virtualEvent.Name = request.Name;
+                    return true;
+                case EventRecord2.EventKind2.VirtualSystemMessageType_DeleteEvent:
+                    return virtualEvents.Remove(virtualEvent);
+                case EventRecord2.EventKind2.VirtualSystemMessageType_SendEvent:
+                    if (input == null || virtualEvent == null)
+                        return false;
+                    if (request.Repeat)
+                    {
+                        Restore(input, null);
+                        return true;
+                    }
+                    EventItem item = new EventItem
+                    {
+                        EventId = data.EventItems.Select(x => x.EventId).DefaultIfEmpty(0).Max() + 1, EventItemId = 1, Event = virtualEvent.Id,
+                        EventText = virtualEvent.Name, UnitName = input.Name, AlarmTime = DateTime.Now, InputIdx = input.Idx,
+                        ActionFlags = (int)(EventActionFlags.Ack | EventActionFlags.SectCtrl | EventActionFlags.DeleteInactive | (request.Enabled ? EventActionFlags.Reset : 0)),
+                        EventFlags = (1 << (int)EventStatuses.eEs_Alert) | (request.Enabled ? 1 << (int)EventStatuses.eEs_CanReset : 0)
+                    };
+                    data.EventItems.Add(item);
+                    Publish(EventQueueEvents, ToRecord(item, 0));
+                    GeneralEvent(client, 0, input.Name + ": " + virtualEvent.Name);
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// The input is back to normal: the event items it raised become inactive.
+        /// </summary>
+        private void Restore(VirtualInput input, string text)
+        {
+            foreach (EventItem item in data.EventItems.Where(x => x.InputIdx == input.Idx && Has(x, EventStatuses.eEs_Alert)))
+            {
+                item.EventFlags |= 1 << (int)EventStatuses.eEs_InputResetted;
+                item.ClosedText = text;
+                Deactivate(item);
+                Publish(EventQueueEvents, ToRecord(item, 0));
+            }
+        }
+    }
+}
