@@ -1,0 +1,8 @@
+namespace EvnoTro.Console.Bootstrap.Model
+{
+    public enum ExitCode
+    {
+        Success = 0,
+        CommandError = 1
+    }
+}
