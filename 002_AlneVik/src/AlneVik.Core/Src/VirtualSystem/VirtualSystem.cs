@@ -21,11 +21,6 @@ class VirtualSystem : IVirtualSystem
     public event vsOnActionRequest OnActionRequest;
     internal event DefinitionHandler DefinitionReceived;
 
-    public EvvirenSession.ErrorCodes LastErrorCode
-    {
-        get { return errorCode; }
-    }
-
     public VirtualSystem(EvvirenSession session)
     {
         this.session = session;
