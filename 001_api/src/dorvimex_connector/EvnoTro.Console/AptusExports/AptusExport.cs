@@ -1,11 +1,10 @@
 using EvnoTro.API.ServiceModel.Dtos;
+using EvnoTro.Console.Common;
 using EvnoTro.Console.Extensions;
 using EvnoTro.Console.Model;
 using EvnoTro.Console.UserInterface;
-using ServiceStack;
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 
 namespace EvnoTro.Console.AptusExports
@@ -21,17 +20,11 @@ namespace EvnoTro.Console.AptusExports
         public DateTime To { get; set; }
     }
 
-    public class AptusExport
+    public class AptusExport : ImportFileExport<AptusBooking>
     {
-        private readonly IUserInterface UI;
-
-        public AptusExport(EvnoTroConfig evnoTroConfig, IUserInterface userInterface)
+        public AptusExport(EvnoTroConfig evnoTroConfig, IUserInterface userInterface) : base(evnoTroConfig, userInterface, "Aptus")
         {
-            EvnoTroConfig = evnoTroConfig;
-            UI = userInterface;
         }
-
-        public EvnoTroConfig EvnoTroConfig { get; }
 
         public IEnumerable<AptusBooking> GetAptusBooking(BookingQueryResponse booking, CustomerQueryResponse customer, List<ResourceQueryResponse> resources)
         {
@@ -45,13 +38,6 @@ namespace EvnoTro.Console.AptusExports
                 From = booking.From,
                 To = booking.To
             });
-        }
-
-        public void SaveOutputFile(List<AptusBooking> bookings, string outputFilePath)
-        {
-            var path = outputFilePath ?? EvnoTroConfig.OutputFilename;
-            File.WriteAllText(path, bookings.ToCsv());
-            UI.DisplayAndLog("{0} Aptus rows written to {1}", bookings.Count, path);
         }
     }
 }

@@ -1,11 +1,10 @@
 using EvnoTro.API.ServiceModel.Dtos;
+using EvnoTro.Console.Common;
 using EvnoTro.Console.Extensions;
 using EvnoTro.Console.Model;
 using EvnoTro.Console.UserInterface;
-using ServiceStack;
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 
 namespace EvnoTro.Console.RCOExports
@@ -22,17 +21,11 @@ namespace EvnoTro.Console.RCOExports
         public DateTime To { get; set; }
     }
 
-    public class RCOExport
+    public class RCOExport : ImportFileExport<RcoBooking>
     {
-        private readonly IUserInterface UI;
-
-        public RCOExport(EvnoTroConfig evnoTroConfig, IUserInterface userInterface)
+        public RCOExport(EvnoTroConfig evnoTroConfig, IUserInterface userInterface) : base(evnoTroConfig, userInterface, "RCO")
         {
-            EvnoTroConfig = evnoTroConfig;
-            UI = userInterface;
         }
-
-        public EvnoTroConfig EvnoTroConfig { get; }
 
         public IEnumerable<RcoBooking> GetRcoBooking(BookingQueryResponse booking, CustomerQueryResponse customer, List<ResourceQueryResponse> resources)
         {
@@ -47,13 +40,6 @@ namespace EvnoTro.Console.RCOExports
                 From = booking.From,
                 To = booking.To
             });
-        }
-
-        public void SaveOutputFile(List<RcoBooking> bookings, string outputFilePath)
-        {
-            var path = outputFilePath ?? EvnoTroConfig.OutputFilename;
-            File.WriteAllText(path, bookings.ToCsv());
-            UI.DisplayAndLog("{0} RCO rows written to {1}", bookings.Count, path);
         }
     }
 }
