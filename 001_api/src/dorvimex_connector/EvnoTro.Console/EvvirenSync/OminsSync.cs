@@ -52,17 +52,15 @@ namespace EvnoTro.Console.EvvirenSync
             return (person.InternalId, externalId);
         }
 
-        // One reservation per booked resource with an access group, identified by booking and resource.
+        // One reservation per booked resource with an access group, identified by booking and resource (the server updates the one it has under that identifier).
         public void AddUpdateReservation(int personId, string evvirenCustomerNumber, BookingQueryResponse booking, List<ResourceQueryResponse> resources)
         {
-            var reservations = Reservations.GetAllReservations();
             foreach (var resource in resources.Where(r => !string.IsNullOrEmpty(r.AccessGroup)))
             {
                 var identifier = booking.Id + "-" + resource.Id;
                 Reservations.AddUpdateReservationUsingAccessGroup(new EvvirenReservation
                 {
                     Identifier = identifier,
-                    ReservationID = reservations.FirstOrDefault(r => r.Identifier == identifier)?.ReservationID ?? 0,
                     Object1 = evvirenCustomerNumber,
                     Object2 = personId.ToString(),
                     Object3 = resource.Name,
