@@ -22,7 +22,7 @@ namespace EvvirenServer
                 PersonRecord person = (PersonRecord)request;
                 if (person.otpdg_data_type == EvvirenRecord.RecordOperation.OTPDG_DATATYPE_RETRIEVE)
                 {
-                    Person found = data.Persons.FirstOrDefault(x => string.IsNullOrEmpty(person.otpdg_EXT_ID) ? x.Id == person.dus : x.ExternalId == person.otpdg_EXT_ID);
+                    Person found = FindPerson(person);
                     if (found != null)
                         answers.Add(ToRecord(found));
                     status = EvvirenResponse.ResponseStatus.Done;
@@ -87,9 +87,17 @@ namespace EvvirenServer
             return (EvvirenResponse.ResponseStatus)error;
         }
 
+        /// <summary>
+        /// The person of <paramref name="record"/>: by its external id, or by its internal id when it has none.
+        /// </summary>
+        private Person FindPerson(PersonRecord record)
+        {
+            return data.Persons.FirstOrDefault(x => string.IsNullOrEmpty(record.otpdg_EXT_ID) ? x.Id == record.dus : x.ExternalId == record.otpdg_EXT_ID);
+        }
+
         private EvvirenResponse.ResponseStatus UpdatePerson(PersonRecord record)
         {
-            Person person = data.Persons.FirstOrDefault(x => string.IsNullOrEmpty(record.otpdg_EXT_ID) ? x.Id == record.dus : x.ExternalId == record.otpdg_EXT_ID);
+            Person person = FindPerson(record);
             if (record.otpdg_data_type == EvvirenRecord.RecordOperation.OTPDG_DATATYPE_DELETE || record.otpdg_data_type == EvvirenRecord.RecordOperation.OTPDG_DATATYPE_REMOVE)
             {
                 if (person == null)
