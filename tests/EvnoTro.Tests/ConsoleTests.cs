@@ -62,17 +62,19 @@ namespace EvnoTro.Tests
         [Fact]
         public void EvvirenTwice()
         {
-            using (var evviren = new Evviren(false))
+            using (var evviren = new Evviren())
             {
                 evvirenPort = evviren.Server.Port;
+                // Booking 103 is cancelled: the reservation an earlier run left is deleted, and the second run has none to delete.
+                evviren.Session.Reservations.AddUpdateReservationUsingAccessGroup(new EvvirenReservation { Identifier = "103-11", UnitId = 2, AccessGroupId = 11, From = DateTime.Now, To = DateTime.Now.AddHours(1) });
                 Assert.Equal(0, Run("secret", "evviren"));
                 Assert.Equal(0, Run("secret", "evviren"));
-                Assert.Equal(ConnectionMsg.Connected, evviren.Session.Connect("127.0.0.1", evvirenPort, "evviren-test"));
                 var anna = evviren.Session.PersonRegistry.GetPerson("a1b2c3d4-0000-4000-8000-000000000001", EvvirenPerson.PersonObjects.PersonObj_Identifier);
                 Assert.Equal(new[] { "Anna", "Berg", "anna.berg@example.com", "1234", "04A3B2C1" }, new[] { anna.Name, anna.LastName, anna.Email, anna.PIN, anna.Cards.Single().CardCode });
                 Assert.Equal("1235", evviren.Session.PersonRegistry.GetPersons("a1b2c3d4-0000-4000-8000-000000000002").Single().PIN);
                 var reservations = evviren.Session.Reservations.GetAllReservations().Where(r => r.Object1 == anna.ExternalID).ToList();
-                Assert.Equal(new[] { "101-11", "103-11" }, reservations.Select(r => r.Identifier));
+                Assert.Equal(new[] { "101-11" }, reservations.Select(r => r.Identifier));
+                Assert.DoesNotContain(evviren.Session.Reservations.GetAllReservations(), r => r.Identifier.StartsWith("103-"));
                 Assert.Equal(new DateTime(2040, 5, 4, 17, 45, 0), reservations[0].From);
             }
         }

@@ -1,5 +1,6 @@
 using AlneVik;
 using EvnoTro.API.ServiceModel.Dtos;
+using EvnoTro.API.ServiceModel.Enums;
 using EvnoTro.Console.Extensions;
 using EvnoTro.Console.Model;
 using EvnoTro.Console.UserInterface;
@@ -53,11 +54,25 @@ namespace EvnoTro.Console.EvvirenSync
         }
 
         // One reservation per booked resource with an access group, identified by booking and resource (the server updates the one it has under that identifier).
+        // An unbooked, reserved or cancelled booking has its reservations deleted instead; one that was never synced has none to delete.
         public void AddUpdateReservation(int personId, string evvirenCustomerNumber, BookingQueryResponse booking, List<ResourceQueryResponse> resources)
         {
+            var removed = booking.StatusId >= (int)BookingStatusEnum.TimeUnbooked && booking.StatusId <= (int)BookingStatusEnum.TimeCanceled;
             foreach (var resource in resources.Where(r => !string.IsNullOrEmpty(r.AccessGroup)))
             {
                 var identifier = booking.Id + "-" + resource.Id;
+                if (removed)
+                {
+                    try
+                    {
+                        Reservations.DeleteReservation(identifier);
+                        UI.DisplayAndLog("Reservation {0} deleted", identifier);
+                    }
+                    catch (AlneVikException)
+                    {
+                    }
+                    continue;
+                }
                 Reservations.AddUpdateReservationUsingAccessGroup(new EvvirenReservation
                 {
                     Identifier = identifier,
