@@ -2,6 +2,9 @@
 // organizations, departments, person types and the person change subscription).
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using AlneVik;
@@ -24,7 +27,7 @@ namespace EvvirenServer
                 {
                     Person found = FindPerson(person);
                     if (found != null)
-                        answers.Add(ToRecord(found));
+                        answers.Add(WithPhoto(ToRecord(found), found, person.otpdg_object_mask));
                     status = EvvirenResponse.ResponseStatus.Done;
                 }
                 else
@@ -143,6 +146,8 @@ namespace EvvirenServer
             index = 0;
             for (PersonShareRecord share; (share = record.dyp(ref index)) != null;)
                 Share(person, share);
+            if (record.dyq(PersonRecord.PersonField.OTPDG_INCLUDEOBJECT_IMAGE))
+                person.Photo = record.otpdg_photo;
             Changed(person);
             return EvvirenResponse.ResponseStatus.Ok;
         }
@@ -334,6 +339,28 @@ namespace EvvirenServer
                 record.addObjToList(new PersonalFieldRecord(field.Key, field.Key.ToString(), 0, "", person.Organization, person.Department, 0) { Text = field.Value });
             foreach (NamedItem share in person.Shares)
                 record.addObjToList(new PersonShareRecord(-1, share.ParentId, share.UnitId, share.Code) { ExternalId = person.ExternalId });
+            return record;
+        }
+
+        /// <summary>
+        /// Adds the photo of <paramref name="person"/> and a thumbnail of at most 50x50 to <paramref name="record"/> when <paramref name="mask"/> asks for the picture or its thumbnail.
+        /// </summary>
+        private static PersonRecord WithPhoto(PersonRecord record, Person person, int mask)
+        {
+            if (person.Photo == null || (mask & (int)(EvvirenPerson.PersonObjects.PersonObj_Picture | EvvirenPerson.PersonObjects.PersonObj_PictureThumb)) == 0)
+                return record;
+            record.otpdg_photo = person.Photo;
+            using (Image photo = Image.FromStream(new MemoryStream(person.Photo)))
+            {
+                double scale = Math.Min(1, Math.Min(50.0 / photo.Width, 50.0 / photo.Height));
+                using (Image thumb = photo.GetThumbnailImage(Math.Max(1, (int)(photo.Width * scale)), Math.Max(1, (int)(photo.Height * scale)), null, IntPtr.Zero))
+                using (MemoryStream stream = new MemoryStream())
+                {
+                    thumb.Save(stream, ImageFormat.Jpeg);
+                    record.dvy = stream.ToArray();
+                }
+            }
+            record.selectObject(PersonRecord.PersonField.OTPDG_INCLUDEOBJECT_IMAGE);
             return record;
         }
 

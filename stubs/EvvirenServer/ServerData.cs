@@ -107,6 +107,7 @@ namespace EvvirenServer
         public Dictionary<int, string> Fields { get; set; } = new Dictionary<int, string>();
         public List<NamedItem> Shares { get; set; } = new List<NamedItem>();
         public List<Access> Access { get; set; } = new List<Access>();
+        public byte[] Photo { get; set; }
     }
 
     public class Card

@@ -1,4 +1,7 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using AlneVik;
 using Xunit;
@@ -22,8 +25,15 @@ namespace EvnoTro.Tests
 
                 var person = new EvvirenPerson("Åke", "Ström", 1, 1, 1) { ExternalID = "p-200", Email = "ake@example.se", PIN = "9876", ValidFrom = new DateTime(2026, 1, 1), ValidTo = new DateTime(2026, 12, 31) };
                 person.AddCard(new EvvirenCardCode("0A0B0C0D"));
+                string photoFile = Path.Combine(Path.GetTempPath(), "p-200.jpg");
+                using (var photo = new Bitmap(120, 80))
+                    photo.Save(photoFile, ImageFormat.Jpeg);
+                person.SetImageFromFile(photoFile);
                 registry.AddOrUpdatePerson(person);
                 Assert.True(Evviren.Pump(() => changed != null && changed.ExternalId == "p-200"));
+                IEvvirenPerson pictured = registry.GetPerson("p-200", EvvirenPerson.PersonObjects.PersonObj_Picture);
+                Assert.Equal(new Size(120, 80), pictured.Image.Size);
+                Assert.True(pictured.ImageThumb.Width <= 50 && pictured.ImageThumb.Height <= 50);
                 registry.UpdateExtraPersonalField("p-200", 10002, "Lgh 1202");
                 registry.SharePerson("p-200", 1, 1, 1);
                 registry.UpdateCard(new EvvirenCardCode("0A0B0C0D") { State = 0, AssignedPersonId = registry.GetPerson("p-200").InternalId });
