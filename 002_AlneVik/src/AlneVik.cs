@@ -477,9 +477,6 @@ namespace AlneVik
 
     #region ---------------  Connection manager  ---------------
 
-    /// <summary>
-    /// Session with the Evviren server
-    /// </summary>
     public enum ConnectionMsg : int
     {
         Connected = 0,
@@ -488,6 +485,9 @@ namespace AlneVik
         ErrIdentifier           // the server refused the identifier
     }
 
+    /// <summary>
+    /// Session with the Evviren server
+    /// </summary>
     public interface IEvvirenSession : IDisposable
     {
         //Connect Disconnect
@@ -719,13 +719,13 @@ namespace AlneVik
         Delete = 2,
     }
 
-    /// <summary>
-    /// Read and modify person access interface for a specific person and unit
-    /// </summary>
     public interface IEvvirenPersonEvent
     {
     }
 
+    /// <summary>
+    /// Read and modify person access interface for a specific person and unit
+    /// </summary>
     public interface IEvvirenPersonAccess
     {
         /// <summary>
@@ -777,13 +777,13 @@ namespace AlneVik
 
     #region ---------------  Query person registry   ---------------
 
-    /// <summary>
-    /// RelType_AND or RelType_OR
-    /// </summary>
     public class PersonalFieldQueryBase
     {
     }
 
+    /// <summary>
+    /// RelType_AND or RelType_OR
+    /// </summary>
     public enum QueryOperationType : int
     {
 

@@ -1,5 +1,5 @@
-// Stand-in for the BillMateIntegration and PaysonIntegrationCO2 payment-provider libraries
-// (not served by the registry): only the type names the DTOs use.
+// Stand-in for the BillMateIntegration and PaysonIntegrationCO2 payment-provider libraries:
+// only the type names the DTOs use.
 namespace PaysonIntegrationCO2.Models.Enums
 {
     public enum CheckoutStatus { }

@@ -94,7 +94,7 @@ namespace ServiceStack
                 {
                     var body = reader.ReadToEnd();
                     var message = JsonObject.Parse(body)?.Object("ResponseStatus")?.Get("Message") ?? response.StatusDescription;
-                    throw new WebServiceException(message) { StatusCode = (int)response.StatusCode, StatusDescription = response.StatusDescription, ResponseBody = body };
+                    throw new WebServiceException(message);
                 }
             }
         }
@@ -105,9 +105,5 @@ namespace ServiceStack
         public WebServiceException(string message) : base(message)
         {
         }
-
-        public int StatusCode { get; set; }
-        public string StatusDescription { get; set; }
-        public string ResponseBody { get; set; }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for ServiceStack.Interfaces/Client (not served by the registry): only the attributes,
+// Stand-in for ServiceStack.Interfaces/Client: only the attributes,
 // interfaces and classes that the EvnoTro.API.ServiceModel DTOs use.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Types the ServiceModel names but the first commit does not hold.
+// Db models of the EvnoTro API that the ServiceModel names, with no members of their own.
 namespace EvnoTro.API.ServiceModel.Db
 {
     public class Service { }

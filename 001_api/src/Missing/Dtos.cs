@@ -1,4 +1,4 @@
-// Types the ServiceModel names but the first commit does not hold.
+// Request and response DTOs of the EvnoTro API that the ServiceModel names.
 namespace EvnoTro.API.ServiceModel.Dtos
 {
     public class AddCustomField

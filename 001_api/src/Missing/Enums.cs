@@ -1,4 +1,4 @@
-// Types the ServiceModel names but the first commit does not hold.
+// Enums of the EvnoTro API: booking statuses, schedule types, payment origins and options, company statuses and weekdays.
 namespace EvnoTro.API.ServiceModel.Enums
 {
     public enum BookingStatusEnum

@@ -1,4 +1,4 @@
-// Types the ServiceModel names but the first commit does not hold.
+// Interfaces that the ServiceModel's DTOs and Db models implement.
 using System;
 
 namespace EvnoTro.API.ServiceModel.Interfaces

@@ -1,4 +1,4 @@
-// Namespaces the ServiceModel imports but the first commit does not declare.
+// Namespaces of the EvnoTro API that the ServiceModel imports and that hold no types of their own here.
 namespace EvnoTro.API.ServiceModel.Seed { }
 namespace EvnoTro.API.ServiceModel.Support { }
 namespace EvnoTro.API.ServiceModel.Dtos.Companies { }

@@ -37,7 +37,7 @@ internal class ResponseWaiter {
     }
 
     /// <summary>
-    /// Stores a response and wakes the waiting caller; ignored when nobody waits.
+    /// Stores a response and wakes the waiting caller; one that comes before the wait is kept for it.
     /// </summary>
     public void Complete(SerializedObject obj) {
         response = obj;

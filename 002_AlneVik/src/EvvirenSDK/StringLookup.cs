@@ -1,6 +1,5 @@
 /// <summary>
-/// The obfuscator's string table. Its strings were lost with the decompilation,
-/// so every id reads as an empty string.
+/// The obfuscator's string table: it holds no strings, so every id reads as an empty string.
 /// </summary>
 internal static class StringLookup {
     public static string Get(int id) {

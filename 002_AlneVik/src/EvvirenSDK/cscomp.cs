@@ -327,7 +327,7 @@ internal class StringValue:Value2 {
     /// Reads the string from stream <paramref name="m"/> (overriden from base class).
     /// </summary>
     /// <param name="m">Reference to a <c>BinaryReader</c> stream.</param>
-    /// <returns><c>Int32</c> is the string length plus 4.
+    /// <returns><c>Int32</c> is the string length plus 5.
     /// </returns>
     public override int ReadFrom(ref BinaryReader m) {
         int i = IntValue.SwapEndian(m.ReadInt32());
