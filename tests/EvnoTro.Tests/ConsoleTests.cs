@@ -72,9 +72,10 @@ namespace EvnoTro.Tests
                 var anna = evviren.Session.PersonRegistry.GetPerson("a1b2c3d4-0000-4000-8000-000000000001", EvvirenPerson.PersonObjects.PersonObj_Identifier);
                 Assert.Equal(new[] { "Anna", "Berg", "anna.berg@example.com", "1234", "04A3B2C1" }, new[] { anna.Name, anna.LastName, anna.Email, anna.PIN, anna.Cards.Single().CardCode });
                 Assert.Equal("1235", evviren.Session.PersonRegistry.GetPersons("a1b2c3d4-0000-4000-8000-000000000002").Single().PIN);
-                var reservations = evviren.Session.Reservations.GetAllReservations().Where(r => r.Object1 == anna.ExternalID).ToList();
+                var all = evviren.Session.Reservations.GetAllReservations();
+                var reservations = all.Where(r => r.Object1 == anna.ExternalID).ToList();
                 Assert.Equal(new[] { "101-11" }, reservations.Select(r => r.Identifier));
-                Assert.DoesNotContain(evviren.Session.Reservations.GetAllReservations(), r => r.Identifier.StartsWith("103-"));
+                Assert.DoesNotContain(all, r => r.Identifier.StartsWith("103-"));
                 Assert.Equal(new DateTime(2040, 5, 4, 17, 45, 0), reservations[0].From);
             }
         }
