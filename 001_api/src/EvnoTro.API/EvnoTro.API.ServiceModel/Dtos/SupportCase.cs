@@ -18,7 +18,6 @@ public class CreateSupportCase : IReturn<CreateSupportCaseResponse>, ICompany
     public virtual Guid? CompanyId { get; set; }
 
     [ApiMember(Description = "The case title.", IsRequired = true)]
-    [IgnoreDataMember]
     public virtual string Title { get; set; }
 
     [ApiMember(Description = "The case description.", IsRequired = true)]

@@ -13,6 +13,7 @@ namespace EvnoTro.API.ServiceModel.Dtos
         public CreateResource()
         {
             this.CustomFields = new List<AddCustomField>();
+            this.Active = true;
         }
         /// <summary>
         /// The company id
