@@ -101,7 +101,7 @@ namespace AlneVik {
             }
         }
 
-        public void Disconnect() => evvirenConn.Disconnect();
+        public void Disconnect() => evvirenConn?.Disconnect();
 
         private void NotifyDisconnected()
         {
@@ -339,6 +339,7 @@ namespace AlneVik {
             catch {
                 _LastError = -1;
                 _LastErrorText = "Unhandled exception.";
+                return false;
             }
 
             return true;
@@ -379,6 +380,7 @@ namespace AlneVik {
             catch {
                 _LastError = -1;
                 _LastErrorText = "Unhandled exception.";
+                return false;
             }
 
             return true;

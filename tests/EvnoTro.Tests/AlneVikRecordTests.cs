@@ -40,6 +40,8 @@ namespace EvnoTro.Tests
             index = 0;
             Assert.Equal("A1B2", loadedPerson.cst(ref index).CardCode);
             Assert.Null(loadedPerson.cst(ref index));
+            Assert.Equal(Codes.ItemKind.ControlChannel, ((TimestampedRecord)RecordFile.Load(new TimestampedRecord(Codes.ItemKind.ControlChannel, 1, 2, "kanal").Serialize())).Kind13);
+            Assert.Equal(Codes.ItemKind.ControlChannel, ((ExtendedRecord2)RecordFile.Load(new ExtendedRecord2(Codes.ItemKind.ControlChannel, 1, 2, 3, 4).Serialize())).Kind12);
         }
 
         [Fact]

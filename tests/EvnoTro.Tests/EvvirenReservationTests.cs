@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using AlneVik;
 using Xunit;
 
@@ -30,6 +31,7 @@ namespace EvnoTro.Tests
                 Assert.Equal(new[] { "bokning-1", "bokning-3", "seed-1" }, reservations.GetAllReservations().Select(x => x.Identifier).OrderBy(x => x));
                 reservations.DeleteAllReservations();
                 Assert.Empty(reservations.GetAllReservations());
+                Assert.Null(Handlers(reservations, "ReservationChanged"));
             }
         }
 
@@ -46,7 +48,12 @@ namespace EvnoTro.Tests
                 reservations.DeleteReservationObject(3);
                 Assert.Equal(new[] { 1, 2 }, reservations.GetAllReservationObjects().Select(x => x.ObjectId));
                 Assert.Throws<AlneVikException>(() => reservations.DeleteReservationObject(3));
+                Assert.Null(Handlers(reservations, "ReservationObjectChanged"));
             }
         }
+
+        // A list fetch must not leave its receiver subscribed to the manager's events.
+        private static object Handlers(IEvvirenReservations reservations, string name) =>
+            typeof(ReservationManager).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(reservations);
     }
 }

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Concurrent;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using AlneVik;
 using Xunit;
 
@@ -29,10 +32,36 @@ namespace EvnoTro.Tests
             {
                 Assert.Equal(ConnectionMsg.ErrIdentifier, evviren.Session.Connect("127.0.0.1", evviren.Server.Port, "okänd"));
                 Assert.False(evviren.Session.IsConnected);
+                evviren.Session.Disconnect();
                 int port = evviren.Server.Port;
                 evviren.Server.Stop();
                 Assert.Equal(ConnectionMsg.ErrIPCom, new EvvirenSession().Connect("127.0.0.1", port, "evviren-test"));
             }
+        }
+
+        [Fact]
+        public void ConnectionReadsForADataSubscriberAndOutlivesAThrowingHandler()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var connection = new TcpConnection();
+            var received = new ConcurrentQueue<byte>();
+            connection.DataReceived += (sender, e) =>
+            {
+                received.Enqueue(e.GetData()[0]);
+                if (e.GetData()[0] == 1)
+                    throw new InvalidOperationException();
+            };
+            Assert.True(connection.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port));
+            using (TcpClient peer = listener.AcceptTcpClient())
+            {
+                peer.GetStream().Write(new byte[] { 1 }, 0, 1);
+                Assert.True(Evviren.Pump(() => received.Count == 1));
+                peer.GetStream().Write(new byte[] { 2 }, 0, 1);
+                Assert.True(Evviren.Pump(() => received.Count == 2));
+            }
+            connection.Shutdown();
+            listener.Stop();
         }
     }
 }

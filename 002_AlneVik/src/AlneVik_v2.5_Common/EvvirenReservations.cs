@@ -53,12 +53,19 @@ internal class ReservationManager : IEvvirenReservations
         ReservationList receiver = new ReservationList(req.Size);
         ReservationChanged += new ReservationEventHandler(receiver.AddMatching);
 
-        if (ReceiveReply(req))
+        try
         {
-            return receiver;
-        }
+            if (ReceiveReply(req))
+            {
+                return receiver;
+            }
 
-        throw new AlneVikException(LastErrorCode);
+            throw new AlneVikException(LastErrorCode);
+        }
+        finally
+        {
+            ReservationChanged -= new ReservationEventHandler(receiver.AddMatching);
+        }
     }
 
     public System.Collections.Generic.IList<IEvvirenReservationObject> GetAllReservationObjects()
@@ -71,12 +78,19 @@ internal class ReservationManager : IEvvirenReservations
         ReservationObjectList receiver = new ReservationObjectList(req.Size);
         ReservationObjectChanged += new ReservationObjectEventHandler(receiver.AddIfUnitMatches);
 
-        if (ReceiveReply(req))
+        try
         {
-            return receiver;
-        }
+            if (ReceiveReply(req))
+            {
+                return receiver;
+            }
 
-        throw new AlneVikException(LastErrorCode);           
+            throw new AlneVikException(LastErrorCode);
+        }
+        finally
+        {
+            ReservationObjectChanged -= new ReservationObjectEventHandler(receiver.AddIfUnitMatches);
+        }
     }
 
     public System.Collections.Generic.IList<IEvvirenAccessGroup> GetAllAccessGroups()

@@ -96,13 +96,11 @@ namespace AlneVik
                     aaz = System.Drawing.Image.FromStream(thumbC);
                 }
                 catch (Exception) { }
-                thumbC.Dispose();
             }
             if (s.dvx != null)
             {
                 MemoryStream imageC = new MemoryStream(s.dvx);
                 aay = System.Drawing.Image.FromStream(imageC);
-                imageC.Dispose();
             }
             this.ImageUpdated = false;
         }

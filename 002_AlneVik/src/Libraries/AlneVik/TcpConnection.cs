@@ -245,6 +245,7 @@ internal class TcpConnection
 		{
 			lock (this)
 			{
+				asyncResult = null;
 				if (this.stream != null)
 				{
 					try
@@ -262,10 +263,6 @@ internal class TcpConnection
 					}
 					catch (NotSupportedException)
 					{
-					}
-					finally
-					{
-						asyncResult = null;
 					}
 				}
 			}
@@ -305,7 +302,13 @@ internal class TcpConnection
 					Array.Copy(this.buffers[num], array, num2);
 					this.bufferLengths[num] = 0;
 				}
-				this.ProcessData(0, ref array, num2);
+				try
+				{
+					this.ProcessData(0, ref array, num2);
+				}
+				catch (Exception)
+				{
+				}
 			}
 		}
 		catch (ThreadAbortException)
@@ -360,7 +363,7 @@ internal class TcpConnection
 		}
 		lock (this)
 		{
-			this.stream.BeginWrite(array, 0, array.GetLength(0), this.writeCallback, null);
+			this.stream.EndWrite(this.stream.BeginWrite(array, 0, array.GetLength(0), this.writeCallback, null));
 		}
 	}
 
@@ -368,7 +371,7 @@ internal class TcpConnection
 	{
 		lock (this)
 		{
-			this.stream.BeginWrite(data, 0, data.GetLength(0), this.writeCallback, null);
+			this.stream.EndWrite(this.stream.BeginWrite(data, 0, data.GetLength(0), this.writeCallback, null));
 		}
 	}
 
@@ -383,7 +386,7 @@ internal class TcpConnection
 		array[0] = value;
 		lock (this)
 		{
-			this.stream.BeginWrite(array, 0, array.GetLength(0), this.writeCallback, null);
+			this.stream.EndWrite(this.stream.BeginWrite(array, 0, array.GetLength(0), this.writeCallback, null));
 		}
 	}
 
@@ -473,7 +476,7 @@ internal class TcpConnection
 					}
 				}
 			}
-			if (this.Disconnected != null)
+			if (this.DataReceived != null || this.Disconnected != null)
 			{
 				lock (this)
 				{

@@ -16,6 +16,7 @@ internal class ExtendedRecord2 : SerializedObject
 
     public ExtendedRecord2(Codes.ItemKind kind, int id, int index, int start, int end) : base(ObjectKind.Value9, id)
     {
+        Kind12 = kind;
         Index = index;
         Start = start;
         End = end;

@@ -23,6 +23,7 @@ internal class TimestampedRecord : SerializedObject
 
     public TimestampedRecord(Codes.ItemKind kind, int id, int size, string label) : base(ObjectKind.Value6, id)
     {
+        Kind13 = kind;
         Size3 = size;
         Label = label;
         this.RegisterFields();

@@ -212,6 +212,7 @@ namespace AlneVik
             m_Id = -1;
             Name = s.Name;
             Id = s.OrganizationId;
+            m_Departments = new List<EvvirenDepartment>();
         }
 
         public override string ToString()
