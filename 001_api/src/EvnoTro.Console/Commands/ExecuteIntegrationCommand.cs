@@ -65,7 +65,7 @@ namespace EvnoTro.Console.Commands
                 // Get rco, aptus or evviren configuration and control variables for mode and what to export
                 RCOExport _rcoExporte = null;
                 AptusExport _aptusExporte = null;
-                EvvirenSync.OminsSync _omniSync = null;
+                EvvirenSync.EvvirenSynchronizer evvirenSynchronizer = null;
                 List<RcoBooking> rcoExports = new List<RcoBooking>();
                 List<AptusBooking> aptusExports = new List<AptusBooking>();
                 switch (Argument.IntegrationName)
@@ -83,10 +83,10 @@ namespace EvnoTro.Console.Commands
                     case ("evviren"):
                         UI.DisplayAndLog("Sync EVVIREN bookings...");
                         UI.DisplayAndLog("Connecting Evviren...");
-                        _omniSync = new EvvirenSync.OminsSync(evnoTroConfig, UI);
+                        evvirenSynchronizer = new EvvirenSync.EvvirenSynchronizer(evnoTroConfig, UI);
                         evnoTroConfig.EvvirenSession.Connect(evnoTroConfig.AlneVikHost, evnoTroConfig.AlneVikPort, evnoTroConfig.AlneVikIdentifier);
                         UI.DisplayAndLog("Connected...");
-                        _omniSync.LoadPersons(evnoTroConfig);
+                        evvirenSynchronizer.LoadPersons(evnoTroConfig);
                         break;
                     default:
                         break;
@@ -97,7 +97,7 @@ namespace EvnoTro.Console.Commands
                         rcoExports = GetRCOExportsList(bookings, commonCmd, _rcoExporte);
                         break;
                     case ("evviren"):
-                        OmniSyncBookings(bookings, commonCmd, _omniSync);
+                        SyncEvvirenBookings(bookings, commonCmd, evvirenSynchronizer);
                         break;
                     case ("aptus"):
                         aptusExports = GetAptusExportsList(bookings, commonCmd, _aptusExporte);
@@ -127,7 +127,7 @@ namespace EvnoTro.Console.Commands
 
             return Task.FromResult(ExitCode.CommandError);
         }
-        private void OmniSyncBookings(IEnumerable<BookingQueryResponse> bookings, CommonCmd commonCmd, EvvirenSync.OminsSync _omniSync)
+        private void SyncEvvirenBookings(IEnumerable<BookingQueryResponse> bookings, CommonCmd commonCmd, EvvirenSync.EvvirenSynchronizer evvirenSynchronizer)
         {
             foreach (var booking in bookings)
             {
@@ -140,7 +140,7 @@ namespace EvnoTro.Console.Commands
                         continue; // continue with the next booking
                     }
 
-                    OminsSync(_omniSync, commonCmd, booking, bookedCustomer);
+                    SyncEvvirenBooking(evvirenSynchronizer, commonCmd, booking, bookedCustomer);
                 }
                 catch (Exception e)
                 {
@@ -305,16 +305,16 @@ namespace EvnoTro.Console.Commands
             bookings.AddRange(rcoExporte.GetRcoBooking(booking, bookedCustomer, resources));
             return bookings;
         }
-        private void OminsSync(EvvirenSync.OminsSync omniSync, CommonCmd commonCmd, BookingQueryResponse booking, CustomerQueryResponse bookedCustomer)
+        private void SyncEvvirenBooking(EvvirenSync.EvvirenSynchronizer evvirenSynchronizer, CommonCmd commonCmd, BookingQueryResponse booking, CustomerQueryResponse bookedCustomer)
         {
             if (booking.Customer.Id != Guid.Empty)
             {
 
-                var (personId, evvirenCustomerNumber) = omniSync.AddUpdatePersonAndCard(bookedCustomer, booking);
+                var (personId, evvirenCustomerNumber) = evvirenSynchronizer.AddUpdatePersonAndCard(bookedCustomer, booking);
                 if (booking.To >= DateTime.Now)
                 {
                     var resources = commonCmd.QueryResource(booking);
-                    omniSync.AddUpdateReservation(personId, evvirenCustomerNumber, booking, resources);
+                    evvirenSynchronizer.AddUpdateReservation(personId, evvirenCustomerNumber, booking, resources);
                 }
             }
             else

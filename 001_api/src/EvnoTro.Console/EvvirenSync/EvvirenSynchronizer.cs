@@ -9,13 +9,13 @@ using System.Linq;
 
 namespace EvnoTro.Console.EvvirenSync
 {
-    public class OminsSync
+    public class EvvirenSynchronizer
     {
         private readonly EvnoTroConfig evnoTroConfig;
         private readonly IUserInterface UI;
         private IList<IEvvirenPerson> persons;
 
-        public OminsSync(EvnoTroConfig evnoTroConfig, IUserInterface userInterface)
+        public EvvirenSynchronizer(EvnoTroConfig evnoTroConfig, IUserInterface userInterface)
         {
             this.evnoTroConfig = evnoTroConfig;
             UI = userInterface;
