@@ -153,14 +153,14 @@ namespace EvnoTro.Console.Commands
             List<AptusBooking> aptusExports = new List<AptusBooking>();
 
             var time = DateTime.UtcNow;
-            TimeZoneInfo _time = TimeZoneInfo.FindSystemTimeZoneById("W. Europe Standard Time");
+            TimeZoneInfo timeZone = TimeZoneInfo.FindSystemTimeZoneById("W. Europe Standard Time");
             var company = bookings.FirstOrDefault()?.Company;
             if (!string.IsNullOrEmpty(company?.CountryId))
             {
-                _time = TimeZoneInfo.FindSystemTimeZoneById("W. Europe Standard Time");
+                timeZone = TimeZoneInfo.FindSystemTimeZoneById("W. Europe Standard Time");
             }
             
-            time = TimeZoneInfo.ConvertTimeFromUtc(time, _time);
+            time = TimeZoneInfo.ConvertTimeFromUtc(time, timeZone);
 
             foreach (var customerBookings in bookings.GroupBy(x => x.Customer.Id)
                 .Select(p => p.Where(x => x.To + _aptusExporte.EvnoTroConfig.TimeAfter > time)
@@ -201,14 +201,14 @@ namespace EvnoTro.Console.Commands
             List<RcoBooking> rcoExports = new List<RcoBooking>();
 
             var time = DateTime.UtcNow;
-            TimeZoneInfo _time = TimeZoneInfo.FindSystemTimeZoneById("W. Europe Standard Time");
+            TimeZoneInfo timeZone = TimeZoneInfo.FindSystemTimeZoneById("W. Europe Standard Time");
             var company = bookings.FirstOrDefault()?.Company;
             if (!string.IsNullOrEmpty(company?.CountryId))
             {
-                _time = TimeZoneInfo.FindSystemTimeZoneById("W. Europe Standard Time");
+                timeZone = TimeZoneInfo.FindSystemTimeZoneById("W. Europe Standard Time");
             }
 
-            time = TimeZoneInfo.ConvertTimeFromUtc(time, _time);
+            time = TimeZoneInfo.ConvertTimeFromUtc(time, timeZone);
 
             foreach (var customerBookings in bookings.GroupBy(x => x.Customer.Id)
                 .Select(p => p.Where(x => x.To + _rcoExporte.EvnoTroConfig.TimeAfter > time)
