@@ -279,8 +279,7 @@ namespace EvnoTro.Console.Commands
 
                 try
                 {
-                    var v = res.FromJson<TokenResponse>();
-                    return v;
+                    return res.FromJson<TokenResponse>();
                 }
                 catch
                 {
