@@ -1,4 +1,5 @@
 using EvnoTro.API.ServiceModel.Dtos;
+using EvnoTro.API.ServiceModel.Enums;
 using EvnoTro.Console.Extensions;
 using EvnoTro.Console.UserInterface;
 using ServiceStack;
@@ -28,7 +29,15 @@ namespace EvnoTro.Console.Common
                 BookingEnd = DateTime.Now.AddDays(evnoTroConfig.DaysToCollect),
                 CompanyBookings = true,
                 IncludeCustomerInformation = true,
-                StatusIds = new int[] { 1, 5, 6, 7, 8, 9 },
+                StatusIds = new int[]
+                {
+                    (int)BookingStatusEnum.TimeBooked,
+                    (int)BookingStatusEnum.AwaitingPayment,
+                    (int)BookingStatusEnum.AwaitingPaymentNoTimeLimit,
+                    (int)BookingStatusEnum.BookedAndPayed,
+                    (int)BookingStatusEnum.AwaitingPaymentRequestFromAdmin,
+                    (int)BookingStatusEnum.AwaitingPaymentFromProvider
+                },
                 IncludeServiceInformation = true,
                 IncludeBookedResourceTypes = true,
                 IncludeCustomFields = true,
@@ -37,7 +46,18 @@ namespace EvnoTro.Console.Common
             
             if (IsEvviren)
             {
-                query.StatusIds = new int[] { 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+                query.StatusIds = new int[]
+                {
+                    (int)BookingStatusEnum.TimeBooked,
+                    (int)BookingStatusEnum.TimeUnbooked,
+                    (int)BookingStatusEnum.TimeReserved,
+                    (int)BookingStatusEnum.TimeCanceled,
+                    (int)BookingStatusEnum.AwaitingPayment,
+                    (int)BookingStatusEnum.AwaitingPaymentNoTimeLimit,
+                    (int)BookingStatusEnum.BookedAndPayed,
+                    (int)BookingStatusEnum.AwaitingPaymentRequestFromAdmin,
+                    (int)BookingStatusEnum.AwaitingPaymentFromProvider
+                };
             }
 
             return Client.Get(query).Results;
