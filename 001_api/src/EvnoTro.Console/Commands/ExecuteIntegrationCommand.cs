@@ -28,7 +28,7 @@ namespace EvnoTro.Console.Commands
                 UI.DisplayAndLog("Using EvnoTro Configuration:");
                 EvnoTroConfiguration.SetKeyPath(Argument.Company);
                 var evnoTroConfig = EvnoTroConfiguration.GetEvnoTroConfig();
-                var properties = EvnoTroConfig.SecretProperties.ToList();
+                var properties = EvnoTroConfig.DisplayedProperties.ToList();
                 switch (Argument.IntegrationName)
                 {
                     case ("evviren"):

@@ -6,7 +6,7 @@ namespace EvnoTro.Console.Model
     public class EvnoTroConfig
     {
         // The common settings shown at start (not the password, API key or tokens).
-        public static readonly string[] SecretProperties = { "ApiEndPoint", "TokenEndpoint", "ClientId", "Username", "CompanyId", "DaysToCollect", "TimeAfter" };
+        public static readonly string[] DisplayedProperties = { "ApiEndPoint", "TokenEndpoint", "ClientId", "Username", "CompanyId", "DaysToCollect", "TimeAfter" };
 
         public string ApiEndPoint { get; set; }
         public string TokenEndpoint { get; set; }
