@@ -79,8 +79,8 @@ namespace AlneVik {
             }
 
             evvirenConn = new TcpConnection();
-            evvirenConn.AddFilter(new LoginObserver());
-            evvirenConn.AddFilter(new KeepAliveObserver());
+            evvirenConn.AddFilter(new LengthPrefixFilter());
+            evvirenConn.AddFilter(new KeepAliveFilter());
             evvirenConn.DataReceived += OnResponse;
             evvirenConn.Disconnected += OnDisconnect;
             if (evvirenConn.Connect(IP, Port)) {

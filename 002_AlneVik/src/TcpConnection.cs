@@ -37,7 +37,7 @@ internal class TcpConnection
 
 	public event TcpConnection.ConnectionClosedHandler Disconnected;
 
-	private List<ConnectionObserver> filters = new List<ConnectionObserver>();
+	private List<ConnectionFilter> filters = new List<ConnectionFilter>();
 
 	public TcpConnection()
 	{
@@ -321,7 +321,7 @@ internal class TcpConnection
 
 	private void ProcessData(int filterIndex, ref byte[] data, int length)
 	{
-		List<ConnectionObserver> list = this.filters;
+		List<ConnectionFilter> list = this.filters;
 		lock (list)
 		{
 			if (filterIndex == this.filters.Count)
@@ -343,11 +343,11 @@ internal class TcpConnection
 				}
 				return;
 			}
-			ConnectionObserver filter = this.filters[filterIndex];
-			filter.cwg(ref data, length);
-			while (filter.dwz > 0)
+			ConnectionFilter filter = this.filters[filterIndex];
+			filter.Receive(ref data, length);
+			while (filter.PacketCount > 0)
 			{
-				byte[] array2 = filter.cww();
+				byte[] array2 = filter.TakePacket();
 				this.ProcessData(filterIndex + 1, ref array2, array2.Length);
 			}
 		}
@@ -394,13 +394,13 @@ internal class TcpConnection
 	{
 		for (int i = this.filters.Count; i > 0; i--)
 		{
-			byte[] array = this.filters[i - 1].cwh(ref data);
+			byte[] array = this.filters[i - 1].Wrap(ref data);
 			data = array;
 		}
 		this.WriteBytes(data);
 	}
 
-	public void AddFilter(ConnectionObserver filter)
+	public void AddFilter(ConnectionFilter filter)
 	{
 		this.filters.Add(filter);
 	}

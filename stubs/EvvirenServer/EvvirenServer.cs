@@ -80,10 +80,10 @@ namespace EvvirenServer
                 int read;
                 while ((read = client.Stream.Read(buffer, 0, buffer.Length)) > 0)
                 {
-                    client.Framing.cwg(ref buffer, read);
-                    while (client.Framing.dwz > 0)
+                    client.Framing.Receive(ref buffer, read);
+                    while (client.Framing.PacketCount > 0)
                     {
-                        RecordFile request = RecordFile.Load(client.Framing.cww());
+                        RecordFile request = RecordFile.Load(client.Framing.TakePacket());
                         if (request != null)
                         {
                             lock (data)
@@ -205,7 +205,7 @@ namespace EvvirenServer
 
             public TcpClient Tcp { get; }
             public Stream Stream { get; }
-            public LoginObserver Framing { get; } = new LoginObserver();
+            public LengthPrefixFilter Framing { get; } = new LengthPrefixFilter();
             public string Identifier { get; set; }
             public Timer HeartBeat { get; set; }
             public HashSet<string> Subscriptions { get; } = new HashSet<string>();
@@ -213,7 +213,7 @@ namespace EvvirenServer
             public void Send(RecordFile record)
             {
                 byte[] bytes = record.Serialize();
-                bytes = Framing.cwh(ref bytes);
+                bytes = Framing.Wrap(ref bytes);
                 try
                 {
                     lock (this)

@@ -47,18 +47,18 @@ namespace EvnoTro.Tests
         [Fact]
         public void FramingCutsAStreamArrivingInPieces()
         {
-            var sender = new LoginObserver();
+            var sender = new LengthPrefixFilter();
             var first = new NamedRecord("Östra grind").Serialize();
             var second = new TimestampRecord(0) { Ticks = 42 }.Serialize();
-            var stream = sender.cwh(ref first).Concat(sender.cwh(ref second)).ToArray();
-            var receiver = new LoginObserver();
+            var stream = sender.Wrap(ref first).Concat(sender.Wrap(ref second)).ToArray();
+            var receiver = new LengthPrefixFilter();
             var packets = new List<byte[]>();
             for (int i = 0; i < stream.Length; i += 5)
             {
                 var piece = stream.Skip(i).Take(5).ToArray();
-                receiver.cwg(ref piece, piece.Length);
-                while (receiver.dwz > 0)
-                    packets.Add(receiver.cww());
+                receiver.Receive(ref piece, piece.Length);
+                while (receiver.PacketCount > 0)
+                    packets.Add(receiver.TakePacket());
             }
             Assert.Equal(new[] { first, second }, packets);
             Assert.Equal("Östra grind", ((NamedRecord)RecordFile.Load(packets[0])).Name);

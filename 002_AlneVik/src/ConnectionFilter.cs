@@ -20,18 +20,18 @@ internal class ConnectionEventArgs : EventArgs
 }
 
 /// <summary>
-/// A filter of a <see cref="TcpConnection"/>: bytes received are fed in with <c>cwg</c>,
-/// <c>dwz</c> counts the whole packets waiting, <c>cww</c> takes one, and <c>cwh</c> wraps an outgoing packet.
+/// A filter of a <see cref="TcpConnection"/>: bytes received are fed in with <c>Receive</c>,
+/// <c>PacketCount</c> counts the whole packets waiting, <c>TakePacket</c> takes one, and <c>Wrap</c> wraps an outgoing packet.
 /// </summary>
-internal abstract class ConnectionObserver
+internal abstract class ConnectionFilter
 {
 	protected Queue<byte[]> packets = new Queue<byte[]>();
 
-	public abstract void cwg(ref byte[] data, int length);
+	public abstract void Receive(ref byte[] data, int length);
 
-	public abstract byte[] cwh(ref byte[] data);
+	public abstract byte[] Wrap(ref byte[] data);
 
-	public int dwz
+	public int PacketCount
 	{
 		get
 		{
@@ -39,7 +39,7 @@ internal abstract class ConnectionObserver
 		}
 	}
 
-	public byte[] cww()
+	public byte[] TakePacket()
 	{
 		return this.packets.Dequeue();
 	}
@@ -49,11 +49,11 @@ internal abstract class ConnectionObserver
 /// The filter on the wire: every record is sent behind its length (4 bytes, network order),
 /// and the received stream is cut into whole records again.
 /// </summary>
-internal class LoginObserver : ConnectionObserver
+internal class LengthPrefixFilter : ConnectionFilter
 {
 	private List<byte> pending = new List<byte>();
 
-	public override void cwg(ref byte[] data, int length)
+	public override void Receive(ref byte[] data, int length)
 	{
 		for (int i = 0; i < length; i++)
 		{
@@ -71,7 +71,7 @@ internal class LoginObserver : ConnectionObserver
 		}
 	}
 
-	public override byte[] cwh(ref byte[] data)
+	public override byte[] Wrap(ref byte[] data)
 	{
 		byte[] array = new byte[data.Length + 4];
 		BitConverter.GetBytes(IntValue.SwapEndian(data.Length)).CopyTo(array, 0);
@@ -83,9 +83,9 @@ internal class LoginObserver : ConnectionObserver
 /// <summary>
 /// Passes whole records on and drops the empty packets a peer sends to keep the line alive.
 /// </summary>
-internal class KeepAliveObserver : ConnectionObserver
+internal class KeepAliveFilter : ConnectionFilter
 {
-	public override void cwg(ref byte[] data, int length)
+	public override void Receive(ref byte[] data, int length)
 	{
 		if (length > 0)
 		{
@@ -95,7 +95,7 @@ internal class KeepAliveObserver : ConnectionObserver
 		}
 	}
 
-	public override byte[] cwh(ref byte[] data)
+	public override byte[] Wrap(ref byte[] data)
 	{
 		return data;
 	}
