@@ -58,6 +58,6 @@ internal class ByteEntry : SerializedObject
 
     public override string ToString()
     {
-        return string.Format(StringLookup.cyx(13014), new object[] { Id.ToString(), First.ToString(), Second.ToString(), Data.ToString() });
+        return string.Format(StringLookup.Get(13014), new object[] { Id.ToString(), First.ToString(), Second.ToString(), Data.ToString() });
     }
 }

@@ -407,12 +407,12 @@ internal class EvvirenSessionClient : IDisposable
             if (WaitForResponse())
             {
                 watch.Stop();
-                Trace.WriteLine(StringLookup.cyx(14575) + watch.Elapsed.TotalMilliseconds);
+                Trace.WriteLine(StringLookup.Get(14575) + watch.Elapsed.TotalMilliseconds);
                 return true;
             }
 
             watch.Stop();
-            Trace.WriteLine(StringLookup.cyx(14548) + watch.Elapsed.TotalMilliseconds);
+            Trace.WriteLine(StringLookup.Get(14548) + watch.Elapsed.TotalMilliseconds);
             return false;
         }
         finally

@@ -93,8 +93,8 @@ internal class ExtendedRecord2 : SerializedObject
     {
         return string.Concat(
             string.Concat(
-                string.Format(StringLookup.cyx(15397), new object[] { Id.ToString(), Kind12.ToString(), Index.ToString(), Value.ToString(), Start.ToString() }),
-                StringLookup.cyx(15946)),
-            string.Format(StringLookup.cyx(13258), new object[] { End.ToString(), Left.ToString(), Right.ToString(), Flags.ToString() }));
+                string.Format(StringLookup.Get(15397), new object[] { Id.ToString(), Kind12.ToString(), Index.ToString(), Value.ToString(), Start.ToString() }),
+                StringLookup.Get(15946)),
+            string.Format(StringLookup.Get(13258), new object[] { End.ToString(), Left.ToString(), Right.ToString(), Flags.ToString() }));
     }
 }

@@ -29,7 +29,7 @@ internal class ModeEntry : SerializedObject
 
     public override string ToString()
     {
-        return string.Format(StringLookup.cyx(12930), new object[] { Mode.ToString(), Id.ToString(), Count.ToString(), Value.ToString() });
+        return string.Format(StringLookup.Get(12930), new object[] { Mode.ToString(), Id.ToString(), Count.ToString(), Value.ToString() });
     }
 
     public ModeKind Mode

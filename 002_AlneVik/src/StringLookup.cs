@@ -1,12 +1,8 @@
 /// <summary>
-/// The obfuscator's string table: it holds no strings, so every id reads as an empty string.
+/// The SDK's string table: it holds no strings, so every id reads as an empty string.
 /// </summary>
 internal static class StringLookup {
     public static string Get(int id) {
-        return cyx(id);
-    }
-
-    public static string cyx(int id) {
         return "";
     }
 }

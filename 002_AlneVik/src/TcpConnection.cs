@@ -439,12 +439,12 @@ internal class TcpConnection
 						{
 							if (flag)
 							{
-								Console.WriteLine(StringLookup.cyx(13409), ex.Message);
+								Console.WriteLine(StringLookup.Get(13409), ex.Message);
 								if (ex.InnerException != null)
 								{
-									Console.WriteLine(StringLookup.cyx(13394), ex.InnerException.Message);
+									Console.WriteLine(StringLookup.Get(13394), ex.InnerException.Message);
 								}
-								Console.WriteLine(StringLookup.cyx(13373));
+								Console.WriteLine(StringLookup.Get(13373));
 							}
 							bool result = false;
 							return result;
@@ -453,12 +453,12 @@ internal class TcpConnection
 						{
 							if (flag)
 							{
-								Console.WriteLine(StringLookup.cyx(13409), ex2.Message);
+								Console.WriteLine(StringLookup.Get(13409), ex2.Message);
 								if (ex2.InnerException != null)
 								{
-									Console.WriteLine(StringLookup.cyx(13394), ex2.InnerException.Message);
+									Console.WriteLine(StringLookup.Get(13394), ex2.InnerException.Message);
 								}
-								Console.WriteLine(StringLookup.cyx(13325));
+								Console.WriteLine(StringLookup.Get(13325));
 								Console.WriteLine(ex2.StackTrace);
 							}
 							bool result = false;
@@ -466,11 +466,11 @@ internal class TcpConnection
 						}
 						if (flag)
 						{
-							Console.WriteLine(StringLookup.cyx(11209));
+							Console.WriteLine(StringLookup.Get(11209));
 							TcpConnection.DisplaySecurityLevel(sslStream);
 							TcpConnection.DisplaySecurityServices(sslStream);
 							TcpConnection.DisplayStreamProperties(sslStream);
-							Console.WriteLine(StringLookup.cyx(11209));
+							Console.WriteLine(StringLookup.Get(11209));
 						}
 						this.stream = sslStream;
 					}
@@ -483,7 +483,7 @@ internal class TcpConnection
 					if (!this.StopRequested)
 					{
 						this.readerThread = new Thread(new ThreadStart(this.ReadLoop));
-						this.readerThread.Name = StringLookup.cyx(11162);
+						this.readerThread.Name = StringLookup.Get(11162);
 						this.readerThread.Start();
 					}
 				}
@@ -494,10 +494,10 @@ internal class TcpConnection
 			flag2 = true;
 			if (flag)
 			{
-				Console.WriteLine(StringLookup.cyx(11145), ex3.Message);
+				Console.WriteLine(StringLookup.Get(11145), ex3.Message);
 				if (ex3.InnerException != null)
 				{
-					Console.WriteLine(StringLookup.cyx(13394), ex3.InnerException.Message);
+					Console.WriteLine(StringLookup.Get(13394), ex3.InnerException.Message);
 				}
 				Console.WriteLine(ex3.StackTrace);
 			}
@@ -547,30 +547,30 @@ internal class TcpConnection
 		{
 			return true;
 		}
-		Console.WriteLine(StringLookup.cyx(11098), sslPolicyErrors);
+		Console.WriteLine(StringLookup.Get(11098), sslPolicyErrors);
 		return false;
 	}
 
 	private static void DisplaySecurityLevel(SslStream sslStream)
 	{
-		Console.WriteLine(StringLookup.cyx(11075), sslStream.CipherAlgorithm, sslStream.CipherStrength);
-		Console.WriteLine(StringLookup.cyx(11050), sslStream.HashAlgorithm, sslStream.HashStrength);
-		Console.WriteLine(StringLookup.cyx(11027), sslStream.KeyExchangeAlgorithm, sslStream.KeyExchangeStrength);
-		Console.WriteLine(StringLookup.cyx(10996), sslStream.SslProtocol);
+		Console.WriteLine(StringLookup.Get(11075), sslStream.CipherAlgorithm, sslStream.CipherStrength);
+		Console.WriteLine(StringLookup.Get(11050), sslStream.HashAlgorithm, sslStream.HashStrength);
+		Console.WriteLine(StringLookup.Get(11027), sslStream.KeyExchangeAlgorithm, sslStream.KeyExchangeStrength);
+		Console.WriteLine(StringLookup.Get(10996), sslStream.SslProtocol);
 	}
 
 	private static void DisplaySecurityServices(SslStream sslStream)
 	{
-		Console.WriteLine(StringLookup.cyx(10982), sslStream.IsAuthenticated, sslStream.IsServer);
-		Console.WriteLine(StringLookup.cyx(10945), sslStream.IsMutuallyAuthenticated);
-		Console.WriteLine(StringLookup.cyx(10914), sslStream.IsSigned);
-		Console.WriteLine(StringLookup.cyx(10900), sslStream.IsEncrypted);
+		Console.WriteLine(StringLookup.Get(10982), sslStream.IsAuthenticated, sslStream.IsServer);
+		Console.WriteLine(StringLookup.Get(10945), sslStream.IsMutuallyAuthenticated);
+		Console.WriteLine(StringLookup.Get(10914), sslStream.IsSigned);
+		Console.WriteLine(StringLookup.Get(10900), sslStream.IsEncrypted);
 	}
 
 	private static void DisplayStreamProperties(SslStream sslStream)
 	{
-		Console.WriteLine(StringLookup.cyx(10882), sslStream.CanRead, sslStream.CanWrite);
-		Console.WriteLine(StringLookup.cyx(10857), sslStream.CanTimeout);
+		Console.WriteLine(StringLookup.Get(10882), sslStream.CanRead, sslStream.CanWrite);
+		Console.WriteLine(StringLookup.Get(10857), sslStream.CanTimeout);
 	}
 
 	public bool IsConnected

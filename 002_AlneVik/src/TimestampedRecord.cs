@@ -133,12 +133,12 @@ internal class TimestampedRecord : SerializedObject
     public override string ToString()
     {
         string text = string.Concat(
-            string.Format(StringLookup.cyx(13187), new object[] { Id.ToString(), Kind13.ToString(), Size3.ToString(), Count.ToString(), Label }),
-            StringLookup.cyx(15946));
+            string.Format(StringLookup.Get(13187), new object[] { Id.ToString(), Kind13.ToString(), Size3.ToString(), Count.ToString(), Label }),
+            StringLookup.Get(15946));
         DateTime time = new DateTime(Ticks);
         text = string.Concat(
-            string.Concat(text, string.Format(StringLookup.cyx(13128), new object[] { Min.ToString(), Max.ToString(), Level.ToString(), time.ToLocalTime().ToString(), Left.ToString() })),
-            StringLookup.cyx(15946));
-        return string.Concat(text, string.Format(StringLookup.cyx(13065), new object[] { Top.ToString(), Right.ToString(), Note, Extra.ToString() }));
+            string.Concat(text, string.Format(StringLookup.Get(13128), new object[] { Min.ToString(), Max.ToString(), Level.ToString(), time.ToLocalTime().ToString(), Left.ToString() })),
+            StringLookup.Get(15946));
+        return string.Concat(text, string.Format(StringLookup.Get(13065), new object[] { Top.ToString(), Right.ToString(), Note, Extra.ToString() }));
     }
 }

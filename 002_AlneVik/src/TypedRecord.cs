@@ -50,6 +50,6 @@ internal class TypedRecord : SimpleKindRecord
 
     public override string ToString()
     {
-        return string.Format(StringLookup.cyx(15492), new object[] { Id.ToString(), Width.ToString(), Height.ToString(), Depth.ToString() });
+        return string.Format(StringLookup.Get(15492), new object[] { Id.ToString(), Width.ToString(), Height.ToString(), Depth.ToString() });
     }
 }
