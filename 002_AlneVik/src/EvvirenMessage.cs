@@ -27,10 +27,6 @@ internal class EvvirenMessage : RecordFile {
 
   public int MessageId { get { return RequestId; } set { RequestId = value; } }
 
-  public int arg { get { return RequestId; } set { RequestId = value; } }
-
-  public int dww { get { return RequestId; } set { RequestId = value; } }
-
   public static EvvirenMessage Deserialize(ref byte[] data, int offset) {
     BinaryReader reader = new BinaryReader(new MemoryStream(data));
     reader.BaseStream.Position = offset;
@@ -159,31 +155,25 @@ internal class EvvirenRecord : EvvirenMessage {
     set { operationField.Number = (int)value; }
   }
 
-  public RecordOperation dva { get { return otpdg_data_type; } set { otpdg_data_type = value; } }
-
-  public int dus {
+  public int Id {
     get { return idField.Number; }
     set { idField.Number = value; }
   }
 
-  public string dut {
+  public string Name {
     get { return nameField.Text; }
     set { nameField.Text = value; }
   }
 
-  public int duv {
+  public int otpdg_organization {
     get { return organizationField.Number; }
     set { organizationField.Number = value; }
   }
 
-  public int duw {
+  public int otpdg_department {
     get { return departmentField.Number; }
     set { departmentField.Number = value; }
   }
-
-  public int otpdg_organization { get { return duv; } set { duv = value; } }
-
-  public int otpdg_department { get { return duw; } set { duw = value; } }
 
   internal static EvvirenRecord Create(RecordKind type) {
     switch (type) {

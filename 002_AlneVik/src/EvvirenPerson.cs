@@ -36,238 +36,238 @@ namespace AlneVik
 
         internal EvvirenPerson(PersonRecord s)
         {
-            zw = s.dus;
-            Name = s.dut;
-            LastName = s.dvc;
-            ExternalID = s.dvk;
-            Organization = s.duv;
-            Department = s.duw;
-            Address = s.dvt;
-            Email = s.dvp;
-            Category = s.dvl;
-            VIP = s.dvj;
-            aae = s.dvn;
-            aaf = s.dvm;
-            aag = s.dvo;
-            PersonType = s.dvf;
-            PhoneHome = s.dvq;
-            PhoneMobile = s.dvs;
-            PhoneOffice = s.dvr;
-            PIN = s.dvu;
-            Remark = s.dvd;
-            State = s.dve;
-            AccessLevel = s.dvg;
-            ValidFrom = s.dvv;
-            ValidTo = s.dvw;
-            this.aau = 0;
+            internalId = s.Id;
+            Name = s.Name;
+            LastName = s.LastName;
+            ExternalID = s.otpdg_EXT_ID;
+            Organization = s.otpdg_organization;
+            Department = s.otpdg_department;
+            Address = s.otpdg_address;
+            Email = s.otpdg_email;
+            Category = s.Category;
+            VIP = s.otpdg_vip;
+            lastLoggedSubunit = s.LastLoggedSubunit;
+            lastLoggedUnit = s.LastLoggedUnit;
+            lastLoggedWhen = s.LastLoggedWhen;
+            PersonType = s.PersonType;
+            PhoneHome = s.otpdg_phoneHome;
+            PhoneMobile = s.otpdg_phoneMobile;
+            PhoneOffice = s.otpdg_phoneOffice;
+            PIN = s.otpdg_PIN;
+            Remark = s.otpdg_remarks;
+            State = s.otpdg_status;
+            AccessLevel = s.AccessLevel;
+            ValidFrom = s.otpdg_start_date;
+            ValidTo = s.otpdg_stop_date;
+            this.includedObjects = 0;
             for (int i = 0; i < 8; i++)
             {
-                if (s.dyq((PersonRecord.PersonField)i))
-                    this.aau |= (1 << i);
+                if (s.HasObject((PersonRecord.PersonField)i))
+                    this.includedObjects |= (1 << i);
             }
             int index = 0;
             CardCodeRecord card;
 
-            while ((card = s.cst(ref index)) != null)
+            while ((card = s.ReadCard(ref index)) != null)
             {
                 EvvirenCardCode tempCard = new EvvirenCardCode(card);
-                aav.Add(tempCard);
+                cards.Add(tempCard);
             }
             index = 0;
             PersonalFieldRecord prsF;
-            while ((prsF = s.dyo(ref index)) != null)
+            while ((prsF = s.ReadPersonalField(ref index)) != null)
             {
                 EvvirenPersonalField pFld = new EvvirenPersonalField(prsF);
-                aaw.Add(pFld);
+                personalFields.Add(pFld);
             }
             index = 0;
             PersonShareRecord prsS;
-            while ((prsS = s.dyp(ref index)) != null)
+            while ((prsS = s.ReadShare(ref index)) != null)
             {
                 EvvirenPersonShare pSha = new EvvirenPersonShare(prsS);
-                aax.Add(pSha);
+                personShares.Add(pSha);
             }
 
-            if (s.dvy != null)
+            if (s.Thumbnail != null)
             {
-                MemoryStream thumbC = new MemoryStream(s.dvy);
+                MemoryStream thumbC = new MemoryStream(s.Thumbnail);
                 try
                 {
-                    aaz = System.Drawing.Image.FromStream(thumbC);
+                    imageThumb = System.Drawing.Image.FromStream(thumbC);
                 }
                 catch (Exception) { }
             }
-            if (s.dvx != null)
+            if (s.otpdg_photo != null)
             {
-                MemoryStream imageC = new MemoryStream(s.dvx);
-                aay = System.Drawing.Image.FromStream(imageC);
+                MemoryStream imageC = new MemoryStream(s.otpdg_photo);
+                image = System.Drawing.Image.FromStream(imageC);
             }
             this.ImageUpdated = false;
         }
 
-        private int zw = -1;
+        private int internalId = -1;
 
-        private string zx = "";
+        private string name = "";
 
         /// <summary>
         /// First name of the person.
         /// </summary>
-        public string Name { get { return zx; } set { zx = value; } }
+        public string Name { get { return name; } set { name = value; } }
 
-        private string zy = "";
+        private string address = "";
 
         /// <summary>
         /// Last name of the person.
         /// </summary>
-        public string LastName { get { return aah; } set { aah = value; } }
+        public string LastName { get { return lastName; } set { lastName = value; } }
 
-        private string zz = "";
+        private string email = "";
 
         /// <summary>
         /// Street address of the person.
         /// </summary>
-        public string Address { get { return zy; } set { zy = value; } }
+        public string Address { get { return address; } set { address = value; } }
 
-        private string aaa = "";
+        private string externalId = "";
 
         /// <summary>
         /// Email of the person.
         /// </summary>
-        public string Email { get { return zz; } set { zz = value; } }
+        public string Email { get { return email; } set { email = value; } }
 
         /// <summary>
         /// External Id of the person, for interfacing with other systems
         /// </summary>
-        public string ExternalID { get { return aaa; } set { aaa = value; } }
+        public string ExternalID { get { return externalId; } set { externalId = value; } }
 
-        private int aab = -1;
+        private int category = -1;
 
-        internal int Category { get { return aab; } set { aab = value; } }
+        internal int Category { get { return category; } set { category = value; } }
 
-        private int aac = 0;
+        private int vip = 0;
 
         /// <summary>
         /// If the profile is VIP or not.
         /// </summary>
-        public int VIP { get { return aac; } set { aac = value; } }
+        public int VIP { get { return vip; } set { vip = value; } }
 
-        private byte[] aad = null;
+        private byte[] imageData = null;
 
-        internal byte[] ImageData { get { return aad; } set { aad = value; } }
+        internal byte[] ImageData { get { return imageData; } set { imageData = value; } }
 
-        private int aae = -1;
+        private int lastLoggedSubunit = -1;
 
         /// <summary>
         /// The SubunitID of the last log registration with this profile.
         /// </summary>
-        public int LastLoggedSubunit { get { return aae; } }
+        public int LastLoggedSubunit { get { return lastLoggedSubunit; } }
 
-        private int aaf = -1;
+        private int lastLoggedUnit = -1;
 
         /// <summary>
         /// The UnitID of the last log registration with this profile.
         /// </summary>
-        public int LastLoggedUnit { get { return aaf; } }
+        public int LastLoggedUnit { get { return lastLoggedUnit; } }
 
-        private DateTime aag;
+        private DateTime lastLoggedWhen;
 
         /// <summary>
         /// The time of the last registration.
         /// </summary>
-        public DateTime LastLoggedWhen { get { return aag; } }
+        public DateTime LastLoggedWhen { get { return lastLoggedWhen; } }
 
-        private string aah = "";
+        private string lastName = "";
 
-        private int aai = -1;
+        private int personType = -1;
 
         /// <summary>
         /// PersonTypeID, specifing which person type profile belongs to.
         /// </summary>
-        public int PersonType { get { return aai; } set { aai = value; } }
+        public int PersonType { get { return personType; } set { personType = value; } }
 
-        private string aaj = "";
+        private string phoneHome = "";
 
         /// <summary>
         /// Phone number to home.
         /// </summary>
-        public string PhoneHome { get { return aaj; } set { aaj = value; } }
+        public string PhoneHome { get { return phoneHome; } set { phoneHome = value; } }
 
-        private string aak = "";
+        private string phoneMobile = "";
 
         /// <summary>
         /// Phone number to mobile.
         /// </summary>
-        public string PhoneMobile { get { return aak; } set { aak = value; } }
+        public string PhoneMobile { get { return phoneMobile; } set { phoneMobile = value; } }
 
-        private string aal = "";
+        private string phoneOffice = "";
 
         /// <summary>
         /// Phone number to office.
         /// </summary>
-        public string PhoneOffice { get { return aal; } set { aal = value; } }
+        public string PhoneOffice { get { return phoneOffice; } set { phoneOffice = value; } }
 
-        private string aam = "";
+        private string pin = "";
 
         /// <summary>
         /// PIN-code
         /// </summary>
-        public string PIN { get { return aam; } set { aam = value; } }
+        public string PIN { get { return pin; } set { pin = value; } }
 
-        private string aan = "";
+        private string remark = "";
 
         /// <summary>
         /// Remark for this profile.
         /// </summary>
-        public string Remark { get { return aan; } set { aan = value; } }
+        public string Remark { get { return remark; } set { remark = value; } }
 
-        private int aao = 1;
+        private int state = 1;
 
 
-        public int State { get { return aao; } set { aao = value; } }
+        public int State { get { return state; } set { state = value; } }
 
-        private int aap = 1;
+        private int accessLevel = 1;
 
-        internal int AccessLevel { get { return aap; } set { aap = value; } }
+        internal int AccessLevel { get { return accessLevel; } set { accessLevel = value; } }
 
-        private DateTime aaq;
+        private DateTime validFrom;
 
         /// <summary>
         /// Profile is valid from.
         /// </summary>
-        public DateTime ValidFrom { get { return aaq; } set { aaq = value; } }
+        public DateTime ValidFrom { get { return validFrom; } set { validFrom = value; } }
 
-        private DateTime aar;
+        private DateTime validTo;
 
         /// <summary>
         /// Profile is valid to.
         /// </summary>
-        public DateTime ValidTo { get { return aar; } set { aar = value; } }
+        public DateTime ValidTo { get { return validTo; } set { validTo = value; } }
 
-        private int aas = -1;
+        private int organization = -1;
 
         /// <summary>
         /// To which organization this profile is added.
         /// </summary>
-        public int Organization { get { return aas; } set { aas = value; } }
+        public int Organization { get { return organization; } set { organization = value; } }
 
-        private int aat = -1;
+        private int department = -1;
 
         /// <summary>
         /// To which department this profile is added, in the organization.
         /// </summary>
-        public int Department { get { return aat; } set { aat = value; } }
+        public int Department { get { return department; } set { department = value; } }
 
         /// <summary>
         /// InternalId, in database.
         /// </summary>
-        public int InternalId { get { return zw; } }
+        public int InternalId { get { return internalId; } }
 
         /// <summary>
         /// Constructs a new instance of the EvvirenPerson class.
         /// </summary>
         public EvvirenPerson()
         {
-            zw = -1;
+            internalId = -1;
             Name = "";
             LastName = "";
             Organization = -1;
@@ -285,7 +285,7 @@ namespace AlneVik
         /// <param name="PersonType">Personttype to add the profile to.</param>
         public EvvirenPerson(string FirstName, string LastName, int OrganizationId, int DepartmentId, int PersonType)
         {
-            zw = -1;
+            internalId = -1;
             Name = FirstName;
             this.LastName = LastName;
             Organization = OrganizationId;
@@ -293,49 +293,49 @@ namespace AlneVik
             Department = DepartmentId;
         }
 
-        private int aau;
+        private int includedObjects;
 
-        private IList<EvvirenCardCode> aav = new List<EvvirenCardCode>();
+        private IList<EvvirenCardCode> cards = new List<EvvirenCardCode>();
 
-        private IList<EvvirenPersonalField> aaw = new List<EvvirenPersonalField>();
+        private IList<EvvirenPersonalField> personalFields = new List<EvvirenPersonalField>();
 
-        private IList<EvvirenPersonShare> aax = new List<EvvirenPersonShare>();
+        private IList<EvvirenPersonShare> personShares = new List<EvvirenPersonShare>();
 
-        private Image aay = null;
+        private Image image = null;
 
-        private Image aaz = null;
+        private Image imageThumb = null;
 
         /// <summary>
         /// Image of the profile.
         /// </summary>
-        public Image Image { get { return aay; } set { aay = value; ImageUpdated = true; } }
+        public Image Image { get { return image; } set { image = value; ImageUpdated = true; } }
 
         /// <summary>
         /// Thumbnail-image of the profile.
         /// </summary>
-        public Image ImageThumb { get { return aaz; } }
+        public Image ImageThumb { get { return imageThumb; } }
 
         /// <summary>
         /// Shares of the profile.
         /// </summary>
-        public IList<EvvirenPersonShare> PersonShares { get { return aax; } }
+        public IList<EvvirenPersonShare> PersonShares { get { return personShares; } }
 
         /// <summary>
         /// Cards of the profile.
         /// </summary>
-        public IList<EvvirenCardCode> Cards { get { return aav; } }
+        public IList<EvvirenCardCode> Cards { get { return cards; } }
 
         /// <summary>
         /// Personal fields of the profile.
         /// </summary>
-        public IList<EvvirenPersonalField> PersonalFields { get { return aaw; } }
+        public IList<EvvirenPersonalField> PersonalFields { get { return personalFields; } }
 
-        private bool aba = false;
+        private bool imageUpdated = false;
 
         /// <summary>
         /// Is the image updated, does it have a new image to be pushed to the database.
         /// </summary>
-        public bool ImageUpdated { get { return aba; } set { aba = value; } }
+        public bool ImageUpdated { get { return imageUpdated; } set { imageUpdated = value; } }
 
         /// <summary>
         /// Returns Lastname, Firstname
@@ -348,48 +348,48 @@ namespace AlneVik
 
         internal PersonRecord ToRecord()
         {
-            PersonRecord s = new PersonRecord(Name, LastName, null, PersonType, 100, zw);
+            PersonRecord s = new PersonRecord(Name, LastName, null, PersonType, 100, internalId);
             {
-                s.duv = Organization;
-                s.duw = Department;
+                s.otpdg_organization = Organization;
+                s.otpdg_department = Department;
             }
             {
-                s.dva = EvvirenRecord.RecordOperation.behaveAsInput;
-                s.dvk = ExternalID;
-                s.dvv = ValidFrom;
-                s.dvw = ValidTo;
-                s.dvt = Address;
-                s.dvp = Email;
-                s.dvl = Category;
-                s.dvj = VIP;
-                s.dvq = PhoneHome;
-                s.dvs = PhoneMobile;
-                s.dvr = PhoneOffice;
-                s.dvu = aam;
-                s.dvd = Remark;
-                s.dve = State;
-                s.dvg = AccessLevel;
+                s.otpdg_data_type = EvvirenRecord.RecordOperation.behaveAsInput;
+                s.otpdg_EXT_ID = ExternalID;
+                s.otpdg_start_date = ValidFrom;
+                s.otpdg_stop_date = ValidTo;
+                s.otpdg_address = Address;
+                s.otpdg_email = Email;
+                s.Category = Category;
+                s.otpdg_vip = VIP;
+                s.otpdg_phoneHome = PhoneHome;
+                s.otpdg_phoneMobile = PhoneMobile;
+                s.otpdg_phoneOffice = PhoneOffice;
+                s.otpdg_PIN = pin;
+                s.otpdg_remarks = Remark;
+                s.otpdg_status = State;
+                s.AccessLevel = AccessLevel;
             }
             {
-                s.dvv = ValidFrom;
+                s.otpdg_start_date = ValidFrom;
             }
             {
-                s.dvw = ValidTo;
+                s.otpdg_stop_date = ValidTo;
             }
-            foreach (EvvirenCardCode card in aav)
+            foreach (EvvirenCardCode card in cards)
             {
                 CardCodeRecord c = card.ToRecord();
-                s.cst(c);
+                s.addObjToList(c);
             }
-            foreach (EvvirenPersonalField pField in aaw)
+            foreach (EvvirenPersonalField pField in personalFields)
             {
                 PersonalFieldRecord f = pField.ToRecord();
-                s.cst(f);
+                s.addObjToList(f);
             }
-            foreach (EvvirenPersonShare pShare in aax)
+            foreach (EvvirenPersonShare pShare in personShares)
             {
                 PersonShareRecord sh = pShare.ToRecord();
-                s.cst(sh);
+                s.addObjToList(sh);
             }
             return s;
         }
@@ -401,7 +401,7 @@ namespace AlneVik
         /// <param name="Card">Object to be added</param>
         public void AddCard(EvvirenCardCode Card)
         {
-            aav.Add(Card);
+            cards.Add(Card);
         }
 
         /// <summary>
@@ -458,7 +458,7 @@ namespace AlneVik
         /// <returns>True/false</returns>
         public bool HasObject(PersonObjects obj)
         {
-            return (aau & (int)obj) == (int)obj;
+            return (includedObjects & (int)obj) == (int)obj;
         }
     }
 
@@ -467,16 +467,16 @@ namespace AlneVik
     /// </summary>
     public class EvvirenPersons : List<IEvvirenPerson>
     {
-        private int abg;
+        private int requestId;
 
-        internal EvvirenPersons(int langId)
+        internal EvvirenPersons(int requestId)
         {
-            abg = langId;
+            this.requestId = requestId;
         }
 
         internal void AddPersonIfMatch(object s, ref PersonRecord prs)
         {
-            if (prs.dww == this.abg)
+            if (prs.RequestId == this.requestId)
             {
                 EvvirenPerson p = new EvvirenPerson(prs);
                 this.Add(p);

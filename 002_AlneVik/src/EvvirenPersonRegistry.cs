@@ -262,8 +262,8 @@ namespace AlneVik {
       _tmp.otpdg_object_mask = (int)IncludeObjects;
 
       EvvirenMessage _base = _tmp;
-      _base.arg = RequestIdSequence.NextId;
-      EvvirenPersons _persons = new EvvirenPersons(_base.arg);
+      _base.RequestId = RequestIdSequence.NextId;
+      EvvirenPersons _persons = new EvvirenPersons(_base.RequestId);
       PersonReceived += _persons.AddPersonIfMatch;
       try {
         if (_Send(_base) == false) throw new EvvirenComException(LastError);
@@ -288,8 +288,8 @@ namespace AlneVik {
       _tmp.otpdg_data_type = PersonAccessRequest.AccessOperation.OTPDG_DATATYPE_RETRIEVE;
 
       EvvirenMessage _base = _tmp;
-      _base.arg = RequestIdSequence.NextId;
-      EvvirenPersonAccess _pa = new EvvirenPersonAccess(_base.arg, externalId, unitId);
+      _base.RequestId = RequestIdSequence.NextId;
+      EvvirenPersonAccess _pa = new EvvirenPersonAccess(_base.RequestId, externalId, unitId);
 
       PersonAccessReceived += _pa.OnPersonAccessEvent;
       try {
@@ -307,8 +307,8 @@ namespace AlneVik {
     public void UpdatePersonAccess(IEvvirenPersonAccess personAccess) {
       PersonAccessRequest _tmp = _MapPrPersonAccessGroup(personAccess);
       EvvirenMessage _base = _tmp;
-      _base.arg = RequestIdSequence.NextId;
-      EvvirenPersonAccess _pa = new EvvirenPersonAccess(_base.arg, personAccess.ExternalId, personAccess.UnitId);
+      _base.RequestId = RequestIdSequence.NextId;
+      EvvirenPersonAccess _pa = new EvvirenPersonAccess(_base.RequestId, personAccess.ExternalId, personAccess.UnitId);
       if (_Update(_base)) return;
 
       throw new EvvirenComException(LastError);
@@ -380,8 +380,8 @@ namespace AlneVik {
       query.add_info_object(org);
 
       EvvirenMessage _base = query;
-      _base.arg = RequestIdSequence.NextId;
-      EvvirenOrganizations orgs = new EvvirenOrganizations(_base.arg);
+      _base.RequestId = RequestIdSequence.NextId;
+      EvvirenOrganizations orgs = new EvvirenOrganizations(_base.RequestId);
       OrganizationReceived += orgs.AddMatchingOrganization;
       try {
         if (_Query(_base) == false) throw new EvvirenComException(LastError);
@@ -403,8 +403,8 @@ namespace AlneVik {
       query.add_info_object(d);
 
       EvvirenMessage _base = query;
-      _base.arg = RequestIdSequence.NextId;
-      EvvirenDepartments _depts = new EvvirenDepartments(_base.arg);
+      _base.RequestId = RequestIdSequence.NextId;
+      EvvirenDepartments _depts = new EvvirenDepartments(_base.RequestId);
       DepartmentReceived += _depts.AddMatchingDepartment;
       try {
         if (_Query(_base) == false) throw new EvvirenComException(LastError);
@@ -426,8 +426,8 @@ namespace AlneVik {
       query.add_info_object(pt);
 
       EvvirenMessage _base = query;
-      _base.arg = RequestIdSequence.NextId;
-      EvvirenPersonTypes org = new EvvirenPersonTypes(_base.arg);
+      _base.RequestId = RequestIdSequence.NextId;
+      EvvirenPersonTypes org = new EvvirenPersonTypes(_base.RequestId);
       PersonTypeReceived += org.AddPersonTypeIfMatch;
       try {
         if (_Query(_base) == false) throw new EvvirenComException(LastError);
@@ -661,9 +661,9 @@ namespace AlneVik {
     public IList<IEvvirenPerson> QueryPersons(EvvirenPersonalFieldQuery Query) {
       var _tmp = Query.BuildRecord();
       EvvirenMessage _data = _tmp;
-      _data.arg = RequestIdSequence.NextId;
+      _data.RequestId = RequestIdSequence.NextId;
 
-      EvvirenPersons _ret = new EvvirenPersons(_data.arg);
+      EvvirenPersons _ret = new EvvirenPersons(_data.RequestId);
       PersonReceived += _ret.AddPersonIfMatch;
       try {
         if (_Query(_data) == false) throw new EvvirenComException(LastError);
@@ -690,7 +690,7 @@ namespace AlneVik {
       };
       _query._otpdg_pfeAdd(_pf);
 
-      _query.arg = RequestIdSequence.NextId;
+      _query.RequestId = RequestIdSequence.NextId;
       if (_Update(_query)) return;
 
       throw new EvvirenComException(LastError);
@@ -720,9 +720,9 @@ namespace AlneVik {
       itm.add_info_object(query);
 
       EvvirenMessage _data = itm;
-      _data.arg = RequestIdSequence.NextId;
+      _data.RequestId = RequestIdSequence.NextId;
 
-      EvvirenPersons ret = new EvvirenPersons(_data.arg);
+      EvvirenPersons ret = new EvvirenPersons(_data.RequestId);
       PersonReceived += ret.AddPersonIfMatch;
       try {
         if (_Query(_data) == false) throw new EvvirenComException(LastError);
@@ -750,9 +750,9 @@ namespace AlneVik {
       query.add_info_object(qry);
 
       EvvirenMessage _data = query;
-      _data.arg = RequestIdSequence.NextId;
+      _data.RequestId = RequestIdSequence.NextId;
 
-      EvvirenPersons ret = new EvvirenPersons(_data.arg);
+      EvvirenPersons ret = new EvvirenPersons(_data.RequestId);
       PersonReceived += ret.AddPersonIfMatch;
       try {
         if (_Query(_data) == false) throw new EvvirenComException(LastError);

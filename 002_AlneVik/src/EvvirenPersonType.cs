@@ -4,23 +4,23 @@ namespace AlneVik
 {
     public class EvvirenPersonType : IEvvirenPersonType
     {
-        private int abi;
+        private int id;
 
-        public int Id { get { return abi; } set { abi = value; } }
+        public int Id { get { return id; } set { id = value; } }
 
-        private string abj;
+        private string name;
 
-        public string Name { get { return abj; } set { abj = value; } }
+        public string Name { get { return name; } set { name = value; } }
 
-        private int abk;
+        private int organizationId;
 
-        public int OrganizationId { get { return abk; } set { abk = value; } }
+        public int OrganizationId { get { return organizationId; } set { organizationId = value; } }
 
         internal EvvirenPersonType(PersonTypeRecord s)
         {
-            Id = s.dus;
-            Name = s.dut;
-            OrganizationId = s.duv;
+            Id = s.Id;
+            Name = s.Name;
+            OrganizationId = s.otpdg_organization;
         }
 
         public override string ToString()
@@ -31,16 +31,16 @@ namespace AlneVik
 
     public class EvvirenPersonTypes : System.Collections.Generic.List<IEvvirenPersonType>
     {
-        private int abl;
+        private int requestId;
 
-        internal EvvirenPersonTypes(int langId)
+        internal EvvirenPersonTypes(int requestId)
         {
-            abl = langId;
+            this.requestId = requestId;
         }
 
         internal void AddPersonTypeIfMatch(object s, ref PersonTypeRecord prst)
         {
-            if (prst.dww == this.abl)
+            if (prst.RequestId == this.requestId)
             {
                 EvvirenPersonType p = new EvvirenPersonType(prst);
                 this.Add(p);

@@ -56,18 +56,18 @@ namespace AlneVik
         {
             PersonalFieldQueryRecord cq = new PersonalFieldQueryRecord("", -1);
             {
-                cq.dwj = (int)OperationType;
+                cq.OperationType = (int)OperationType;
             }
             foreach (PersonalFieldCriterion q in queries)
             {
 				PersonalFieldRecord p = new PersonalFieldRecord(q.FieldId, "", 0, "", 0, 0, 0);
 				{
-					p.dwd = q.Value;
-					p.dwi = (EvvirenRecord.DateQueryMode)q.Query;
+					p.otpdg_charvalue = q.Value;
+					p.QueryMode = (EvvirenRecord.DateQueryMode)q.Query;
 				}
-				cq.ctr(p);
+				cq._otpdg_pfeAdd(p);
             }
-            cq.dva = EvvirenRecord.RecordOperation.behaveAsQuery;
+            cq.otpdg_data_type = EvvirenRecord.RecordOperation.behaveAsQuery;
             return cq;
         }
     }

@@ -5,14 +5,14 @@ namespace AlneVik
 	/// </summary>
 	public class EvvirenPersonalFields : System.Collections.Generic.List<EvvirenPersonalField>
 	{
-		private int langId;
+		private int requestId;
 		
-		internal EvvirenPersonalFields(int langId) {
-			this.langId = langId;
+		internal EvvirenPersonalFields(int requestId) {
+			this.requestId = requestId;
 		}
 		
 		internal void AddPersonalFieldIfMatch(object s, ref PersonalFieldRecord pfld) {
-			if (pfld.dww == this.langId) {
+			if (pfld.RequestId == this.requestId) {
 				EvvirenPersonalField f = new EvvirenPersonalField(pfld);
 				this.Add(f);
 			}

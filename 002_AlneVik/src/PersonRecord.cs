@@ -56,72 +56,59 @@ internal class PersonRecord : EvvirenRecord {
     fields.Add(ref photoField);
     fields.Add(ref thumbField);
     objects.AddTo(fields);
-    dut = name;
-    dvc = lastName;
-    dvt = address;
-    dvf = personType;
-    dvg = accessLevel;
-    dus = id;
+    Name = name;
+    LastName = lastName;
+    otpdg_address = address;
+    PersonType = personType;
+    AccessLevel = accessLevel;
+    Id = id;
   }
 
-  public string dvc { get { return lastNameField.Text; } set { lastNameField.Text = value; } }
+  public string LastName { get { return lastNameField.Text; } set { lastNameField.Text = value; } }
 
-  public string dvk { get { return externalIdField.Text; } set { externalIdField.Text = value; } }
-  public string otpdg_EXT_ID { get { return dvk; } set { dvk = value; } }
+  public string otpdg_EXT_ID { get { return externalIdField.Text; } set { externalIdField.Text = value; } }
 
-  public string dvt { get { return addressField.Text; } set { addressField.Text = value; } }
-  public string otpdg_address { get { return dvt; } set { dvt = value; } }
+  public string otpdg_address { get { return addressField.Text; } set { addressField.Text = value; } }
 
-  public string dvp { get { return emailField.Text; } set { emailField.Text = value; } }
-  public string otpdg_email { get { return dvp; } set { dvp = value; } }
+  public string otpdg_email { get { return emailField.Text; } set { emailField.Text = value; } }
 
-  public int dvl { get { return categoryField.Number; } set { categoryField.Number = value; } }
+  public int Category { get { return categoryField.Number; } set { categoryField.Number = value; } }
 
-  public int dvj { get { return vipField.Number; } set { vipField.Number = value; } }
-  public int otpdg_vip { get { return dvj; } set { dvj = value; } }
+  public int otpdg_vip { get { return vipField.Number; } set { vipField.Number = value; } }
 
-  public int dvn { get { return lastSubunitField.Number; } set { lastSubunitField.Number = value; } }
+  public int LastLoggedSubunit { get { return lastSubunitField.Number; } set { lastSubunitField.Number = value; } }
 
-  public int dvm { get { return lastUnitField.Number; } set { lastUnitField.Number = value; } }
+  public int LastLoggedUnit { get { return lastUnitField.Number; } set { lastUnitField.Number = value; } }
 
-  public DateTime dvo { get { return new DateTime(lastWhenField.Integer); } set { lastWhenField.Integer = value.Ticks; } }
+  public DateTime LastLoggedWhen { get { return new DateTime(lastWhenField.Integer); } set { lastWhenField.Integer = value.Ticks; } }
 
-  public int dvf { get { return personTypeField.Number; } set { personTypeField.Number = value; } }
+  public int PersonType { get { return personTypeField.Number; } set { personTypeField.Number = value; } }
 
-  public string dvq { get { return phoneHomeField.Text; } set { phoneHomeField.Text = value; } }
-  public string otpdg_phoneHome { get { return dvq; } set { dvq = value; } }
+  public string otpdg_phoneHome { get { return phoneHomeField.Text; } set { phoneHomeField.Text = value; } }
 
-  public string dvs { get { return phoneMobileField.Text; } set { phoneMobileField.Text = value; } }
-  public string otpdg_phoneMobile { get { return dvs; } set { dvs = value; } }
+  public string otpdg_phoneMobile { get { return phoneMobileField.Text; } set { phoneMobileField.Text = value; } }
 
-  public string dvr { get { return phoneOfficeField.Text; } set { phoneOfficeField.Text = value; } }
-  public string otpdg_phoneOffice { get { return dvr; } set { dvr = value; } }
+  public string otpdg_phoneOffice { get { return phoneOfficeField.Text; } set { phoneOfficeField.Text = value; } }
 
-  public string dvu { get { return pinField.Text; } set { pinField.Text = value; } }
-  public string otpdg_PIN { get { return dvu; } set { dvu = value; } }
+  public string otpdg_PIN { get { return pinField.Text; } set { pinField.Text = value; } }
 
-  public string dvd { get { return remarksField.Text; } set { remarksField.Text = value; } }
-  public string otpdg_remarks { get { return dvd; } set { dvd = value; } }
+  public string otpdg_remarks { get { return remarksField.Text; } set { remarksField.Text = value; } }
 
-  public int dve { get { return statusField.Number; } set { statusField.Number = value; } }
-  public int otpdg_status { get { return dve; } set { dve = value; } }
+  public int otpdg_status { get { return statusField.Number; } set { statusField.Number = value; } }
 
   public int otpdg_override_status { get { return overrideStatusField.Number; } set { overrideStatusField.Number = value; } }
 
-  public int dvg { get { return accessLevelField.Number; } set { accessLevelField.Number = value; } }
+  public int AccessLevel { get { return accessLevelField.Number; } set { accessLevelField.Number = value; } }
 
-  public DateTime dvv { get { return new DateTime(startDateField.Integer); } set { startDateField.Integer = value.Ticks; } }
-  public DateTime otpdg_start_date { get { return dvv; } set { dvv = value; } }
+  public DateTime otpdg_start_date { get { return new DateTime(startDateField.Integer); } set { startDateField.Integer = value.Ticks; } }
 
-  public DateTime dvw { get { return new DateTime(stopDateField.Integer); } set { stopDateField.Integer = value.Ticks; } }
-  public DateTime otpdg_stop_date { get { return dvw; } set { dvw = value; } }
+  public DateTime otpdg_stop_date { get { return new DateTime(stopDateField.Integer); } set { stopDateField.Integer = value.Ticks; } }
 
   public int otpdg_object_mask { get { return objectMaskField.Number; } set { objectMaskField.Number = value; } }
 
-  public byte[] dvx { get { return photoField.Bytes; } set { photoField.Bytes = value; } }
-  public byte[] otpdg_photo { get { return dvx; } set { dvx = value; } }
+  public byte[] otpdg_photo { get { return photoField.Bytes; } set { photoField.Bytes = value; } }
 
-  public byte[] dvy { get { return thumbField.Bytes; } set { thumbField.Bytes = value; } }
+  public byte[] Thumbnail { get { return thumbField.Bytes; } set { thumbField.Bytes = value; } }
 
   /// <summary>
   /// Marks <paramref name="field"/> as included.
@@ -134,7 +121,7 @@ internal class PersonRecord : EvvirenRecord {
     selectObject(field);
   }
 
-  public bool dyq(PersonField field) {
+  public bool HasObject(PersonField field) {
     return (otpdg_object_mask & (1 << (int)field)) != 0;
   }
 
@@ -153,20 +140,14 @@ internal class PersonRecord : EvvirenRecord {
     selectObject(PersonField.OTPDG_INCLUDEOBJECT_SHARE);
   }
 
-  public void cst(CardCodeRecord card) { addObjToList(card); }
-
-  public void cst(PersonalFieldRecord field) { addObjToList(field); }
-
-  public void cst(PersonShareRecord share) { addObjToList(share); }
-
   /// <summary>
   /// The next card from <paramref name="index"/> on, or null.
   /// </summary>
-  public CardCodeRecord cst(ref int index) { return objects.Read<CardCodeRecord>(ref index); }
+  public CardCodeRecord ReadCard(ref int index) { return objects.Read<CardCodeRecord>(ref index); }
 
-  public PersonalFieldRecord dyo(ref int index) { return objects.Read<PersonalFieldRecord>(ref index); }
+  public PersonalFieldRecord ReadPersonalField(ref int index) { return objects.Read<PersonalFieldRecord>(ref index); }
 
-  public PersonShareRecord dyp(ref int index) { return objects.Read<PersonShareRecord>(ref index); }
+  public PersonShareRecord ReadShare(ref int index) { return objects.Read<PersonShareRecord>(ref index); }
 
   public override byte[] Serialize() {
     objects.Pack();
@@ -226,15 +207,15 @@ internal class PersonShareRecord : EvvirenRecord {
     FieldList fields = this.CreateSection();
     fields.Add(ref personTypeField);
     fields.Add(ref externalIdField);
-    dus = id;
-    duv = organizationId;
-    duw = departmentId;
+    Id = id;
+    otpdg_organization = organizationId;
+    otpdg_department = departmentId;
     PersonType = personType;
   }
 
-  public int OrganizationId { get { return duv; } set { duv = value; } }
+  public int OrganizationId { get { return otpdg_organization; } set { otpdg_organization = value; } }
 
-  public int DepartmentId { get { return duw; } set { duw = value; } }
+  public int DepartmentId { get { return otpdg_department; } set { otpdg_department = value; } }
 
   public int PersonType { get { return personTypeField.Number; } set { personTypeField.Number = value; } }
 
@@ -256,22 +237,18 @@ internal class PersonalFieldRecord : EvvirenRecord {
     fields.Add(ref fieldOrderField);
     fields.Add(ref charValueField);
     fields.Add(ref queryModeField);
-    dus = id;
-    dut = name;
+    Id = id;
+    Name = name;
     FieldKind = fieldKind;
     FieldFormat = fieldFormat;
-    duv = organizationId;
-    duw = departmentId;
+    otpdg_organization = organizationId;
+    otpdg_department = departmentId;
     FieldOrder = fieldOrder;
   }
 
-  public int Id { get { return dus; } set { dus = value; } }
+  public int OrganizationId { get { return otpdg_organization; } set { otpdg_organization = value; } }
 
-  public string Name { get { return dut; } set { dut = value; } }
-
-  public int OrganizationId { get { return duv; } set { duv = value; } }
-
-  public int DepartmentId { get { return duw; } set { duw = value; } }
+  public int DepartmentId { get { return otpdg_department; } set { otpdg_department = value; } }
 
   public int FieldKind { get { return fieldKindField.Number; } set { fieldKindField.Number = value; } }
 
@@ -281,9 +258,8 @@ internal class PersonalFieldRecord : EvvirenRecord {
 
   public string otpdg_charvalue { get { return charValueField.Text; } set { charValueField.Text = value; } }
   public string Text { get { return otpdg_charvalue; } set { otpdg_charvalue = value; } }
-  public string dwd { get { return otpdg_charvalue; } set { otpdg_charvalue = value; } }
 
-  public DateQueryMode dwi { get { return (DateQueryMode)queryModeField.Number; } set { queryModeField.Number = (int)value; } }
+  public DateQueryMode QueryMode { get { return (DateQueryMode)queryModeField.Number; } set { queryModeField.Number = (int)value; } }
 }
 
 /// <summary>
@@ -301,18 +277,16 @@ internal class PersonalFieldQueryRecord : EvvirenRecord {
     fields.Add(ref operationTypeField);
     fieldList.AddTo(fields);
     ExternalId = externalId;
-    dus = id;
+    Id = id;
   }
 
   public string ExternalId { get { return externalIdField.Text; } set { externalIdField.Text = value; } }
 
-  public int dwj { get { return operationTypeField.Number; } set { operationTypeField.Number = value; } }
+  public int OperationType { get { return operationTypeField.Number; } set { operationTypeField.Number = value; } }
 
-  public void ctr(PersonalFieldRecord field) {
+  public void _otpdg_pfeAdd(PersonalFieldRecord field) {
     fieldList.Add(field);
   }
-
-  public void _otpdg_pfeAdd(PersonalFieldRecord field) { ctr(field); }
 
   public PersonalFieldRecord ReadField(ref int index) { return fieldList.Read<PersonalFieldRecord>(ref index); }
 
@@ -328,9 +302,9 @@ internal class PersonTypeRecord : EvvirenRecord {
   public PersonTypeRecord(int id, int organizationId, string name, string description)
     : base(RecordKind.OTPDG_UTYPE_PERSONT) {
     this.CreateSection().Add(ref descriptionField);
-    dus = id;
-    duv = organizationId;
-    dut = name;
+    Id = id;
+    otpdg_organization = organizationId;
+    Name = name;
     descriptionField.Text = description;
   }
 }
@@ -344,20 +318,18 @@ internal class DepartmentRecord : EvvirenRecord {
     FieldList fields = this.CreateSection();
     fields.Add(ref parentDepartmentIdField);
     fields.Add(ref descriptionField);
-    duv = organizationId;
-    dus = departmentId;
+    otpdg_organization = organizationId;
+    Id = departmentId;
     ParentDepartmentId = parentDepartmentId;
-    dut = name;
+    Name = name;
     descriptionField.Text = description;
   }
 
-  public int OrganizationId { get { return duv; } set { duv = value; } }
+  public int OrganizationId { get { return otpdg_organization; } set { otpdg_organization = value; } }
 
-  public int DepartmentId { get { return dus; } set { dus = value; } }
+  public int DepartmentId { get { return Id; } set { Id = value; } }
 
   public int ParentDepartmentId { get { return parentDepartmentIdField.Number; } set { parentDepartmentIdField.Number = value; } }
-
-  public string Name { get { return dut; } set { dut = value; } }
 }
 
 internal class OrganizationRecord : EvvirenRecord {
@@ -366,14 +338,12 @@ internal class OrganizationRecord : EvvirenRecord {
   public OrganizationRecord(int organizationId, string name, string description)
     : base(RecordKind.OTPDG_UTYPE_ORGANIZATION) {
     this.CreateSection().Add(ref descriptionField);
-    dus = organizationId;
-    dut = name;
+    Id = organizationId;
+    Name = name;
     descriptionField.Text = description;
   }
 
-  public int OrganizationId { get { return dus; } set { dus = value; } }
-
-  public string Name { get { return dut; } set { dut = value; } }
+  public int OrganizationId { get { return Id; } set { Id = value; } }
 }
 
 /// <summary>
@@ -399,7 +369,7 @@ internal class PersonSearchRecord : EvvirenRecord {
     fields.Add(ref endDateField);
     fields.Add(ref identityField);
     ExternalId = externalId;
-    dut = firstName;
+    Name = firstName;
     LastName = lastName;
   }
 
@@ -437,7 +407,7 @@ internal class RequestBatch : EvvirenRecord {
   public RequestBatch(int id)
     : base(RecordKind.OTPDG_UTYPE_BATCH) {
     infoObjects.AddTo(this.CreateSection());
-    dus = id;
+    Id = id;
   }
 
   public void add_info_object(EvvirenRecord record) {

@@ -95,7 +95,7 @@ namespace EvvirenServer
         /// </summary>
         private Person FindPerson(PersonRecord record)
         {
-            return data.Persons.FirstOrDefault(x => string.IsNullOrEmpty(record.otpdg_EXT_ID) ? x.Id == record.dus : x.ExternalId == record.otpdg_EXT_ID);
+            return data.Persons.FirstOrDefault(x => string.IsNullOrEmpty(record.otpdg_EXT_ID) ? x.Id == record.Id : x.ExternalId == record.otpdg_EXT_ID);
         }
 
         private EvvirenResponse.ResponseStatus UpdatePerson(PersonRecord record)
@@ -109,15 +109,15 @@ namespace EvvirenServer
                 Changed(person);
                 return EvvirenResponse.ResponseStatus.Ok;
             }
-            if ((record.otpdg_organization != -1 && !data.Organizations.Any(x => x.Id == record.otpdg_organization)) || (record.dvf != -1 && !data.PersonTypes.Any(x => x.Id == record.dvf)))
+            if ((record.otpdg_organization != -1 && !data.Organizations.Any(x => x.Id == record.otpdg_organization)) || (record.PersonType != -1 && !data.PersonTypes.Any(x => x.Id == record.PersonType)))
                 return Refused(EvvirenPersonRegistry.ErrorCodes.ParameterOutOfRange);
             if (person == null)
             {
                 person = new Person { Id = data.Persons.Select(x => x.Id).DefaultIfEmpty(0).Max() + 1, ExternalId = record.otpdg_EXT_ID };
                 data.Persons.Add(person);
             }
-            person.FirstName = record.dut;
-            person.LastName = record.dvc;
+            person.FirstName = record.Name;
+            person.LastName = record.LastName;
             person.Address = record.otpdg_address;
             person.Email = record.otpdg_email;
             person.PhoneHome = record.otpdg_phoneHome;
@@ -127,13 +127,13 @@ namespace EvvirenServer
             person.Remark = record.otpdg_remarks;
             person.Organization = record.otpdg_organization;
             person.Department = record.otpdg_department;
-            person.PersonType = record.dvf;
+            person.PersonType = record.PersonType;
             person.State = record.otpdg_status;
             person.Vip = record.otpdg_vip;
             person.ValidFrom = record.otpdg_start_date;
             person.ValidTo = record.otpdg_stop_date;
             int index = 0;
-            for (CardCodeRecord card; (card = record.cst(ref index)) != null;)
+            for (CardCodeRecord card; (card = record.ReadCard(ref index)) != null;)
             {
                 if (data.Persons.Any(x => x != person && x.Cards.Any(c => c.Code == card.CardCode)))
                     return Refused(EvvirenPersonRegistry.ErrorCodes.NotAllowed);
@@ -141,12 +141,12 @@ namespace EvvirenServer
                 person.Cards.Add(new Card { Code = card.CardCode, State = card.State, Description = card.Description });
             }
             index = 0;
-            for (PersonalFieldRecord field; (field = record.dyo(ref index)) != null;)
+            for (PersonalFieldRecord field; (field = record.ReadPersonalField(ref index)) != null;)
                 person.Fields[field.Id] = field.Text;
             index = 0;
-            for (PersonShareRecord share; (share = record.dyp(ref index)) != null;)
+            for (PersonShareRecord share; (share = record.ReadShare(ref index)) != null;)
                 Share(person, share);
-            if (record.dyq(PersonRecord.PersonField.OTPDG_INCLUDEOBJECT_IMAGE))
+            if (record.HasObject(PersonRecord.PersonField.OTPDG_INCLUDEOBJECT_IMAGE))
                 person.Photo = record.otpdg_photo;
             Changed(person);
             return EvvirenResponse.ResponseStatus.Ok;
@@ -252,17 +252,17 @@ namespace EvvirenServer
                 case EvvirenRecord.RecordKind.OTPDG_UTYPE_ORGANIZATION:
                     return data.Organizations.Select(x => new OrganizationRecord(x.Id, x.Name, null));
                 case EvvirenRecord.RecordKind.OTPDG_UTYPE_DEPARTMENT:
-                    return data.Departments.Where(x => info.duv == -1 || x.ParentId == info.duv).Select(x => new DepartmentRecord(x.ParentId, x.Id, -1, x.Name, null));
+                    return data.Departments.Where(x => info.otpdg_organization == -1 || x.ParentId == info.otpdg_organization).Select(x => new DepartmentRecord(x.ParentId, x.Id, -1, x.Name, null));
                 case EvvirenRecord.RecordKind.OTPDG_UTYPE_PERSONT:
-                    return data.PersonTypes.Where(x => info.duv == -1 || x.ParentId == info.duv).Select(x => new PersonTypeRecord(x.Id, x.ParentId, x.Name, null));
+                    return data.PersonTypes.Where(x => info.otpdg_organization == -1 || x.ParentId == info.otpdg_organization).Select(x => new PersonTypeRecord(x.Id, x.ParentId, x.Name, null));
                 case EvvirenRecord.RecordKind.OTPDG_UTYPE_DATABASE:
                     PersonRecord person = (PersonRecord)info;
-                    return data.Persons.Where(x => Like(x.ExternalId, person.otpdg_EXT_ID) && Like(x.FirstName, person.dut) && Like(x.LastName, person.dvc)
-                        && (person.duv <= 0 || x.Organization == person.duv) && (person.duw <= 0 || x.Department == person.duw)).Select(ToRecord);
+                    return data.Persons.Where(x => Like(x.ExternalId, person.otpdg_EXT_ID) && Like(x.FirstName, person.Name) && Like(x.LastName, person.LastName)
+                        && (person.otpdg_organization <= 0 || x.Organization == person.otpdg_organization) && (person.otpdg_department <= 0 || x.Department == person.otpdg_department)).Select(ToRecord);
                 case EvvirenRecord.RecordKind.OTPDG_UTYPE_SEARCH:
                     PersonSearchRecord search = (PersonSearchRecord)info;
-                    return data.Persons.Where(x => Like(x.ExternalId, search.ExternalId) && Like(x.FirstName, search.dut) && Like(x.LastName, search.LastName)
-                        && (search.duv <= 0 || x.Organization == search.duv) && (search.duw <= 0 || x.Department == search.duw)
+                    return data.Persons.Where(x => Like(x.ExternalId, search.ExternalId) && Like(x.FirstName, search.Name) && Like(x.LastName, search.LastName)
+                        && (search.otpdg_organization <= 0 || x.Organization == search.otpdg_organization) && (search.otpdg_department <= 0 || x.Department == search.otpdg_department)
                         && Compare(x.ValidFrom.CompareTo(search.StartDate), (QueryOption)search.StartMode) && Compare(x.ValidTo.CompareTo(search.EndDate), (QueryOption)search.EndMode)
                         && (string.IsNullOrEmpty(search.identity) || x.Cards.Any(c => c.Code == search.identity))).Select(ToRecord);
                 default:
@@ -307,13 +307,13 @@ namespace EvvirenServer
                 string value;
                 person.Fields.TryGetValue(criterion.Id, out value);
                 value = (value ?? "").ToUpperInvariant();
-                QueryOption option = (QueryOption)criterion.dwi;
+                QueryOption option = (QueryOption)criterion.QueryMode;
                 if (option == QueryOption.Query_LIKE || option == QueryOption.Query_NOTLIKE)
-                    results.Add(Like(value, criterion.dwd) == (option == QueryOption.Query_LIKE));
+                    results.Add(Like(value, criterion.otpdg_charvalue) == (option == QueryOption.Query_LIKE));
                 else
-                    results.Add(Compare(string.CompareOrdinal(value, criterion.dwd), option));
+                    results.Add(Compare(string.CompareOrdinal(value, criterion.otpdg_charvalue), option));
             }
-            return query.dwj == (int)QueryOperationType.QueryType_AND ? results.All(x => x) : results.Any(x => x);
+            return query.OperationType == (int)QueryOperationType.QueryType_AND ? results.All(x => x) : results.Any(x => x);
         }
 
         private static PersonRecord ToRecord(Person person)
@@ -357,7 +357,7 @@ namespace EvvirenServer
                 using (MemoryStream stream = new MemoryStream())
                 {
                     thumb.Save(stream, ImageFormat.Jpeg);
-                    record.dvy = stream.ToArray();
+                    record.Thumbnail = stream.ToArray();
                 }
             }
             record.selectObject(PersonRecord.PersonField.OTPDG_INCLUDEOBJECT_IMAGE);

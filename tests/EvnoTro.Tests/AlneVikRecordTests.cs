@@ -35,11 +35,11 @@ namespace EvnoTro.Tests
             var loadedBatch = (RequestBatch)RecordFile.Load(batch.Serialize());
             int index = 0;
             var loadedPerson = (PersonRecord)loadedBatch.ReadInfoObject(ref index);
-            Assert.Equal("Åsa", loadedPerson.dut);
-            Assert.Equal("Öberg", loadedPerson.dvc);
+            Assert.Equal("Åsa", loadedPerson.Name);
+            Assert.Equal("Öberg", loadedPerson.LastName);
             index = 0;
-            Assert.Equal("A1B2", loadedPerson.cst(ref index).CardCode);
-            Assert.Null(loadedPerson.cst(ref index));
+            Assert.Equal("A1B2", loadedPerson.ReadCard(ref index).CardCode);
+            Assert.Null(loadedPerson.ReadCard(ref index));
             Assert.Equal(Codes.ItemKind.ControlChannel, ((TimestampedRecord)RecordFile.Load(new TimestampedRecord(Codes.ItemKind.ControlChannel, 1, 2, "kanal").Serialize())).Kind13);
             Assert.Equal(Codes.ItemKind.ControlChannel, ((ExtendedRecord2)RecordFile.Load(new ExtendedRecord2(Codes.ItemKind.ControlChannel, 1, 2, 3, 4).Serialize())).Kind12);
         }
