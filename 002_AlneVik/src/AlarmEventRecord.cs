@@ -22,7 +22,7 @@ class ObjectRegistry
     {
         mObjects.Add(pRecord.Size3, pRecord);
     }
-    public void Add(ExtendedRecord2 pRecord)
+    public void Add(IndexRangeRecord pRecord)
     {
         mObjects.Add(pRecord.Index, pRecord);
     }
@@ -80,8 +80,8 @@ class RecordDispatcher
             case SerializedObject.ObjectKind.SimpleKindRecord:
                 Handle((SimpleKindRecord)pRecord);
                 break;
-            case SerializedObject.ObjectKind.ExtendedRecord2:
-                Handle((ExtendedRecord2)pRecord);
+            case SerializedObject.ObjectKind.IndexRangeRecord:
+                Handle((IndexRangeRecord)pRecord);
                 break;
             case SerializedObject.ObjectKind.TaggedRecord:
                 Handle((TaggedRecord)pRecord);
@@ -192,7 +192,7 @@ class RecordDispatcher
             return;
         }
     }
-    private void Handle(ExtendedRecord2 pRecord)
+    private void Handle(IndexRangeRecord pRecord)
     {
         if (IsDirty)
         {
@@ -628,14 +628,14 @@ class AlarmEventRecord : RecordBase
         set { this.mVirtualSystemNote.Text = value; }
     }
 
-    public void AddContact(ExtendedRecord3 pContact)
+    public void AddContact(ContactRecord pContact)
     {
         this.mContactTable.SetObject(pContact);
     }
 
-    public ExtendedRecord3 ReadContact(ref int eListPosition)
+    public ContactRecord ReadContact(ref int eListPosition)
     {
-        ExtendedRecord3 retval = null;
+        ContactRecord retval = null;
         if (this.mContactTable.Count() <= 1)
         {
             MemoryStream paramMemoryStream = new MemoryStream(this.mContactBytes.Bytes);
@@ -648,20 +648,20 @@ class AlarmEventRecord : RecordBase
         while (eListPosition < count && retval == null)
         {
             if (this.mContactTable.GetKind(eListPosition) == ValueTable.ValueKind.Object)
-                retval = (ExtendedRecord3)this.mContactTable.GetObject(eListPosition);
+                retval = (ContactRecord)this.mContactTable.GetObject(eListPosition);
             eListPosition = eListPosition + 1;
         }
         return retval;
     }
 
-    public void AddReceiver(ExtendedRecord3 pReceiver)
+    public void AddReceiver(ContactRecord pReceiver)
     {
         this.mReceiverTable.SetObject(pReceiver);
     }
 
-    public ExtendedRecord3 ReadReceiver(ref int eListPosition)
+    public ContactRecord ReadReceiver(ref int eListPosition)
     {
-        ExtendedRecord3 retval = null;
+        ContactRecord retval = null;
         if (this.mReceiverTable.Count() <= 1)
         {
             MemoryStream paramMemoryStream = new MemoryStream(this.mReceiverBytes.Bytes);
@@ -674,7 +674,7 @@ class AlarmEventRecord : RecordBase
         while (eListPosition < count && retval == null)
         {
             if (this.mReceiverTable.GetKind(eListPosition) == ValueTable.ValueKind.Object)
-                retval = (ExtendedRecord3)this.mReceiverTable.GetObject(eListPosition);
+                retval = (ContactRecord)this.mReceiverTable.GetObject(eListPosition);
             eListPosition = eListPosition + 1;
         }
         return retval;
@@ -771,7 +771,7 @@ class AlarmEventRecord : RecordBase
 
             pXW.WriteStartElement(StringLookup.Get(12717));
             int intPos = 0;
-            ExtendedRecord3 entry = null;
+            ContactRecord entry = null;
             while ((entry = this.ReadContact(ref intPos)) != null)
             {
                 pXW.WriteStartElement(StringLookup.Get(12708));

@@ -47,7 +47,7 @@ internal class Entity : RecordFile
                 entity = MediaRecord.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
             case EntityKind.Gallery:
-                entity = TaggedRecord2.Create(ref data, offset + (Int32)headerSize);
+                entity = ReservationListRequest.Create(ref data, offset + (Int32)headerSize);
                 break;
             case EntityKind.Report:
                 entity = ReportRecord.FromBytes(ref data, offset + (Int32)headerSize);

@@ -36,7 +36,7 @@ internal class EntryChangeRelay
             case SerializedObject.ObjectKind.Value9:
                 if (entry != null)
                 {
-                    entry.Add((ExtendedRecord2)record);
+                    entry.Add((IndexRangeRecord)record);
                 }
                 break;
             case SerializedObject.ObjectKind.Value11:

@@ -222,7 +222,7 @@ namespace AlneVik {
                 }
                 case RecordFile.RecordType.Record2:
                 {
-                    RecordBase2 record2 = (RecordBase2)tmpMsg;
+                    CardAccessRecord record2 = (CardAccessRecord)tmpMsg;
                     var tmp = stsSystemHdlr;
                     if (tmp != null) {
                         tmp(this, record2);

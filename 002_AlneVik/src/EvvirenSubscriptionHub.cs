@@ -121,7 +121,7 @@ class EvvirenSubscriptionHub : IEvvirenSubscriptions
         get { return bSubsCardEvts; }
     }
 
-    bool addMessageToSend(RecordBase2 s)
+    bool addMessageToSend(CardAccessRecord s)
     {
         using (SessionChannel man = new SessionChannel(this.s, false) )
         {
@@ -183,7 +183,7 @@ class EvvirenSubscriptionHub : IEvvirenSubscriptions
                     switch (sm.Kind)
                     {
                         case HeaderRecord.HeaderKind.SystemMessageCode_eventSequence:
-                            ExtendedRecord4 sme = (ExtendedRecord4)ac;
+                            EventSequenceRecord sme = (EventSequenceRecord)ac;
                             handleGeneralEvents(sme);
                             return;
                     }
@@ -193,9 +193,9 @@ class EvvirenSubscriptionHub : IEvvirenSubscriptions
             case RecordFile.RecordType.CommandClass_CardApplicationAccess:
                 if (IsSubscribingToCardEvents)
                 {
-                    RecordBase2 ceaa = (RecordBase2)ac;
+                    CardAccessRecord ceaa = (CardAccessRecord)ac;
 
-                    if (ceaa.Kind == RecordBase2.RecordKind.CardAccessMsgType_SubscribeReceivedCardEvents)
+                    if (ceaa.Kind == CardAccessRecord.RecordKind.CardAccessMsgType_SubscribeReceivedCardEvents)
                     {
                         TimedRecord sme = (TimedRecord)ceaa;
                         handleCardEvents(sme);
@@ -275,7 +275,7 @@ class EvvirenSubscriptionHub : IEvvirenSubscriptions
         OnReservationEvent(this, s);
     }
 
-    void handleGeneralEvents(ExtendedRecord4 s)
+    void handleGeneralEvents(EventSequenceRecord s)
     {
         GeneralEventRecord evt = new GeneralEventRecord(s);
         doSubscribeWithMessage(evt);

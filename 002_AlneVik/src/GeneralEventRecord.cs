@@ -3,7 +3,7 @@ using AlneVik;
 
 class GeneralEventRecord : IGeneralEvent
 {
-    public GeneralEventRecord(ExtendedRecord4 answer)
+    public GeneralEventRecord(EventSequenceRecord answer)
     {
         this.Data = answer.Counter7;
         this.DataText = answer.Text4;

@@ -49,7 +49,7 @@ internal class Item : RecordFile
         switch (kind)
         {
             case ItemKind.Event:
-                item = EventRecord2.FromBytes(ref data, offset + (Int32)headerSize);
+                item = VirtualSystemRecord.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
             case ItemKind.Flag:
                 item = FlagRecord.FromBytes(ref data, offset + (Int32)headerSize);

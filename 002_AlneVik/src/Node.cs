@@ -44,7 +44,7 @@ internal class Node : RecordFile
                 node = RouteRecord.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
             case NodeKind.Timestamp:
-                node = TimestampRecord2.FromBytes(ref data, offset + (Int32)headerSize);
+                node = TimestampNode.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
             case NodeKind.Setting:
                 node = SettingRecord.FromBytes(ref data, offset + (Int32)headerSize);

@@ -1,13 +1,13 @@
 internal class PolymorphicRecord : RecordFile {
     private IntValue kind = new IntValue();
-    public PolymorphicRecord(PolymorphicRecord.BaseKind2 baseKind) : base(RecordFile.RecordType.Type15) {
+    public PolymorphicRecord(PolymorphicRecord.BaseKind baseKind) : base(RecordFile.RecordType.Type15) {
         FieldList fields = this.CreateSection();
         this.Kind = baseKind;
         fields.Add(ref kind);
     }
-    public PolymorphicRecord.BaseKind2 Kind {
+    public PolymorphicRecord.BaseKind Kind {
         get {
-            return (PolymorphicRecord.BaseKind2)this.kind.Number;
+            return (PolymorphicRecord.BaseKind)this.kind.Number;
         }
         set {
             this.kind.Number = (int)value;
@@ -17,16 +17,16 @@ internal class PolymorphicRecord : RecordFile {
         System.IO.BinaryReader reader = new System.IO.BinaryReader(new System.IO.MemoryStream(data));
         reader.BaseStream.Position = offset;
         uint headerSize = IntValue.SwapEndian(reader.ReadUInt32());
-        PolymorphicRecord.BaseKind2 baseKind = (PolymorphicRecord.BaseKind2)IntValue.SwapEndian(reader.ReadUInt32());
+        PolymorphicRecord.BaseKind baseKind = (PolymorphicRecord.BaseKind)IntValue.SwapEndian(reader.ReadUInt32());
         reader.Close();
         switch (baseKind) {
-        case PolymorphicRecord.BaseKind2.Settings:
+        case PolymorphicRecord.BaseKind.Settings:
             return SettingsBlock.Create(ref data, offset + (int)headerSize);
         default:
             return null;
         }
     }
-    public enum BaseKind2 {
+    public enum BaseKind {
         None, 
         Settings
     }

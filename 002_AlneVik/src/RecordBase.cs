@@ -61,14 +61,14 @@ class RecordBase : RecordFile
             case RecordKind.Result:
                 return ResultRecord.FromBytes(ref pData, start);
             case RecordKind.Contact:
-                return new ExtendedRecord3(0, 0);
+                return new ContactRecord(0, 0);
             default:
                 return null;
         }
     }
 }
 
-class ExtendedRecord3 : RecordBase
+class ContactRecord : RecordBase
 {
     // private vars
     private IntValue mIndex = new IntValue();
@@ -80,7 +80,7 @@ class ExtendedRecord3 : RecordBase
     private StringValue mTarget = new StringValue();
     private StringValue mComment = new StringValue();
 
-    public ExtendedRecord3(int pFirstId, int pSecondId)
+    public ContactRecord(int pFirstId, int pSecondId)
         : base(RecordBase.RecordKind.Contact, pFirstId, pSecondId)
     {
         FieldList fields = this.CreateSection();

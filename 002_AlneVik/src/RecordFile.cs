@@ -6,7 +6,7 @@ internal class FieldList
     {
         Add(ref size);
     }
-    public void Add(ref Value2 value)
+    public void Add(ref Value value)
     {
         fields.Add(value);
     }
@@ -38,14 +38,14 @@ internal class FieldList
     {
         for (int index = 0; index < fields.Count; index++)
         {
-            Value2 field = (Value2) fields[index];
+            Value field = (Value) fields[index];
             field.WriteTo(ref writer);
         }
     }
     public int ComputeSize()
     {
         size.Number = 0;
-        foreach (Value2 field in fields)
+        foreach (Value field in fields)
         {
             size.Number += field.GetSize();
         }
@@ -59,16 +59,16 @@ internal class FieldList
         stream.Position = stream.Position - 4L;
         for (int index = 0; index < fields.Count && read < size.Number; index++)
         {
-            read += ((Value2) fields[index]).ReadFrom(ref reader);
+            read += ((Value) fields[index]).ReadFrom(ref reader);
         }
     }
     public long Count()
     {
         return fields.Count;
     }
-    public Value2 GetAt(int index)
+    public Value GetAt(int index)
     {
-        return (Value2) fields[index];
+        return (Value) fields[index];
     }
 }
 internal class ValueRecord : SerializedObject
@@ -1060,7 +1060,7 @@ internal class RecordFile : System.ICloneable
                 result = Item.Deserialize(ref data, 8);
                 break;
             case RecordType.Type12:
-                result = RecordBase2.Read(ref data, 8);
+                result = CardAccessRecord.Read(ref data, 8);
                 break;
             case RecordType.Type13:
                 result = Record.Deserialize(ref data, 8);

@@ -6,7 +6,7 @@ internal class SettingsBlock : PolymorphicRecord {
     private DoubleValue secondRatio = new DoubleValue();
     private IntValue secondCount = new IntValue();
     private IntValue thirdCount = new IntValue();
-    public SettingsBlock() : base(PolymorphicRecord.BaseKind2.Settings) {
+    public SettingsBlock() : base(PolymorphicRecord.BaseKind.Settings) {
         FieldList fields = this.CreateSection();
         fields.Add(ref firstCount);
         fields.Add(ref firstRatio);
@@ -227,14 +227,14 @@ internal class CompositeRecord : Entity {
         Double
     }
 }
-internal class TimedRecord : RecordBase2 {
+internal class TimedRecord : CardAccessRecord {
     private IntValue count = new IntValue();
     private LongValue timestamp = new LongValue();
     private IntValue code = new IntValue();
     private IntValue flags = new IntValue();
     private StringValue title = new StringValue();
     private StringValue summary = new StringValue();
-    public TimedRecord(int version) : base(RecordBase2.RecordKind.Timed) {
+    public TimedRecord(int version) : base(CardAccessRecord.RecordKind.Timed) {
         FieldList fields = this.CreateSection();
         fields.Add(ref count);
         fields.Add(ref timestamp);
@@ -296,18 +296,18 @@ internal class TimedRecord : RecordBase2 {
         return new TimedRecord(0);
     }
 }
-internal class RecordBase2 : RecordFile {
+internal class CardAccessRecord : RecordFile {
     private IntValue kind = new IntValue();
     private IntValue version = new IntValue();
-    public RecordBase2(RecordBase2.RecordKind recordKind) : base(RecordFile.RecordType.Record2) {
+    public CardAccessRecord(CardAccessRecord.RecordKind recordKind) : base(RecordFile.RecordType.Record2) {
         FieldList fields = this.CreateSection();
         this.Kind = recordKind;
         fields.Add(ref kind);
         fields.Add(ref version);
     }
-    public RecordBase2.RecordKind Kind {
+    public CardAccessRecord.RecordKind Kind {
         get {
-            return (RecordBase2.RecordKind)this.kind.Number;
+            return (CardAccessRecord.RecordKind)this.kind.Number;
         }
         set {
             this.kind.Number = (int)value;
@@ -321,16 +321,16 @@ internal class RecordBase2 : RecordFile {
             this.version.Number = value;
         }
     }
-    public static RecordBase2 Read(ref byte[] data, int offset) {
+    public static CardAccessRecord Read(ref byte[] data, int offset) {
         byte[] buffer = new byte[data.Length - offset];
         System.Buffer.BlockCopy(data, offset, buffer, 0, data.Length - offset);
         System.IO.BinaryReader reader = new System.IO.BinaryReader(new System.IO.MemoryStream(buffer), System.Text.Encoding.BigEndianUnicode);
         uint headerSize = IntValue.SwapEndian(reader.ReadUInt32());
-        RecordBase2.RecordKind recordKind = (RecordBase2.RecordKind)IntValue.SwapEndian(reader.ReadUInt32());
+        CardAccessRecord.RecordKind recordKind = (CardAccessRecord.RecordKind)IntValue.SwapEndian(reader.ReadUInt32());
         switch (recordKind) {
-        case RecordBase2.RecordKind.Chunk:
+        case CardAccessRecord.RecordKind.Chunk:
             return ChunkRecord.Create(ref data, offset + (int)headerSize);
-        case RecordBase2.RecordKind.Timed:
+        case CardAccessRecord.RecordKind.Timed:
             return TimedRecord.Create(ref data, offset + (int)headerSize);
         default:
             return null;
@@ -343,13 +343,13 @@ internal class RecordBase2 : RecordFile {
         CardAccessMsgType_SubscribeReceivedCardEvents = Timed,
     }
 }
-internal class ChunkRecord : RecordBase2 {
+internal class ChunkRecord : CardAccessRecord {
     private IntValue phase = new IntValue();
     private LongValue startTime = new LongValue();
     private LongValue endTime = new LongValue();
     private IntValue firstValue = new IntValue();
     private IntValue secondValue = new IntValue();
-    public ChunkRecord(int version) : base(RecordBase2.RecordKind.Chunk) {
+    public ChunkRecord(int version) : base(CardAccessRecord.RecordKind.Chunk) {
         FieldList fields = this.CreateSection();
         this.Phase = ChunkRecord.ChunkPhase.Pending;
         fields.Add(ref phase);
@@ -1044,7 +1044,7 @@ internal class StageRecord : TypedRecordBase {
         Unsubscribe = Step3,
     }
 }
-internal class ExtendedRecord4 : HeaderRecord {
+internal class EventSequenceRecord : HeaderRecord {
     private IntValue counter1 = new IntValue();
     private LongValue moment1 = new LongValue();
     private IntValue counter2 = new IntValue();
@@ -1067,7 +1067,7 @@ internal class ExtendedRecord4 : HeaderRecord {
     private StringValue text8 = new StringValue();
     private IntValue counter11 = new IntValue();
     private StringValue text9 = new StringValue();
-    public ExtendedRecord4(int version) : base(HeaderRecord.HeaderKind.Table) {
+    public EventSequenceRecord(int version) : base(HeaderRecord.HeaderKind.Table) {
         FieldList fields = this.CreateSection();
         fields.Add(ref counter1);
         fields.Add(ref moment1);
@@ -1269,8 +1269,8 @@ internal class ExtendedRecord4 : HeaderRecord {
             this.text9.Text = value;
         }
     }
-    public static ExtendedRecord4 Create(ref byte[] data, int offset) {
-        return new ExtendedRecord4(0);
+    public static EventSequenceRecord Create(ref byte[] data, int offset) {
+        return new EventSequenceRecord(0);
     }
 }
 internal class HeaderRecord : RecordFile {
@@ -1308,7 +1308,7 @@ internal class HeaderRecord : RecordFile {
         case HeaderRecord.HeaderKind.Kernel:
             return ShortRecord.Create(ref data, offset + (int)headerSize);
         case HeaderRecord.HeaderKind.Table:
-            return ExtendedRecord4.Create(ref data, offset + (int)headerSize);
+            return EventSequenceRecord.Create(ref data, offset + (int)headerSize);
         default:
             return null;
         }
@@ -1345,18 +1345,18 @@ internal class ShortRecord : HeaderRecord {
         SubscriptionCommand_RestoreCurrentRequest = Slow,
     }
 }
-internal class TaggedRecord2 : Entity {
+internal class ReservationListRequest : Entity {
     private IntValue kind = new IntValue();
     private StringValue text = new StringValue();
-    public TaggedRecord2(int size) : base(Entity.EntityKind.Tagged) {
+    public ReservationListRequest(int size) : base(Entity.EntityKind.Tagged) {
         FieldList fields = this.CreateSection();
         fields.Add(ref kind);
         fields.Add(ref text);
         this.Size = size;
     }
-    public TaggedRecord2.TaggedKind Kind14 {
+    public ReservationListRequest.TaggedKind Kind14 {
         get {
-            return (TaggedRecord2.TaggedKind)this.kind.Number;
+            return (ReservationListRequest.TaggedKind)this.kind.Number;
         }
         set {
             this.kind.Number = (int)value;
@@ -1377,8 +1377,8 @@ internal class TaggedRecord2 : Entity {
             this.text.Text = value;
         }
     }
-    public static TaggedRecord2 Create(ref byte[] data, int offset) {
-        return new TaggedRecord2(0);
+    public static ReservationListRequest Create(ref byte[] data, int offset) {
+        return new ReservationListRequest(0);
     }
     public enum TaggedKind {
         None, 

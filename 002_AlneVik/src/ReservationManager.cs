@@ -45,9 +45,9 @@ internal class ReservationManager : IEvvirenReservations
 
     public System.Collections.Generic.IList<IEvvirenReservation> GetAllReservations()
     {
-        TaggedRecord2 req = new TaggedRecord2(RequestIdSequence.NextId)
+        ReservationListRequest req = new ReservationListRequest(RequestIdSequence.NextId)
         {
-            Kind14 = TaggedRecord2.TaggedKind.GetAllReservations
+            Kind14 = ReservationListRequest.TaggedKind.GetAllReservations
         };
 
         ReservationList receiver = new ReservationList(req.Size);

@@ -71,7 +71,7 @@ internal class SerializedObject : RecordFile
                 result = SimpleKindRecord.FromBytes(ref data, offset + headerSize);
                 break;
             case ObjectKind.Value9:
-                result = ExtendedRecord2.Load2(ref data, offset + 4);
+                result = IndexRangeRecord.Load2(ref data, offset + 4);
                 break;
             case ObjectKind.Value10:
                 result = TaggedRecord.Deserialize(ref data, offset + 4);
@@ -162,7 +162,7 @@ internal class SerializedObject : RecordFile
         CountedRecord = 7,
         SimpleKind = 8,
         SimpleKindRecord = 8,
-        ExtendedRecord2 = 9,
+        IndexRangeRecord = 9,
         TaggedRecord = 10,
         RangeRecord = 11,
         Box = 12,

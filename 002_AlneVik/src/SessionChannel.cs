@@ -358,7 +358,7 @@ internal class SessionChannel :IDisposable {
             }
             requestId=header.Version;
         } else if(imsg.Type==RecordType.CLIENT) {
-            RecordBase2 record = (RecordBase2)imsg;
+            CardAccessRecord record = (CardAccessRecord)imsg;
             if(record.Version==0) {
                 record.Version=RequestIdSequence.NextId;
             }

@@ -6,12 +6,12 @@ using AlneVik;
 
 /// <summary>
 /// The virtual system of the session: inputs and events that this client owns and reports to Evviren.
-/// Definitions travel as <see cref="EventRecord2"/> messages, list requests as <see cref="LabelRecord"/>,
+/// Definitions travel as <see cref="VirtualSystemRecord"/> messages, list requests as <see cref="LabelRecord"/>,
 /// the active state of an input as <see cref="FlagRecord"/> and action requests (both ways) as <see cref="NoteRecord"/>.
 /// </summary>
 class VirtualSystem : IVirtualSystem
 {
-    internal delegate void DefinitionHandler(object sender, ref EventRecord2 definition);
+    internal delegate void DefinitionHandler(object sender, ref VirtualSystemRecord definition);
 
     EvvirenSession session;
     SessionChannel listener;
@@ -36,7 +36,7 @@ class VirtualSystem : IVirtualSystem
         switch (item.Kind)
         {
             case Item.ItemKind.Event:
-                EventRecord2 definition = (EventRecord2)item;
+                VirtualSystemRecord definition = (VirtualSystemRecord)item;
                 if (DefinitionReceived != null)
                     DefinitionReceived(this, ref definition);
                 break;
@@ -73,9 +73,9 @@ class VirtualSystem : IVirtualSystem
         throw new AlneVikException(errorCode);
     }
 
-    EventRecord2 Definition(EventRecord2.EventKind2 kind, int idx)
+    VirtualSystemRecord Definition(VirtualSystemRecord.MessageType kind, int idx)
     {
-        EventRecord2 definition = new EventRecord2(RequestIdSequence.NextId, EventRecord2.EventSource.Remote);
+        VirtualSystemRecord definition = new VirtualSystemRecord(RequestIdSequence.NextId, VirtualSystemRecord.EventSource.Remote);
         definition.EventKind = kind;
         definition.Code = idx;
         return definition;
@@ -94,7 +94,7 @@ class VirtualSystem : IVirtualSystem
         }
     }
 
-    LabelRecord ListRequest(EventRecord2.EventKind2 kind)
+    LabelRecord ListRequest(VirtualSystemRecord.MessageType kind)
     {
         LabelRecord request = new LabelRecord((int)kind);
         request.Size = RequestIdSequence.NextId;
@@ -109,10 +109,10 @@ class VirtualSystem : IVirtualSystem
     public IList<IVirtualSystemInput> GetAllInputs()
     {
         List<IVirtualSystemInput> inputs = new List<IVirtualSystemInput>();
-        LabelRecord request = ListRequest(EventRecord2.EventKind2.VirtualSystemMessageType_InputsDefinitions);
-        Query(request, delegate (object sender, ref EventRecord2 definition)
+        LabelRecord request = ListRequest(VirtualSystemRecord.MessageType.VirtualSystemMessageType_InputsDefinitions);
+        Query(request, delegate (object sender, ref VirtualSystemRecord definition)
         {
-            if (definition.Size == request.Size && definition.EventKind == EventRecord2.EventKind2.VirtualSystemMessageType_InputsDefinitions)
+            if (definition.Size == request.Size && definition.EventKind == VirtualSystemRecord.MessageType.VirtualSystemMessageType_InputsDefinitions)
                 inputs.Add(new VirtualSystemInput(this, definition));
         });
         return inputs;
@@ -120,7 +120,7 @@ class VirtualSystem : IVirtualSystem
 
     public void AddOrUpdateInput(int Idx, string Name, bool isPassive = false, bool canSetPassiveFromOPPGM = true)
     {
-        EventRecord2 definition = Definition(EventRecord2.EventKind2.VirtualSystemMessageType_InputsDefinitions, Idx);
+        VirtualSystemRecord definition = Definition(VirtualSystemRecord.MessageType.VirtualSystemMessageType_InputsDefinitions, Idx);
         definition.Name = Name;
         definition.Repeat = isPassive;
         definition.Enabled = canSetPassiveFromOPPGM;
@@ -129,7 +129,7 @@ class VirtualSystem : IVirtualSystem
 
     public void SetInputStatusText(int Idx, string Status, string Info)
     {
-        EventRecord2 definition = Definition(EventRecord2.EventKind2.VirtualSystemMessageType_InputStatus, Idx);
+        VirtualSystemRecord definition = Definition(VirtualSystemRecord.MessageType.VirtualSystemMessageType_InputStatus, Idx);
         definition.Message = Status;
         definition.Detail = Info;
         Send(definition);
@@ -137,7 +137,7 @@ class VirtualSystem : IVirtualSystem
 
     public void DeleteInput(int Idx)
     {
-        Send(Definition(EventRecord2.EventKind2.VirtualSystemMessageType_DeleteInput, Idx));
+        Send(Definition(VirtualSystemRecord.MessageType.VirtualSystemMessageType_DeleteInput, Idx));
     }
 
     public void SetInputActive(int Idx, bool Active, int PersonId = 0)
@@ -166,7 +166,7 @@ class VirtualSystem : IVirtualSystem
 
     public IList<IVirtualSystemEvent> GetAllEvents()
     {
-        LabelRecord request = ListRequest(EventRecord2.EventKind2.VirtualSystemMessageType_EventsDefinitions);
+        LabelRecord request = ListRequest(VirtualSystemRecord.MessageType.VirtualSystemMessageType_EventsDefinitions);
         VirtualSystemEventList events = new VirtualSystemEventList(this, request.Size);
         Query(request, events.CollectMatchingEvent);
         return events;
@@ -174,7 +174,7 @@ class VirtualSystem : IVirtualSystem
 
     public void SendEvent(int InputIdx, int EventIdx, bool Revert = false, VirtualSystemEventReset ResetAllowed = VirtualSystemEventReset.EventReset_UseEvvirenSettings)
     {
-        EventRecord2 definition = Definition(EventRecord2.EventKind2.VirtualSystemMessageType_SendEvent, EventIdx);
+        VirtualSystemRecord definition = Definition(VirtualSystemRecord.MessageType.VirtualSystemMessageType_SendEvent, EventIdx);
         definition.Count = InputIdx;
         definition.Repeat = Revert;
         definition.Enabled = ResetAllowed != VirtualSystemEventReset.EventReset_NotAllowed;
@@ -183,14 +183,14 @@ class VirtualSystem : IVirtualSystem
 
     public void AddOrUpdateEvent(int Idx, string Name)
     {
-        EventRecord2 definition = Definition(EventRecord2.EventKind2.VirtualSystemMessageType_EventsDefinitions, Idx);
+        VirtualSystemRecord definition = Definition(VirtualSystemRecord.MessageType.VirtualSystemMessageType_EventsDefinitions, Idx);
         definition.Name = Name;
         Send(definition);
     }
 
     public void DeleteEvent(int Idx)
     {
-        Send(Definition(EventRecord2.EventKind2.VirtualSystemMessageType_DeleteEvent, Idx));
+        Send(Definition(VirtualSystemRecord.MessageType.VirtualSystemMessageType_DeleteEvent, Idx));
     }
 }
 
@@ -201,7 +201,7 @@ class VirtualSystemInput : IVirtualSystemInput
 {
     IVirtualSystem v;
 
-    internal VirtualSystemInput(IVirtualSystem v_, EventRecord2 definition)
+    internal VirtualSystemInput(IVirtualSystem v_, VirtualSystemRecord definition)
     {
         v = v_;
         Id = definition.Code;

@@ -89,7 +89,7 @@ class VirtualSystemEvent : IVirtualSystemEvent
             EventID_ = value;
         }
     }
-    internal VirtualSystemEvent(IVirtualSystem v_, EventRecord2 EDescr)
+    internal VirtualSystemEvent(IVirtualSystem v_, VirtualSystemRecord EDescr)
     {
         Name = EDescr.Name;
         Id = EDescr.Code;
@@ -115,12 +115,12 @@ class VirtualSystemEventList:List<IVirtualSystemEvent>
         Library = Library_;
         v = v_;
     }
-    internal void CollectMatchingEvent(object q, ref EventRecord2 EMessage)
+    internal void CollectMatchingEvent(object q, ref VirtualSystemRecord EMessage)
     {
         int Library_ = EMessage.Size;
         if (Library != Library_)
             return;
-        if (EMessage.EventKind != EventRecord2.EventKind2.VirtualSystemMessageType_EventsDefinitions)
+        if (EMessage.EventKind != VirtualSystemRecord.MessageType.VirtualSystemMessageType_EventsDefinitions)
             return;
 
         VirtualSystemEvent e = new VirtualSystemEvent(v, EMessage);

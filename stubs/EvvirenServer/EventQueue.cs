@@ -170,7 +170,7 @@ namespace EvvirenServer
         /// </summary>
         private void GeneralEvent(Client client, int unitId, string text)
         {
-            ExtendedRecord4 record = new ExtendedRecord4(0);
+            EventSequenceRecord record = new EventSequenceRecord(0);
             record.Counter1 = ++logNumber;
             record.Moment1 = DateTime.Now;
             record.Text1 = text;
@@ -180,9 +180,9 @@ namespace EvvirenServer
             Publish(GeneralEvents, record);
         }
 
-        private void HandleCardEvents(Client client, RecordBase2 request)
+        private void HandleCardEvents(Client client, CardAccessRecord request)
         {
-            bool success = request.Kind == RecordBase2.RecordKind.Chunk;
+            bool success = request.Kind == CardAccessRecord.RecordKind.Chunk;
             if (success)
             {
                 ChunkRecord chunk = (ChunkRecord)request;
@@ -234,27 +234,27 @@ namespace EvvirenServer
             switch (request.Kind)
             {
                 case Item.ItemKind.Label:
-                    bool inputList = ((LabelRecord)request).Order == (int)EventRecord2.EventKind2.VirtualSystemMessageType_InputsDefinitions;
+                    bool inputList = ((LabelRecord)request).Order == (int)VirtualSystemRecord.MessageType.VirtualSystemMessageType_InputsDefinitions;
                     if (inputList)
                     {
                         foreach (VirtualInput item in inputs)
-                            client.Send(new EventRecord2(request.Size, EventRecord2.EventSource.Remote)
+                            client.Send(new VirtualSystemRecord(request.Size, VirtualSystemRecord.EventSource.Remote)
                             {
-                                EventKind = EventRecord2.EventKind2.VirtualSystemMessageType_InputsDefinitions, Code = item.Idx, Name = item.Name,
+                                EventKind = VirtualSystemRecord.MessageType.VirtualSystemMessageType_InputsDefinitions, Code = item.Idx, Name = item.Name,
                                 Repeat = item.Passive, Enabled = item.CanSetPassive, Message = item.Status, Detail = item.Info
                             });
                     }
                     else
                     {
                         foreach (NamedItem item in virtualEvents)
-                            client.Send(new EventRecord2(request.Size, EventRecord2.EventSource.Remote)
+                            client.Send(new VirtualSystemRecord(request.Size, VirtualSystemRecord.EventSource.Remote)
                             {
-                                EventKind = EventRecord2.EventKind2.VirtualSystemMessageType_EventsDefinitions, Code = item.Id, Name = item.Name
+                                EventKind = VirtualSystemRecord.MessageType.VirtualSystemMessageType_EventsDefinitions, Code = item.Id, Name = item.Name
                             });
                     }
                     break;
                 case Item.ItemKind.Event:
-                    success = Define(client, (EventRecord2)request);
+                    success = Define(client, (VirtualSystemRecord)request);
                     break;
                 case Item.ItemKind.Flag:
                     FlagRecord state = (FlagRecord)request;
@@ -277,13 +277,13 @@ namespace EvvirenServer
             Final(client, request.Size, success);
         }
 
-        private bool Define(Client client, EventRecord2 request)
+        private bool Define(Client client, VirtualSystemRecord request)
         {
-            VirtualInput input = inputs.FirstOrDefault(x => x.Idx == (request.EventKind == EventRecord2.EventKind2.VirtualSystemMessageType_SendEvent ? request.Count : request.Code));
+            VirtualInput input = inputs.FirstOrDefault(x => x.Idx == (request.EventKind == VirtualSystemRecord.MessageType.VirtualSystemMessageType_SendEvent ? request.Count : request.Code));
             NamedItem virtualEvent = virtualEvents.FirstOrDefault(x => x.Id == request.Code);
             switch (request.EventKind)
             {
-                case EventRecord2.EventKind2.VirtualSystemMessageType_InputsDefinitions:
+                case VirtualSystemRecord.MessageType.VirtualSystemMessageType_InputsDefinitions:
                     if (input == null)
                     {
                         input = new VirtualInput { Idx = request.Code };
@@ -294,15 +294,15 @@ namespace EvvirenServer
                     input.CanSetPassive = request.Enabled;
                     input.Owner = client;
                     return true;
-                case EventRecord2.EventKind2.VirtualSystemMessageType_InputStatus:
+                case VirtualSystemRecord.MessageType.VirtualSystemMessageType_InputStatus:
                     if (input == null)
                         return false;
                     input.Status = request.Message;
                     input.Info = request.Detail;
                     return true;
-                case EventRecord2.EventKind2.VirtualSystemMessageType_DeleteInput:
+                case VirtualSystemRecord.MessageType.VirtualSystemMessageType_DeleteInput:
                     return inputs.Remove(input);
-                case EventRecord2.EventKind2.VirtualSystemMessageType_EventsDefinitions:
+                case VirtualSystemRecord.MessageType.VirtualSystemMessageType_EventsDefinitions:
                     if (virtualEvent == null)
                     {
                         virtualEvent = new NamedItem { Id = request.Code };
@@ -310,9 +310,9 @@ namespace EvvirenServer
                     }
                     virtualEvent.Name = request.Name;
                     return true;
-                case EventRecord2.EventKind2.VirtualSystemMessageType_DeleteEvent:
+                case VirtualSystemRecord.MessageType.VirtualSystemMessageType_DeleteEvent:
                     return virtualEvents.Remove(virtualEvent);
-                case EventRecord2.EventKind2.VirtualSystemMessageType_SendEvent:
+                case VirtualSystemRecord.MessageType.VirtualSystemMessageType_SendEvent:
                     if (input == null || virtualEvent == null)
                         return false;
                     if (request.Repeat)

@@ -130,7 +130,7 @@ namespace EvvirenServer
                     HandleVirtualSystem(client, (Item)request);
                     break;
                 case RecordFile.RecordType.Record2:
-                    HandleCardEvents(client, (RecordBase2)request);
+                    HandleCardEvents(client, (CardAccessRecord)request);
                     break;
                 case RecordFile.RecordType.Record:
                     HandleDevices(client, (Record)request);

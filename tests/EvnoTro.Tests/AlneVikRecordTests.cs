@@ -18,10 +18,10 @@ namespace EvnoTro.Tests
             access._otpdg_pfeAdd(new StateRecord { Id = 5, Start = new DateTime(2026, 1, 1) });
             var records = new List<RecordFile>
             {
-                new ModeRecord(2) { Kind = SerializedObject.ObjectKind.Attach, Text = "Evviren 1.0" }, new ExtendedRecord3(1, 2) { Label = "Ärende" },
+                new ModeRecord(2) { Kind = SerializedObject.ObjectKind.Attach, Text = "Evviren 1.0" }, new ContactRecord(1, 2) { Label = "Ärende" },
                 person, batch, access, new EvvirenResponse(EvvirenResponse.ResponseStatus.Done),
-                new ReportRecord(4) { Title = "bokning-1" }, new ExtendedRecord4(5) { Text1 = "händelse" },
-                new EventRecord2(6, EventRecord2.EventSource.Remote) { Name = "ingång" }, new TimedRecord(7),
+                new ReportRecord(4) { Title = "bokning-1" }, new EventSequenceRecord(5) { Text1 = "händelse" },
+                new VirtualSystemRecord(6, VirtualSystemRecord.EventSource.Remote) { Name = "ingång" }, new TimedRecord(7),
                 new ShipRecord(1, 2, "kanal"), new ExtendedKindRecord(Codes.ItemKind.ControlChannel, 0, 5), new FlagShape(1, 2, "styrkanal"), new LargeRecord(1, 2, 3) { Text5 = "larm" },
                 new SettingsBlock(), new SettingRecord { Label = "x" }, new RawBlock { Data = new byte[] { 1, 2 } },
             };
@@ -41,7 +41,7 @@ namespace EvnoTro.Tests
             Assert.Equal("A1B2", loadedPerson.ReadCard(ref index).CardCode);
             Assert.Null(loadedPerson.ReadCard(ref index));
             Assert.Equal(Codes.ItemKind.ControlChannel, ((TimestampedRecord)RecordFile.Load(new TimestampedRecord(Codes.ItemKind.ControlChannel, 1, 2, "kanal").Serialize())).Kind13);
-            Assert.Equal(Codes.ItemKind.ControlChannel, ((ExtendedRecord2)RecordFile.Load(new ExtendedRecord2(Codes.ItemKind.ControlChannel, 1, 2, 3, 4).Serialize())).Kind12);
+            Assert.Equal(Codes.ItemKind.ControlChannel, ((IndexRangeRecord)RecordFile.Load(new IndexRangeRecord(Codes.ItemKind.ControlChannel, 1, 2, 3, 4).Serialize())).Kind12);
         }
 
         [Fact]

@@ -1,4 +1,4 @@
-internal class ExtendedRecord2 : SerializedObject
+internal class IndexRangeRecord : SerializedObject
 {
     private IntValue kindField = new IntValue();
     private IntValue indexField = new IntValue();
@@ -9,12 +9,12 @@ internal class ExtendedRecord2 : SerializedObject
     private IntValue rightField = new IntValue();
     private IntValue flagsField = new IntValue();
 
-    public ExtendedRecord2() : base(ObjectKind.Value0, 0)
+    public IndexRangeRecord() : base(ObjectKind.Value0, 0)
     {
         this.RegisterFields();
     }
 
-    public ExtendedRecord2(Codes.ItemKind kind, int id, int index, int start, int end) : base(ObjectKind.Value9, id)
+    public IndexRangeRecord(Codes.ItemKind kind, int id, int index, int start, int end) : base(ObjectKind.Value9, id)
     {
         Kind12 = kind;
         Index = index;
@@ -84,9 +84,9 @@ internal class ExtendedRecord2 : SerializedObject
         set { flagsField.Number = value; }
     }
 
-    public static ExtendedRecord2 Load2(ref byte[] data, int offset)
+    public static IndexRangeRecord Load2(ref byte[] data, int offset)
     {
-        return new ExtendedRecord2();
+        return new IndexRangeRecord();
     }
 
     public override string ToString()

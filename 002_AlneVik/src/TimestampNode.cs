@@ -1,6 +1,6 @@
 using System;
 
-internal class TimestampRecord2 : Node
+internal class TimestampNode : Node
 {
     private IntValue stampField = new IntValue();
     private StringValue labelField = new StringValue();
@@ -10,7 +10,7 @@ internal class TimestampRecord2 : Node
     private StringValue descriptionField = new StringValue();
     private LongValue ticksField = new LongValue();
 
-    public TimestampRecord2(Int32 stamp, String label, String name, Int32 offset) :
+    public TimestampNode(Int32 stamp, String label, String name, Int32 offset) :
         base(NodeKind.Timestamp)
     {
         this.Stamp = stamp;
@@ -75,8 +75,8 @@ internal class TimestampRecord2 : Node
         set { this.ticksField.Integer = value; }
     }
 
-    public static TimestampRecord2 FromBytes(ref Byte[] data, Int32 offset)
+    public static TimestampNode FromBytes(ref Byte[] data, Int32 offset)
     {
-        return new TimestampRecord2(0, "", "", 0);
+        return new TimestampNode(0, "", "", 0);
     }
 }

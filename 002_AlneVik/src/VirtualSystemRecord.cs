@@ -1,6 +1,6 @@
 using System;
 
-internal class EventRecord2 : Item
+internal class VirtualSystemRecord : Item
 {
     private IntValue sourceField = new IntValue();
     private IntValue eventKindField = new IntValue();
@@ -11,7 +11,7 @@ internal class EventRecord2 : Item
     private StringValue messageField = new StringValue();
     private StringValue detailField = new StringValue();
 
-    public EventRecord2(Int32 size, EventSource source) :
+    public VirtualSystemRecord(Int32 size, EventSource source) :
         base(ItemKind.Event)
     {
         FieldList fields = this.CreateSection();
@@ -33,9 +33,9 @@ internal class EventRecord2 : Item
         set { this.sourceField.Number = (Int32)value; }
     }
 
-    public EventKind2 EventKind
+    public MessageType EventKind
     {
-        get { return (EventKind2)this.eventKindField.Number; }
+        get { return (MessageType)this.eventKindField.Number; }
         set { this.eventKindField.Number = (Int32)value; }
     }
 
@@ -75,12 +75,12 @@ internal class EventRecord2 : Item
         set { this.detailField.Text = value; }
     }
 
-    public static EventRecord2 FromBytes(ref Byte[] data, Int32 offset)
+    public static VirtualSystemRecord FromBytes(ref Byte[] data, Int32 offset)
     {
-        return new EventRecord2(0, EventSource.Manual);
+        return new VirtualSystemRecord(0, EventSource.Manual);
     }
 
-    public enum EventKind2 : int
+    public enum MessageType : int
     {
         Created = 0,
         Updated = 1,

@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Text;
 
-internal abstract class Value2 {
+internal abstract class Value {
     /// <summary>
     /// Calculates the length of the data contained within the value.
     /// </summary>
@@ -20,10 +20,10 @@ internal abstract class Value2 {
     /// <returns><c>Int32</c></returns>
     public abstract Int32 ReadFrom(ref BinaryReader m);
 
-    public Value2() {
+    public Value() {
     }
 }
-internal class BoolValue:Value2 {
+internal class BoolValue:Value {
     private byte iData;
     /// <summary>
     /// Initiates a new instance of a <c>byte</c> data component.
@@ -88,7 +88,7 @@ internal class BoolValue:Value2 {
         }
     }
 }
-internal class IntValue:Value2 {
+internal class IntValue:Value {
     private int iLong = 0;
     /// <summary>
     /// Initiates a new instance of an integer data component for serialising int values.
@@ -169,7 +169,7 @@ internal class IntValue:Value2 {
         return iLong.ToString();
     }
 }
-internal class DoubleValue:Value2 {
+internal class DoubleValue:Value {
     private double iDouble;
     /// <summary>
     /// Initiates a new instance of a double value.
@@ -222,7 +222,7 @@ internal class DoubleValue:Value2 {
         }
     }
 }
-internal class LongValue:Value2 {
+internal class LongValue:Value {
     private long iLong = 0;
     /// <summary>
     /// Initiates a new instance of a long value.
@@ -274,7 +274,7 @@ internal class LongValue:Value2 {
         }
     }
 }
-internal class StringValue:Value2 {
+internal class StringValue:Value {
     private string iString;
     /// <summary>
     /// Initiates a new instance of a string value.
@@ -356,7 +356,7 @@ internal class StringValue:Value2 {
         return iString;
     }
 }
-internal class BytesValue:Value2 {
+internal class BytesValue:Value {
     private int _length=0;
     private byte[] _bytes;
 
