@@ -20,7 +20,7 @@ class ObjectRegistry
 
     public void Add(TimestampedRecord pRecord)
     {
-        mObjects.Add(pRecord.Size3, pRecord);
+        mObjects.Add(pRecord.ObjectId, pRecord);
     }
     public void Add(IndexRangeRecord pRecord)
     {
@@ -152,7 +152,7 @@ class RecordDispatcher
     }
     private void Handle(KindRecord pRecord)
     {
-        if ((int)pRecord.Kind9 != 0)
+        if ((int)pRecord.ItemKind != 0)
         {
             Handle((ExtendedKindRecord)pRecord);
         }
@@ -180,7 +180,7 @@ class RecordDispatcher
     }
     private void Handle(SimpleKindRecord pRecord)
     {
-        if ((int)pRecord.Kind10 != 0)
+        if ((int)pRecord.ItemKind != 0)
         {
             Handle((TypedRecord)pRecord);
         }

@@ -70,7 +70,7 @@ internal class BinaryRecord : ChunkBase
         set { dataField.Bytes = value; }
     }
 
-    public static BinaryRecord Load4(ref byte[] data, int offset)
+    public static BinaryRecord FromBytes(ref byte[] data, int offset)
     {
         return new BinaryRecord();
     }

@@ -51,7 +51,7 @@ internal class ByteEntry : SerializedObject
         set { dataField.Bytes = value; }
     }
 
-    public static ByteEntry Load7(ref byte[] data, int offset)
+    public static ByteEntry FromBytes(ref byte[] data, int offset)
     {
         return new ByteEntry();
     }

@@ -30,13 +30,13 @@ internal class ChunkBase : RecordFile
         switch (kind)
         {
             case ChunkKind.Value1:
-                chunk = DatedBlock.Load6(ref data, offset + 4);
+                chunk = DatedBlock.FromBytes(ref data, offset + 4);
                 break;
             case ChunkKind.Value2:
-                chunk = IndexedBlock.Load5(ref data, offset + 4);
+                chunk = IndexedBlock.FromBytes(ref data, offset + 4);
                 break;
             case ChunkKind.Value3:
-                chunk = BinaryRecord.Load4(ref data, offset + 4);
+                chunk = BinaryRecord.FromBytes(ref data, offset + 4);
                 break;
             default:
                 chunk = null;

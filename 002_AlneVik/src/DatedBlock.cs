@@ -44,7 +44,7 @@ internal class DatedBlock : ChunkBase
         set { nameField.Text = value; }
     }
 
-    public static DatedBlock Load6(ref byte[] data, int offset)
+    public static DatedBlock FromBytes(ref byte[] data, int offset)
     {
         return new DatedBlock(0, 0, DateTime.UtcNow, null);
     }

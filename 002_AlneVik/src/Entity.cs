@@ -62,7 +62,7 @@ internal class Entity : RecordFile
                 entity = ScoreRecord.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
             case EntityKind.Highlight:
-                entity = ItemRecord.Deserialize6(ref data, offset + (Int32)headerSize);
+                entity = ItemRecord.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
             case EntityKind.Unknown:
             default:

@@ -137,10 +137,10 @@ internal class EvvirenSessionClient : IDisposable
 
     ~EvvirenSessionClient()
     {
-        Dispose2(true);
+        Dispose(true);
     }
 
-    protected void Dispose2(bool finalizing)
+    protected void Dispose(bool finalizing)
     {
         lock (this)
         {
@@ -171,7 +171,7 @@ internal class EvvirenSessionClient : IDisposable
 	/// </summary>
 	public void Dispose()
 	{
-		Dispose2(false);
+		Dispose(false);
 	}
 
     /// <summary>

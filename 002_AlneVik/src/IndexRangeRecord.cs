@@ -16,7 +16,7 @@ internal class IndexRangeRecord : SerializedObject
 
     public IndexRangeRecord(Codes.ItemKind kind, int id, int index, int start, int end) : base(ObjectKind.Value9, id)
     {
-        Kind12 = kind;
+        ItemKind = kind;
         Index = index;
         Start = start;
         End = end;
@@ -36,7 +36,7 @@ internal class IndexRangeRecord : SerializedObject
         fields.Add(ref flagsField);
     }
 
-    public Codes.ItemKind Kind12
+    public Codes.ItemKind ItemKind
     {
         get { return (Codes.ItemKind)kindField.Number; }
         set { kindField.Number = (int)value; }
@@ -84,7 +84,7 @@ internal class IndexRangeRecord : SerializedObject
         set { flagsField.Number = value; }
     }
 
-    public static IndexRangeRecord Load2(ref byte[] data, int offset)
+    public static IndexRangeRecord FromBytes(ref byte[] data, int offset)
     {
         return new IndexRangeRecord();
     }
@@ -93,7 +93,7 @@ internal class IndexRangeRecord : SerializedObject
     {
         return string.Concat(
             string.Concat(
-                string.Format(StringLookup.Get(15397), new object[] { Id.ToString(), Kind12.ToString(), Index.ToString(), Value.ToString(), Start.ToString() }),
+                string.Format(StringLookup.Get(15397), new object[] { Id.ToString(), ItemKind.ToString(), Index.ToString(), Value.ToString(), Start.ToString() }),
                 StringLookup.Get(15946)),
             string.Format(StringLookup.Get(13258), new object[] { End.ToString(), Left.ToString(), Right.ToString(), Flags.ToString() }));
     }

@@ -38,7 +38,7 @@ internal class IndexedBlock : ChunkBase
         set { dataField.Bytes = value; }
     }
 
-    public static IndexedBlock Load5(ref byte[] data, int offset)
+    public static IndexedBlock FromBytes(ref byte[] data, int offset)
     {
         return new IndexedBlock();
     }

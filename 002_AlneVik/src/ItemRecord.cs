@@ -42,7 +42,7 @@ internal class ItemRecord : Entity
         set { this.captionField.Text = value; }
     }
 
-    public static ItemRecord Deserialize6(ref Byte[] data, Int32 offset)
+    public static ItemRecord FromBytes(ref Byte[] data, Int32 offset)
     {
         return new ItemRecord(0);
     }

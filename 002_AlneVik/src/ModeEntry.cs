@@ -22,7 +22,7 @@ internal class ModeEntry : SerializedObject
         fields.Add(ref countField);
     }
 
-    public static ModeEntry Load8(ref byte[] data, int offset)
+    public static ModeEntry FromBytes(ref byte[] data, int offset)
     {
         return new ModeEntry();
     }

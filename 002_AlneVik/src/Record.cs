@@ -77,7 +77,7 @@ internal class Record : RecordFile
                 record = ActorRecord.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
             case RecordKind.Fragment:
-                record = ShapeRecord.Deserialize2(ref data, offset + (Int32)headerSize);
+                record = ShapeRecord.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
             default:
                 record = null;

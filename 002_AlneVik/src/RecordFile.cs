@@ -86,7 +86,7 @@ internal class ValueRecord : SerializedObject
 
     public ValueRecord(Codes.ItemKind itemKind, int id, int firstValue, int secondValue) : base(SerializedObject.ObjectKind.Value, id)
     {
-        Kind2 = itemKind;
+        ItemKind = itemKind;
         First = firstValue;
         Second = secondValue;
         InitFields();
@@ -103,7 +103,7 @@ internal class ValueRecord : SerializedObject
         section.Add(ref label);
     }
 
-    public Codes.ItemKind Kind2
+    public Codes.ItemKind ItemKind
     {
         get
         {
@@ -170,7 +170,7 @@ internal class ValueRecord : SerializedObject
 
     public override string ToString()
     {
-        return string.Format(StringLookup.Get(14440), new object[] {Id.ToString(), Kind2.ToString(), First.ToString(), Second.ToString(), Third.ToString(), Label});
+        return string.Format(StringLookup.Get(14440), new object[] {Id.ToString(), ItemKind.ToString(), First.ToString(), Second.ToString(), Third.ToString(), Label});
     }
 }
 internal class BoxRecord : SerializedObject
@@ -188,7 +188,7 @@ internal class BoxRecord : SerializedObject
 
     public BoxRecord(Codes.ItemKind itemKind, int id, int widthValue, int heightValue) : base(SerializedObject.ObjectKind.Box, id)
     {
-        Kind3 = itemKind;
+        ItemKind = itemKind;
         Width = widthValue;
         Height = heightValue;
         InitFields();
@@ -205,7 +205,7 @@ internal class BoxRecord : SerializedObject
         section.Add(ref label);
     }
 
-    public Codes.ItemKind Kind3
+    public Codes.ItemKind ItemKind
     {
         get
         {
@@ -272,7 +272,7 @@ internal class BoxRecord : SerializedObject
 
     public override string ToString()
     {
-        return string.Format(StringLookup.Get(14348), new object[] {Id.ToString(), Kind3.ToString(), Width.ToString(), Height.ToString(), Depth.ToString(), Label});
+        return string.Format(StringLookup.Get(14348), new object[] {Id.ToString(), ItemKind.ToString(), Width.ToString(), Height.ToString(), Depth.ToString(), Label});
     }
 }
 internal class TypeRecord : SerializedObject
@@ -286,7 +286,7 @@ internal class TypeRecord : SerializedObject
 
     public TypeRecord(Codes.ItemKind itemKind, int id) : base(SerializedObject.ObjectKind.Value, id)
     {
-        Kind4 = itemKind;
+        ItemKind = itemKind;
         InitFields();
     }
 
@@ -295,7 +295,7 @@ internal class TypeRecord : SerializedObject
         CreateSection().Add(ref kind);
     }
 
-    public Codes.ItemKind Kind4
+    public Codes.ItemKind ItemKind
     {
         get
         {
@@ -314,7 +314,7 @@ internal class TypeRecord : SerializedObject
 
     public override string ToString()
     {
-        return string.Format(StringLookup.Get(16305), Id.ToString(), Kind4.ToString());
+        return string.Format(StringLookup.Get(16305), Id.ToString(), ItemKind.ToString());
     }
 }
 internal class TimestampRecord : SerializedObject
@@ -532,7 +532,7 @@ internal class LabeledRecord : SerializedObject
 
     public LabeledRecord(Codes.ItemKind itemKind, int id, int xValue, string labelValue) : base(SerializedObject.ObjectKind.Labeled, id)
     {
-        Kind5 = itemKind;
+        ItemKind = itemKind;
         X = xValue;
         Label = labelValue;
         InitFields();
@@ -548,7 +548,7 @@ internal class LabeledRecord : SerializedObject
         section.Add(ref label);
     }
 
-    public Codes.ItemKind Kind5
+    public Codes.ItemKind ItemKind
     {
         get
         {
@@ -603,7 +603,7 @@ internal class LabeledRecord : SerializedObject
 
     public override string ToString()
     {
-        return string.Format(StringLookup.Get(16098), new object[] {Id.ToString(), Kind5.ToString(), X.ToString(), Y.ToString(), Label});
+        return string.Format(StringLookup.Get(16098), new object[] {Id.ToString(), ItemKind.ToString(), X.ToString(), Y.ToString(), Label});
     }
 }
 internal class ExtendedRecord : SerializedObject
@@ -625,7 +625,7 @@ internal class ExtendedRecord : SerializedObject
 
     public ExtendedRecord(Codes.ItemKind itemKind, int id, int widthValue, string nameValue) : base(SerializedObject.ObjectKind.Extended, id)
     {
-        Kind6 = itemKind;
+        ItemKind = itemKind;
         Width = widthValue;
         Name = nameValue;
         InitFields();
@@ -646,7 +646,7 @@ internal class ExtendedRecord : SerializedObject
         section.Add(ref index);
     }
 
-    public Codes.ItemKind Kind6
+    public Codes.ItemKind ItemKind
     {
         get
         {
@@ -706,7 +706,7 @@ internal class ExtendedRecord : SerializedObject
         }
     }
 
-    public int Size2
+    public int ItemSize
     {
         get
         {
@@ -762,10 +762,10 @@ internal class ExtendedRecord : SerializedObject
     public override string ToString()
     {
         string text;
-        text = string.Format(StringLookup.Get(16015), new object[] {Id.ToString(), Kind6.ToString(), Width.ToString(), Height.ToString()}) + StringLookup.Get(15946) + Name + StringLookup.Get(15946);
+        text = string.Format(StringLookup.Get(16015), new object[] {Id.ToString(), ItemKind.ToString(), Width.ToString(), Height.ToString()}) + StringLookup.Get(15946) + Name + StringLookup.Get(15946);
         System.DateTime time;
         time = new System.DateTime(Ticks);
-        return text + string.Format(StringLookup.Get(15940), new object[] {Count.ToString(), Size2.ToString(), time.ToLocalTime().ToString(), Flags.ToString(), Index.ToString()});
+        return text + string.Format(StringLookup.Get(15940), new object[] {Count.ToString(), ItemSize.ToString(), time.ToLocalTime().ToString(), Flags.ToString(), Index.ToString()});
     }
 }
 internal class DetailedRecord : SerializedObject
@@ -808,7 +808,7 @@ internal class DetailedRecord : SerializedObject
         section.Add(ref description);
     }
 
-    public Codes.ItemKind Kind7
+    public Codes.ItemKind ItemKind
     {
         get
         {
@@ -1167,7 +1167,7 @@ internal class CountedRecord : SerializedObject
 
     public CountedRecord(Codes.ItemKind itemKind, int id, int countValue) : base(SerializedObject.ObjectKind.Counted, id)
     {
-        Kind8 = itemKind;
+        ItemKind = itemKind;
         Count = countValue;
         InitFields();
     }
@@ -1180,7 +1180,7 @@ internal class CountedRecord : SerializedObject
         section.Add(ref count);
     }
 
-    public Codes.ItemKind Kind8
+    public Codes.ItemKind ItemKind
     {
         get
         {
@@ -1211,7 +1211,7 @@ internal class CountedRecord : SerializedObject
 
     public override string ToString()
     {
-        return string.Format(StringLookup.Get(15737), Id.ToString(), Kind8.ToString(), Count.ToString());
+        return string.Format(StringLookup.Get(15737), Id.ToString(), ItemKind.ToString(), Count.ToString());
     }
 }
 internal class KindRecord : SerializedObject
@@ -1225,11 +1225,11 @@ internal class KindRecord : SerializedObject
 
     public KindRecord(Codes.ItemKind itemKind, int id) : base(SerializedObject.ObjectKind.Kind, id)
     {
-        Kind9 = itemKind;
+        ItemKind = itemKind;
         CreateSection().Add(ref kind);
     }
 
-    public Codes.ItemKind Kind9
+    public Codes.ItemKind ItemKind
     {
         get
         {
@@ -1265,7 +1265,7 @@ internal class KindRecord : SerializedObject
 
     public override string ToString()
     {
-        return string.Format(StringLookup.Get(15678), Id.ToString(), Kind9.ToString());
+        return string.Format(StringLookup.Get(15678), Id.ToString(), ItemKind.ToString());
     }
 }
 internal class ExtendedKindRecord : KindRecord
@@ -1361,11 +1361,11 @@ internal class SimpleKindRecord : SerializedObject
 
     public SimpleKindRecord(Codes.ItemKind itemKind, int id) : base(SerializedObject.ObjectKind.SimpleKind, id)
     {
-        Kind10 = itemKind;
+        ItemKind = itemKind;
         CreateSection().Add(ref kind);
     }
 
-    public Codes.ItemKind Kind10
+    public Codes.ItemKind ItemKind
     {
         get
         {
@@ -1401,6 +1401,6 @@ internal class SimpleKindRecord : SerializedObject
 
     public override string ToString()
     {
-        return string.Format(StringLookup.Get(15546), Id.ToString(), Kind10.ToString());
+        return string.Format(StringLookup.Get(15546), Id.ToString(), ItemKind.ToString());
     }
 }

@@ -1354,9 +1354,9 @@ internal class ReservationListRequest : Entity {
         fields.Add(ref text);
         this.Size = size;
     }
-    public ReservationListRequest.TaggedKind Kind14 {
+    public ReservationListRequest.RequestKind Request {
         get {
-            return (ReservationListRequest.TaggedKind)this.kind.Number;
+            return (ReservationListRequest.RequestKind)this.kind.Number;
         }
         set {
             this.kind.Number = (int)value;
@@ -1380,7 +1380,7 @@ internal class ReservationListRequest : Entity {
     public static ReservationListRequest Create(ref byte[] data, int offset) {
         return new ReservationListRequest(0);
     }
-    public enum TaggedKind {
+    public enum RequestKind {
         None, 
         Short, 
         Long,

@@ -47,7 +47,7 @@ internal class ReservationManager : IEvvirenReservations
     {
         ReservationListRequest req = new ReservationListRequest(RequestIdSequence.NextId)
         {
-            Kind14 = ReservationListRequest.TaggedKind.GetAllReservations
+            Request = ReservationListRequest.RequestKind.GetAllReservations
         };
 
         ReservationList receiver = new ReservationList(req.Size);

@@ -47,7 +47,7 @@ internal class SerializedObject : RecordFile
         switch ((ObjectKind)(int)IntValue.SwapEndian(reader.ReadUInt32()))
         {
             case ObjectKind.Value1:
-                result = ModeEntry.Load8(ref data, offset + 4);
+                result = ModeEntry.FromBytes(ref data, offset + 4);
                 break;
             case ObjectKind.Value2:
                 result = NamedRecord.FromBytes(ref data, offset + 4);
@@ -62,7 +62,7 @@ internal class SerializedObject : RecordFile
                 result = KindRecord.FromBytes(ref data, offset + headerSize);
                 break;
             case ObjectKind.Value6:
-                result = TimestampedRecord.Load3(ref data, offset + 4);
+                result = TimestampedRecord.FromBytes(ref data, offset + 4);
                 break;
             case ObjectKind.Value7:
                 result = CountedRecord.FromBytes(ref data, offset + 4);
@@ -71,7 +71,7 @@ internal class SerializedObject : RecordFile
                 result = SimpleKindRecord.FromBytes(ref data, offset + headerSize);
                 break;
             case ObjectKind.Value9:
-                result = IndexRangeRecord.Load2(ref data, offset + 4);
+                result = IndexRangeRecord.FromBytes(ref data, offset + 4);
                 break;
             case ObjectKind.Value10:
                 result = TaggedRecord.Deserialize(ref data, offset + 4);
@@ -95,7 +95,7 @@ internal class SerializedObject : RecordFile
                 result = TripleRecord.Deserialize(ref data, offset + 4);
                 break;
             case ObjectKind.Value17:
-                result = ByteEntry.Load7(ref data, offset + 4);
+                result = ByteEntry.FromBytes(ref data, offset + 4);
                 break;
             case ObjectKind.Value18:
                 result = MeasureRecord.Deserialize(ref data, offset + 4);

@@ -23,7 +23,7 @@ internal class ShapeRecord : Record
         set { this.formField.Number = (Int32)value; }
     }
 
-    public static ShapeRecord Deserialize2(ref Byte[] data, Int32 offset)
+    public static ShapeRecord FromBytes(ref Byte[] data, Int32 offset)
     {
         BinaryReader reader = new BinaryReader(new MemoryStream(data), Encoding.BigEndianUnicode);
         reader.BaseStream.Position = offset + 4;

@@ -23,8 +23,8 @@ internal class TimestampedRecord : SerializedObject
 
     public TimestampedRecord(Codes.ItemKind kind, int id, int size, string label) : base(ObjectKind.Value6, id)
     {
-        Kind13 = kind;
-        Size3 = size;
+        ItemKind = kind;
+        ObjectId = size;
         Label = label;
         this.RegisterFields();
     }
@@ -47,13 +47,13 @@ internal class TimestampedRecord : SerializedObject
         fields.Add(ref extraField);
     }
 
-    public Codes.ItemKind Kind13
+    public Codes.ItemKind ItemKind
     {
         get { return (Codes.ItemKind)kindField.Number; }
         set { kindField.Number = (int)value; }
     }
 
-    public int Size3
+    public int ObjectId
     {
         get { return sizeField.Number; }
         set { sizeField.Number = value; }
@@ -125,7 +125,7 @@ internal class TimestampedRecord : SerializedObject
         set { extraField.Number = value; }
     }
 
-    public static TimestampedRecord Load3(ref byte[] data, int offset)
+    public static TimestampedRecord FromBytes(ref byte[] data, int offset)
     {
         return new TimestampedRecord();
     }
@@ -133,7 +133,7 @@ internal class TimestampedRecord : SerializedObject
     public override string ToString()
     {
         string text = string.Concat(
-            string.Format(StringLookup.Get(13187), new object[] { Id.ToString(), Kind13.ToString(), Size3.ToString(), Count.ToString(), Label }),
+            string.Format(StringLookup.Get(13187), new object[] { Id.ToString(), ItemKind.ToString(), ObjectId.ToString(), Count.ToString(), Label }),
             StringLookup.Get(15946));
         DateTime time = new DateTime(Ticks);
         text = string.Concat(

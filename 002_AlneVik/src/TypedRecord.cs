@@ -16,7 +16,7 @@ internal class TypedRecord : SimpleKindRecord
         fields.Add(ref depthField);
     }
 
-    public Codes.ItemKind Kind11
+    public Codes.ItemKind PrimaryKind
     {
         get { return (Codes.ItemKind)kindField.Number; }
         set { kindField.Number = (int)value; }

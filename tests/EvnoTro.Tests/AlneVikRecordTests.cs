@@ -40,8 +40,8 @@ namespace EvnoTro.Tests
             index = 0;
             Assert.Equal("A1B2", loadedPerson.ReadCard(ref index).CardCode);
             Assert.Null(loadedPerson.ReadCard(ref index));
-            Assert.Equal(Codes.ItemKind.ControlChannel, ((TimestampedRecord)RecordFile.Load(new TimestampedRecord(Codes.ItemKind.ControlChannel, 1, 2, "kanal").Serialize())).Kind13);
-            Assert.Equal(Codes.ItemKind.ControlChannel, ((IndexRangeRecord)RecordFile.Load(new IndexRangeRecord(Codes.ItemKind.ControlChannel, 1, 2, 3, 4).Serialize())).Kind12);
+            Assert.Equal(Codes.ItemKind.ControlChannel, ((TimestampedRecord)RecordFile.Load(new TimestampedRecord(Codes.ItemKind.ControlChannel, 1, 2, "kanal").Serialize())).ItemKind);
+            Assert.Equal(Codes.ItemKind.ControlChannel, ((IndexRangeRecord)RecordFile.Load(new IndexRangeRecord(Codes.ItemKind.ControlChannel, 1, 2, 3, 4).Serialize())).ItemKind);
         }
 
         [Fact]
