@@ -3,16 +3,16 @@ using AlneVik;
 
 internal class AccessGroupList : List<IEvvirenAccessGroup>
 {
-    private int unitId;
+    private int requestId;
 
-    internal AccessGroupList(int unitId)
+    internal AccessGroupList(int requestId)
     {
-        this.unitId = unitId;
+        this.requestId = requestId;
     }
 
-    internal void OnAccessGroupEvent(object sender, ItemRecord item)
+    internal void OnAccessGroupEvent(object sender, AccessGroupRecord item)
     {
-        if (item.Size == unitId) // if the unit id is the same as unit we're showing access groups for!
+        if (item.Size == requestId) // an access group sent for our request
         {
             EvvirenAccessGroup accessGroup = new EvvirenAccessGroup(item);
             Add(accessGroup);

@@ -43,26 +43,26 @@ internal class Entity : RecordFile
             case EntityKind.Plain:
                 entity = new Entity(EntityKind.Plain);
                 break;
-            case EntityKind.Media:
-                entity = MediaRecord.FromBytes(ref data, offset + (Int32)headerSize);
+            case EntityKind.ReservationObject:
+                entity = ReservationObjectRecord.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
-            case EntityKind.Gallery:
+            case EntityKind.Tagged:
                 entity = ReservationListRequest.Create(ref data, offset + (Int32)headerSize);
                 break;
-            case EntityKind.Report:
-                entity = ReportRecord.FromBytes(ref data, offset + (Int32)headerSize);
+            case EntityKind.Reservation:
+                entity = ReservationRecord.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
-            case EntityKind.Voucher:
-                entity = ValidatedRecord.Create(ref data, offset + (Int32)headerSize);
+            case EntityKind.Validated:
+                entity = ReservationDeleteRecord.Create(ref data, offset + (Int32)headerSize);
                 break;
-            case EntityKind.Notice:
-                entity = CompositeRecord.Create(ref data, offset + (Int32)headerSize);
+            case EntityKind.Composite:
+                entity = ReservationUpdateRecord.Create(ref data, offset + (Int32)headerSize);
                 break;
-            case EntityKind.Score:
-                entity = ScoreRecord.FromBytes(ref data, offset + (Int32)headerSize);
+            case EntityKind.Command:
+                entity = ReservationCommandRecord.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
-            case EntityKind.Highlight:
-                entity = ItemRecord.FromBytes(ref data, offset + (Int32)headerSize);
+            case EntityKind.AccessGroup:
+                entity = AccessGroupRecord.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
             case EntityKind.Unknown:
             default:
@@ -82,7 +82,7 @@ internal class Entity : RecordFile
         Report = 4,
         Voucher = 5,
         Notice = 6,
-        Score = 7,
+        Command = 7,
         Highlight = 8,
         ReservationObjectRequest = 1,
         ReservationObject = 2,

@@ -16,7 +16,7 @@ internal class EventRouter
     internal delegate void AlarmEventHandler(object sender, ShapeRecord record);
     internal event AlarmEventHandler AlarmReceived;
 
-    internal delegate void ResponseEventHandler(object sender, ItemRecord record);
+    internal delegate void ResponseEventHandler(object sender, AccessGroupRecord record);
     internal event ResponseEventHandler ResponseReceived;
 
     internal delegate void ResultEventHandler(object sender, TimestampedRecord record);
@@ -98,9 +98,9 @@ internal class EventRouter
                 break;
 
             case RecordFile.RecordType.EntityReply:
-                if (((Entity)response).Kind == Entity.EntityKind.Item)
+                if (((Entity)response).Kind == Entity.EntityKind.AccessGroup)
                 {
-                    ItemRecord item = (ItemRecord)response;
+                    AccessGroupRecord item = (AccessGroupRecord)response;
                     if (ResponseReceived != null)
                         ResponseReceived(this, item);
                 }

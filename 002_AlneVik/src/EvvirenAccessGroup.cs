@@ -7,12 +7,12 @@ namespace AlneVik
 		private int accessGroupId;
 		private string accessGroupText;
 
-        internal EvvirenAccessGroup(ItemRecord t)
+        internal EvvirenAccessGroup(AccessGroupRecord t)
         {
-            AccessGroupId = t.Rank;
-            AccessGroupText = t.Tag;
-            UnitId = t.Count;
-            UnitText = t.Caption;
+            AccessGroupId = t.AccessGroupId;
+            AccessGroupText = t.AccessGroupText;
+            UnitId = t.UnitId;
+            UnitText = t.UnitText;
         }
 
         public EvvirenAccessGroup()

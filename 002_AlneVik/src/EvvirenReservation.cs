@@ -6,23 +6,23 @@ namespace AlneVik
     {
         internal int overrideIdValue;
 
-        internal EvvirenReservation(ReportRecord answer)
+        internal EvvirenReservation(ReservationRecord answer)
         {
-            this.From = answer.Created;
-            this.Identifier = answer.Title;
-            this.Object1 = answer.Subtitle;
-            this.Object2 = answer.Summary;
-            this.Object3 = answer.Footer;
-            this.overrideIdValue = answer.Rank;
-            this.ReservationID = answer.Score;
-            this.To = answer.Updated;
+            this.From = answer.From;
+            this.Identifier = answer.Identifier;
+            this.Object1 = answer.Object1;
+            this.Object2 = answer.Object2;
+            this.Object3 = answer.Object3;
+            this.overrideIdValue = answer.OverrideId;
+            this.ReservationID = answer.ReservationId;
+            this.To = answer.To;
 
-            this.AccessGroupId = answer.Page;
-            this.AccessGroupText = answer.Author;
-            this.ObjectId = answer.Count;
-            this.ReservationState = (ReservationStates)answer.Kind15;
-            this.UnitId = answer.Total;
-            this.UnitText = answer.Body;
+            this.AccessGroupId = answer.AccessGroupId;
+            this.AccessGroupText = answer.AccessGroupText;
+            this.ObjectId = answer.ObjectId;
+            this.ReservationState = (ReservationStates)answer.State;
+            this.UnitId = answer.UnitId;
+            this.UnitText = answer.UnitText;
 
         }
 

@@ -14,17 +14,17 @@ namespace AlneVik
         private string accessGroupText;
         private ActionStates actionState;
 
-        internal EvvirenReservationObject(MediaRecord res)
+        internal EvvirenReservationObject(ReservationObjectRecord res)
         {
-            AccessGroup = res.Bitrate;
-            Object1 = res.Title;
-            Object2 = res.Artist;
-            Object3 = res.Album;
-            Unit = res.Length;
-            ObjectId = res.Channel;
-            UnitText = res.Path;
-            AccessGroupText = res.Url;
-            ActionState = (ActionStates)res.Format;
+            AccessGroup = res.AccessGroup;
+            Object1 = res.Object1;
+            Object2 = res.Object2;
+            Object3 = res.Object3;
+            Unit = res.Unit;
+            ObjectId = res.ObjectId;
+            UnitText = res.UnitText;
+            AccessGroupText = res.AccessGroupText;
+            ActionState = (ActionStates)res.Action;
         }
 
         public EvvirenReservationObject()

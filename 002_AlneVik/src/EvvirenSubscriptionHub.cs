@@ -142,7 +142,7 @@ class EvvirenSubscriptionHub : IEvvirenSubscriptions
 
 		return false;
     }
-    bool addMessageToSend(ScoreRecord s)
+    bool addMessageToSend(ReservationCommandRecord s)
     {
         using (SessionChannel man = new SessionChannel(this.s, false))
         {
@@ -211,7 +211,7 @@ class EvvirenSubscriptionHub : IEvvirenSubscriptions
                         switch (rc.Kind)
                         {
                             case Entity.EntityKind.ReservationType_ObjectDistribution:
-                                handleReservationObject((MediaRecord)rc);
+                                handleReservationObject((ReservationObjectRecord)rc);
                                 return;
                         }
                     }
@@ -221,7 +221,7 @@ class EvvirenSubscriptionHub : IEvvirenSubscriptions
                         switch (rc.Kind)
                         {
                             case Entity.EntityKind.ReservationType_ReservationDistribution:
-                                handleReservation((ReportRecord)rc);
+                                handleReservation((ReservationRecord)rc);
                                 return;
                         }
                     }
@@ -286,12 +286,12 @@ class EvvirenSubscriptionHub : IEvvirenSubscriptions
         CardEventRecord evt = new CardEventRecord(s);
         doSubscribeWithMessage(evt);
     }
-    void handleReservationObject(MediaRecord s)
+    void handleReservationObject(ReservationObjectRecord s)
     {
         EvvirenReservationObject res = new EvvirenReservationObject(s);
         doSubscribeWithMessage(res);
     }
-    void handleReservation(ReportRecord s)
+    void handleReservation(ReservationRecord s)
     {
         EvvirenReservation res = new EvvirenReservation(s);
         doSubscribeWithMessage((IEvvirenReservation)res);
@@ -305,9 +305,9 @@ class EvvirenSubscriptionHub : IEvvirenSubscriptions
     {
         createClientMessageManager();
 
-        ScoreRecord cmd = new ScoreRecord(RequestIdSequence.NextId);
-        cmd.Period = ScoreRecord.ScoreKind.Subscribe;
-        cmd.Tier = ScoreRecord.ScoreLevel.ReservationObjects;
+        ReservationCommandRecord cmd = new ReservationCommandRecord(RequestIdSequence.NextId);
+        cmd.Command = ReservationCommandRecord.CommandKind.Subscribe;
+        cmd.Target = ReservationCommandRecord.TargetKind.ReservationObjects;
         if (!addMessageToSend(cmd))
             throw new AlneVikException(LastErrorCode);
 
@@ -321,9 +321,9 @@ class EvvirenSubscriptionHub : IEvvirenSubscriptions
 
     public void StopReservationObjectSubscription()
     {
-        ScoreRecord cmd = new ScoreRecord(RequestIdSequence.NextId);
-        cmd.Period = ScoreRecord.ScoreKind.Unsubscribe;
-        cmd.Tier = ScoreRecord.ScoreLevel.ReservationObjects;
+        ReservationCommandRecord cmd = new ReservationCommandRecord(RequestIdSequence.NextId);
+        cmd.Command = ReservationCommandRecord.CommandKind.Unsubscribe;
+        cmd.Target = ReservationCommandRecord.TargetKind.ReservationObjects;
         if (!addMessageToSend(cmd))
             throw new AlneVikException(LastErrorCode);
 
@@ -341,9 +341,9 @@ class EvvirenSubscriptionHub : IEvvirenSubscriptions
     {
         createClientMessageManager();
 
-        ScoreRecord cmd = new ScoreRecord(RequestIdSequence.NextId);
-        cmd.Period = ScoreRecord.ScoreKind.Subscribe;
-        cmd.Tier = ScoreRecord.ScoreLevel.Reservations;
+        ReservationCommandRecord cmd = new ReservationCommandRecord(RequestIdSequence.NextId);
+        cmd.Command = ReservationCommandRecord.CommandKind.Subscribe;
+        cmd.Target = ReservationCommandRecord.TargetKind.Reservations;
         if (!addMessageToSend(cmd))
             throw new AlneVikException(LastErrorCode);
 
@@ -352,9 +352,9 @@ class EvvirenSubscriptionHub : IEvvirenSubscriptions
 
     public void StopReservationsSubscription()
     {
-        ScoreRecord cmd = new ScoreRecord(RequestIdSequence.NextId);
-        cmd.Period = ScoreRecord.ScoreKind.Unsubscribe;
-        cmd.Tier = ScoreRecord.ScoreLevel.Reservations;
+        ReservationCommandRecord cmd = new ReservationCommandRecord(RequestIdSequence.NextId);
+        cmd.Command = ReservationCommandRecord.CommandKind.Unsubscribe;
+        cmd.Target = ReservationCommandRecord.TargetKind.Reservations;
         if (!addMessageToSend(cmd))
             throw new AlneVikException(LastErrorCode);
 

@@ -52,12 +52,12 @@ internal class EvvirenUnitControl : EventRouter, IEvvirenUnitControl
     }
     public IList<IEvvirenAccessGroup> GetAllAccessGroups(int unitId)
     {
-        ScoreRecord s;
+        ReservationCommandRecord s;
         AccessGroupList list;
-        s = new ScoreRecord(RequestIdSequence.NextId);
-        s.Period = ScoreRecord.ScoreKind.AccessGroup;
-        s.Tier = ScoreRecord.ScoreLevel.All;
-        s.Points = unitId;
+        s = new ReservationCommandRecord(RequestIdSequence.NextId);
+        s.Command = ReservationCommandRecord.CommandKind.AccessGroup;
+        s.Target = ReservationCommandRecord.TargetKind.All;
+        s.UnitId = unitId;
         
         s.Rank = 0;
         list = new AccessGroupList(((Entity)s).Size);

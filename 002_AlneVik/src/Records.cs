@@ -58,34 +58,34 @@ internal class SettingsBlock : PolymorphicRecord {
         return new SettingsBlock();
     }
 }
-internal class CompositeRecord : Entity {
-    private StringValue firstText = new StringValue();
-    private StringValue secondText = new StringValue();
-    private StringValue thirdText = new StringValue();
-    private StringValue fourthText = new StringValue();
-    private LongValue firstTime = new LongValue();
-    private LongValue secondTime = new LongValue();
-    private IntValue firstNumber = new IntValue();
-    private IntValue secondNumber = new IntValue();
-    private IntValue thirdNumber = new IntValue();
-    private IntValue fourthNumber = new IntValue();
-    private IntValue level = new IntValue();
+internal class ReservationUpdateRecord : Entity {
+    private StringValue identifier = new StringValue();
+    private StringValue object1 = new StringValue();
+    private StringValue object2 = new StringValue();
+    private StringValue object3 = new StringValue();
+    private LongValue fromTime = new LongValue();
+    private LongValue toTime = new LongValue();
+    private IntValue reservationId = new IntValue();
+    private IntValue objectId = new IntValue();
+    private IntValue unitId = new IntValue();
+    private IntValue accessGroupId = new IntValue();
+    private IntValue mode = new IntValue();
     private StringValue extraText = new StringValue();
     private StringValue label = new StringValue();
     private IntValue sequence = new IntValue();
-    public CompositeRecord(int size) : base(Entity.EntityKind.Composite) {
+    public ReservationUpdateRecord(int size) : base(Entity.EntityKind.Composite) {
         FieldList fields = this.CreateSection();
-        fields.Add(ref firstText);
-        fields.Add(ref secondText);
-        fields.Add(ref thirdText);
-        fields.Add(ref fourthText);
-        fields.Add(ref firstTime);
-        fields.Add(ref secondTime);
-        fields.Add(ref firstNumber);
-        fields.Add(ref secondNumber);
-        fields.Add(ref thirdNumber);
-        fields.Add(ref fourthNumber);
-        fields.Add(ref level);
+        fields.Add(ref identifier);
+        fields.Add(ref object1);
+        fields.Add(ref object2);
+        fields.Add(ref object3);
+        fields.Add(ref fromTime);
+        fields.Add(ref toTime);
+        fields.Add(ref reservationId);
+        fields.Add(ref objectId);
+        fields.Add(ref unitId);
+        fields.Add(ref accessGroupId);
+        fields.Add(ref mode);
         fields.Add(ref extraText);
         fields.Add(ref label);
         fields.Add(ref sequence);
@@ -98,100 +98,100 @@ internal class CompositeRecord : Entity {
         System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(StringLookup.Get(13717));
         return regex.IsMatch(code);
     }
-    public string FirstText {
+    public string Identifier {
         get {
-            return this.firstText.Text;
+            return this.identifier.Text;
         }
         set {
-            this.firstText.Text = value;
+            this.identifier.Text = value;
         }
     }
-    public string SecondText {
+    public string Object1 {
         get {
-            return this.secondText.Text;
+            return this.object1.Text;
         }
         set {
-            this.secondText.Text = value;
+            this.object1.Text = value;
         }
     }
-    public string ThirdText {
+    public string Object2 {
         get {
-            return this.thirdText.Text;
+            return this.object2.Text;
         }
         set {
-            this.thirdText.Text = value;
+            this.object2.Text = value;
         }
     }
-    public string FourthText {
+    public string Object3 {
         get {
-            return this.fourthText.Text;
+            return this.object3.Text;
         }
         set {
-            this.fourthText.Text = value;
+            this.object3.Text = value;
         }
     }
-    public DateTime FirstTime {
+    public DateTime From {
         get {
-            return new DateTime(this.firstTime.Integer, DateTimeKind.Local);
+            return new DateTime(this.fromTime.Integer, DateTimeKind.Local);
         }
         set {
-            this.firstTime.Integer = value.Ticks;
+            this.fromTime.Integer = value.Ticks;
         }
     }
-    public DateTime SecondTime {
+    public DateTime To {
         get {
-            return new DateTime(this.secondTime.Integer, DateTimeKind.Local);
+            return new DateTime(this.toTime.Integer, DateTimeKind.Local);
         }
         set {
-            this.secondTime.Integer = value.Ticks;
+            this.toTime.Integer = value.Ticks;
         }
     }
-    public int FirstNumber {
+    public int ReservationId {
         get {
-            return this.firstNumber.Number;
+            return this.reservationId.Number;
         }
         set {
-            this.firstNumber.Number = value;
+            this.reservationId.Number = value;
         }
     }
-    public int SecondNumber {
+    public int ObjectId {
         get {
-            return this.secondNumber.Number;
+            return this.objectId.Number;
         }
         set {
-            this.secondNumber.Number = value;
+            this.objectId.Number = value;
         }
     }
-    public int ThirdNumber {
+    public int UnitId {
         get {
-            return this.thirdNumber.Number;
+            return this.unitId.Number;
         }
         set {
-            this.thirdNumber.Number = value;
+            this.unitId.Number = value;
         }
     }
-    public int FourthNumber {
+    public int AccessGroupId {
         get {
-            return this.fourthNumber.Number;
+            return this.accessGroupId.Number;
         }
         set {
-            this.fourthNumber.Number = value;
+            this.accessGroupId.Number = value;
         }
     }
-    public CompositeRecord.ProcessingLevel Level {
+    public ReservationUpdateRecord.UpdateMode Mode {
         get {
-            return (CompositeRecord.ProcessingLevel)this.level.Number;
+            return (ReservationUpdateRecord.UpdateMode)this.mode.Number;
         }
         set {
-            this.level.Number = (int)value;
+            this.mode.Number = (int)value;
         }
     }
-    public CompositeRecord.ValueVariant Variant {
+    public ReservationUpdateRecord.ValueVariant Variant {
         get {
-            return (CompositeRecord.ValueVariant)this.level.Number;
+            return (ReservationUpdateRecord.ValueVariant)this.mode.Number;
         }
         set {
-            this.level.Number = (int)value;
+            this.mode.Number = (int)value;
         }
     }
     public string Label {
@@ -210,10 +210,10 @@ internal class CompositeRecord : Entity {
             this.sequence.Number = value;
         }
     }
-    public static CompositeRecord Create(ref byte[] data, int offset) {
-        return new CompositeRecord(0);
+    public static ReservationUpdateRecord Create(ref byte[] data, int offset) {
+        return new ReservationUpdateRecord(0);
     }
-    public enum ProcessingLevel {
+    public enum UpdateMode {
         Off, 
         Standard, 
         Extended,
@@ -416,31 +416,31 @@ internal class ChunkRecord : CardAccessRecord {
         CardAccessMsgType_QueryBetweenSeq = Stopped,
     }
 }
-internal class ValidatedRecord : Entity {
+internal class ReservationDeleteRecord : Entity {
     private IntValue mode = new IntValue();
-    private IntValue count = new IntValue();
-    private StringValue label = new StringValue();
-    public ValidatedRecord(int size) : base(Entity.EntityKind.Validated) {
+    private IntValue reservationId = new IntValue();
+    private StringValue identifier = new StringValue();
+    public ReservationDeleteRecord(int size) : base(Entity.EntityKind.Validated) {
         FieldList fields = this.CreateSection();
         fields.Add(ref mode);
-        fields.Add(ref count);
-        fields.Add(ref label);
+        fields.Add(ref reservationId);
+        fields.Add(ref identifier);
         this.Size = size;
     }
-    public ValidatedRecord.ValidationMode Mode {
+    public ReservationDeleteRecord.DeleteMode Mode {
         get {
-            return (ValidatedRecord.ValidationMode)this.mode.Number;
+            return (ReservationDeleteRecord.DeleteMode)this.mode.Number;
         }
         set {
             this.mode.Number = (int)value;
         }
     }
-    public int Count {
+    public int ReservationId {
         get {
-            return this.count.Number;
+            return this.reservationId.Number;
         }
         set {
-            this.count.Number = value;
+            this.reservationId.Number = value;
         }
     }
     public bool IsValidToken(string token) {
@@ -450,18 +450,18 @@ internal class ValidatedRecord : Entity {
         System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(StringLookup.Get(13717));
         return regex.IsMatch(token);
     }
-    public string Label {
+    public string Identifier {
         get {
-            return this.label.Text;
+            return this.identifier.Text;
         }
         set {
-            this.label.Text = value;
+            this.identifier.Text = value;
         }
     }
-    public static ValidatedRecord Create(ref byte[] data, int offset) {
-        return new ValidatedRecord(0);
+    public static ReservationDeleteRecord Create(ref byte[] data, int offset) {
+        return new ReservationDeleteRecord(0);
     }
-    public enum ValidationMode {
+    public enum DeleteMode {
         None, 
         Numeric, 
         Alphanumeric, 

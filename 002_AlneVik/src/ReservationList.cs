@@ -11,7 +11,7 @@ class ReservationList : System.Collections.Generic.List<IEvvirenReservation>
         _PacketNumber = PacketNumber;
     }
 
-    internal void AddMatching(object receiver, ReportRecord answer)
+    internal void AddMatching(object receiver, ReservationRecord answer)
     {
         if (answer.Size != _PacketNumber)
             return;

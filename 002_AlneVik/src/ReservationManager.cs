@@ -76,7 +76,7 @@ internal class ReservationManager : IEvvirenReservations
         };
 
         ReservationObjectList receiver = new ReservationObjectList(req.Size);
-        ReservationObjectChanged += new ReservationObjectEventHandler(receiver.AddIfUnitMatches);
+        ReservationObjectChanged += new ReservationObjectEventHandler(receiver.AddMatching);
 
         try
         {
@@ -89,16 +89,16 @@ internal class ReservationManager : IEvvirenReservations
         }
         finally
         {
-            ReservationObjectChanged -= new ReservationObjectEventHandler(receiver.AddIfUnitMatches);
+            ReservationObjectChanged -= new ReservationObjectEventHandler(receiver.AddMatching);
         }
     }
 
     public System.Collections.Generic.IList<IEvvirenAccessGroup> GetAllAccessGroups()
     {
-        ScoreRecord req = new ScoreRecord(RequestIdSequence.NextId)
+        ReservationCommandRecord req = new ReservationCommandRecord(RequestIdSequence.NextId)
         {
-            Period = ScoreRecord.ScoreKind.AccessGroups,
-            Tier = ScoreRecord.ScoreLevel.LoadAll
+            Command = ReservationCommandRecord.CommandKind.AccessGroups,
+            Target = ReservationCommandRecord.TargetKind.LoadAll
         };
         
         AccessGroupList eg = new AccessGroupList(req.Size);
@@ -144,7 +144,7 @@ internal class ReservationManager : IEvvirenReservations
         {
             case Entity.EntityKind.Reservation:
                 {
-                    ReportRecord response = (ReportRecord)o;
+                    ReservationRecord response = (ReservationRecord)o;
                     if (ReservationChanged != null)
                     {
                         ReservationChanged(this, response);
@@ -154,7 +154,7 @@ internal class ReservationManager : IEvvirenReservations
 
             case Entity.EntityKind.ReservationObject:
                 {
-                    MediaRecord response = (MediaRecord)o;
+                    ReservationObjectRecord response = (ReservationObjectRecord)o;
                     if (ReservationObjectChanged != null)
                     {
                         ReservationObjectChanged(this, response);
@@ -164,7 +164,7 @@ internal class ReservationManager : IEvvirenReservations
 
             case Entity.EntityKind.AccessGroup:
                 {
-                    ItemRecord groupEntry = (ItemRecord)o;
+                    AccessGroupRecord groupEntry = (AccessGroupRecord)o;
                     if (AccessGroupsChanged != null)
                     {
                         AccessGroupsChanged(this, groupEntry);
@@ -194,51 +194,51 @@ internal class ReservationManager : IEvvirenReservations
     
         if (reservation.UnitId != -1 && reservation.AccessGroupId != -1)
         {
-            AddUpdateReservation(reservation, CompositeRecord.ProcessingLevel.AddModWithAccessID);
+            AddUpdateReservation(reservation, ReservationUpdateRecord.UpdateMode.AddModWithAccessID);
         }
         else if (reservation.ObjectId != -1)
         {
-            AddUpdateReservation(reservation, CompositeRecord.ProcessingLevel.AddModWithObjectID);
+            AddUpdateReservation(reservation, ReservationUpdateRecord.UpdateMode.AddModWithObjectID);
         }
         else
         {
-            AddUpdateReservation(reservation, CompositeRecord.ProcessingLevel.AddModWithObject);
+            AddUpdateReservation(reservation, ReservationUpdateRecord.UpdateMode.AddModWithObject);
         }
     }
 
     public void AddUpdateReservationUsingObject(IEvvirenReservation reservation)
     {
-        AddUpdateReservation(reservation, CompositeRecord.ProcessingLevel.AddModWithObject);
+        AddUpdateReservation(reservation, ReservationUpdateRecord.UpdateMode.AddModWithObject);
     }
 
     public void AddUpdateReservationUsingObjectId(IEvvirenReservation reservation)
     {
-        AddUpdateReservation(reservation, CompositeRecord.ProcessingLevel.AddModWithObjectID);
+        AddUpdateReservation(reservation, ReservationUpdateRecord.UpdateMode.AddModWithObjectID);
     }
 
     public void AddUpdateReservationUsingAccessGroup(IEvvirenReservation reservation)
     {
-        AddUpdateReservation(reservation, CompositeRecord.ProcessingLevel.AddModWithAccessID);
+        AddUpdateReservation(reservation, ReservationUpdateRecord.UpdateMode.AddModWithAccessID);
     }
     
 
 
 
-    void AddUpdateReservation(IEvvirenReservation res, CompositeRecord.ProcessingLevel type)
+    void AddUpdateReservation(IEvvirenReservation res, ReservationUpdateRecord.UpdateMode type)
     {
-        CompositeRecord req = new CompositeRecord(RequestIdSequence.NextId)
+        ReservationUpdateRecord req = new ReservationUpdateRecord(RequestIdSequence.NextId)
         {
-            FirstTime = res.From,
-            FirstText = res.Identifier,
-            SecondText = res.Object1,
-            ThirdText = res.Object2,
-            FourthText = res.Object3,
-            SecondTime = res.To,
-            FirstNumber = res.ReservationID,
-            SecondNumber = res.ObjectId,
-            Level = type,
-            FourthNumber = res.AccessGroupId,
-            ThirdNumber = res.UnitId
+            From = res.From,
+            Identifier = res.Identifier,
+            Object1 = res.Object1,
+            Object2 = res.Object2,
+            Object3 = res.Object3,
+            To = res.To,
+            ReservationId = res.ReservationID,
+            ObjectId = res.ObjectId,
+            Mode = type,
+            AccessGroupId = res.AccessGroupId,
+            UnitId = res.UnitId
         };
      
         if (Send(req))
@@ -251,11 +251,11 @@ internal class ReservationManager : IEvvirenReservations
 
     public void DeleteReservation(string identifier, int reservationId)
     {
-        ValidatedRecord req = new ValidatedRecord(RequestIdSequence.NextId)
+        ReservationDeleteRecord req = new ReservationDeleteRecord(RequestIdSequence.NextId)
         {
-            Mode = ValidatedRecord.ValidationMode.DelListed,
-            Label = identifier,
-            Count = reservationId
+            Mode = ReservationDeleteRecord.DeleteMode.DelListed,
+            Identifier = identifier,
+            ReservationId = reservationId
         };
         if (Send(req))
         {
@@ -267,9 +267,9 @@ internal class ReservationManager : IEvvirenReservations
 
     public void DeleteAllReservations()
     {
-        ValidatedRecord req = new ValidatedRecord(RequestIdSequence.NextId)
+        ReservationDeleteRecord req = new ReservationDeleteRecord(RequestIdSequence.NextId)
         {
-            Mode = ValidatedRecord.ValidationMode.DelAll
+            Mode = ReservationDeleteRecord.DeleteMode.DelAll
         };
         if (Send(req))
         {
@@ -284,15 +284,15 @@ internal class ReservationManager : IEvvirenReservations
 
     public void UpdateReservationObject(IEvvirenReservationObject reservationObject)
     {
-        MediaRecord req = new MediaRecord(RequestIdSequence.NextId)
+        ReservationObjectRecord req = new ReservationObjectRecord(RequestIdSequence.NextId)
         {
-            Format = MediaRecord.MediaKind.ModAtID,
-            Bitrate =reservationObject.AccessGroup,
-            Title = reservationObject.Object1,
-            Artist = reservationObject.Object2,
-            Album = reservationObject.Object3,
-            Length = reservationObject.Unit,
-            Channel = reservationObject.ObjectId,
+            Action = ReservationObjectRecord.ActionKind.ModAtID,
+            AccessGroup =reservationObject.AccessGroup,
+            Object1 = reservationObject.Object1,
+            Object2 = reservationObject.Object2,
+            Object3 = reservationObject.Object3,
+            Unit = reservationObject.Unit,
+            ObjectId = reservationObject.ObjectId,
 
         };
         if (Send(req))
@@ -305,15 +305,15 @@ internal class ReservationManager : IEvvirenReservations
 
     public void AddReservationObject(IEvvirenReservationObject reservationObject)
     {
-        MediaRecord req = new MediaRecord(RequestIdSequence.NextId)
+        ReservationObjectRecord req = new ReservationObjectRecord(RequestIdSequence.NextId)
         {
-            Format = MediaRecord.MediaKind.Add,
-            Bitrate = reservationObject.AccessGroup,
-            Title = reservationObject.Object1,
-            Artist = reservationObject.Object2,
-            Album = reservationObject.Object3,
-            Length = reservationObject.Unit,
-            Channel = reservationObject.ObjectId,
+            Action = ReservationObjectRecord.ActionKind.Add,
+            AccessGroup = reservationObject.AccessGroup,
+            Object1 = reservationObject.Object1,
+            Object2 = reservationObject.Object2,
+            Object3 = reservationObject.Object3,
+            Unit = reservationObject.Unit,
+            ObjectId = reservationObject.ObjectId,
 
         };
         if (Send(req))
@@ -327,10 +327,10 @@ internal class ReservationManager : IEvvirenReservations
     /// <param name="objectId"> The code of the object you wish to delete</param>
     public void DeleteReservationObject(int objectId)
     {
-        MediaRecord req = new MediaRecord(RequestIdSequence.NextId)
+        ReservationObjectRecord req = new ReservationObjectRecord(RequestIdSequence.NextId)
         {
-            Format = MediaRecord.MediaKind.DelAtID,
-            Channel = objectId,
+            Action = ReservationObjectRecord.ActionKind.DelAtID,
+            ObjectId = objectId,
 
         };
         if (Send(req))
@@ -341,9 +341,9 @@ internal class ReservationManager : IEvvirenReservations
         throw new AlneVikException(LastErrorCode);
     }
 
-    internal delegate void ReservationEventHandler(object sender, ReportRecord record);
+    internal delegate void ReservationEventHandler(object sender, ReservationRecord record);
 
-    internal delegate void ReservationObjectEventHandler(object sender, MediaRecord record);
+    internal delegate void ReservationObjectEventHandler(object sender, ReservationObjectRecord record);
 
-    internal delegate void AccessGroupEventHandler(object sender, ItemRecord record);
+    internal delegate void AccessGroupEventHandler(object sender, AccessGroupRecord record);
 }

@@ -21,7 +21,7 @@ internal class ReservationObjectList : List<AlneVik.IEvvirenReservationObject>
     /// </summary>
     /// <param name="sender">The sender.</param>
     /// <param name="record">The message that has been sent back.</param>
-    internal void AddIfUnitMatches(object sender, MediaRecord record)
+    internal void AddMatching(object sender, ReservationObjectRecord record)
     {
         if (record.Size == requestID)
         {

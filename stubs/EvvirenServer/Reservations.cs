@@ -27,30 +27,30 @@ namespace EvvirenServer
                         client.Send(ToRecord(reservation, request.Size));
                     finals = 2;
                     break;
-                case Entity.EntityKind.Score:
-                    ScoreRecord score = (ScoreRecord)request;
-                    if (score.Period == ScoreRecord.ScoreKind.AccessGroup)
+                case Entity.EntityKind.Command:
+                    ReservationCommandRecord command = (ReservationCommandRecord)request;
+                    if (command.Command == ReservationCommandRecord.CommandKind.AccessGroup)
                     {
-                        foreach (NamedItem group in data.AccessGroups.Where(x => score.Points <= 0 || x.UnitId == score.Points))
-                            client.Send(new ItemRecord(request.Size) { Rank = group.Id, Tag = group.Name, Count = group.UnitId, Caption = UnitName(group.UnitId) });
+                        foreach (NamedItem group in data.AccessGroups.Where(x => command.UnitId <= 0 || x.UnitId == command.UnitId))
+                            client.Send(new AccessGroupRecord(request.Size) { AccessGroupId = group.Id, AccessGroupText = group.Name, UnitId = group.UnitId, UnitText = UnitName(group.UnitId) });
                     }
                     else
                     {
-                        string subscription = score.Tier == ScoreRecord.ScoreLevel.Reservations ? ReservationEvents : ReservationObjectEvents;
-                        if (score.Period == ScoreRecord.ScoreKind.Subscribe)
+                        string subscription = command.Target == ReservationCommandRecord.TargetKind.Reservations ? ReservationEvents : ReservationObjectEvents;
+                        if (command.Command == ReservationCommandRecord.CommandKind.Subscribe)
                             client.Subscriptions.Add(subscription);
                         else
                             client.Subscriptions.Remove(subscription);
                     }
                     break;
                 case Entity.EntityKind.Composite:
-                    success = AddUpdateReservation((CompositeRecord)request);
+                    success = AddUpdateReservation((ReservationUpdateRecord)request);
                     break;
                 case Entity.EntityKind.Validated:
-                    ValidatedRecord delete = (ValidatedRecord)request;
-                    List<Reservation> deleted = data.Reservations.Where(x => delete.Mode == ValidatedRecord.ValidationMode.DelAll
-                        || (x.Identifier == delete.Label && (delete.Count == 0 || x.ReservationId == delete.Count))).ToList();
-                    success = delete.Mode == ValidatedRecord.ValidationMode.DelAll || deleted.Count > 0;
+                    ReservationDeleteRecord delete = (ReservationDeleteRecord)request;
+                    List<Reservation> deleted = data.Reservations.Where(x => delete.Mode == ReservationDeleteRecord.DeleteMode.DelAll
+                        || (x.Identifier == delete.Identifier && (delete.ReservationId == 0 || x.ReservationId == delete.ReservationId))).ToList();
+                    success = delete.Mode == ReservationDeleteRecord.DeleteMode.DelAll || deleted.Count > 0;
                     foreach (Reservation reservation in deleted)
                     {
                         data.Reservations.Remove(reservation);
@@ -59,7 +59,7 @@ namespace EvvirenServer
                     }
                     break;
                 case Entity.EntityKind.ReservationObject:
-                    success = UpdateReservationObject((MediaRecord)request);
+                    success = UpdateReservationObject((ReservationObjectRecord)request);
                     break;
                 default:
                     success = false;
@@ -68,18 +68,18 @@ namespace EvvirenServer
             Final(client, request.Size, success, finals);
         }
 
-        private bool AddUpdateReservation(CompositeRecord request)
+        private bool AddUpdateReservation(ReservationUpdateRecord request)
         {
             ReservationObject item = null;
-            if (request.Level == CompositeRecord.ProcessingLevel.AddModWithObject)
-                item = data.ReservationObjects.FirstOrDefault(x => x.Object1 == request.SecondText && x.Object2 == request.ThirdText && x.Object3 == request.FourthText);
-            else if (request.Level == CompositeRecord.ProcessingLevel.AddModWithObjectID)
-                item = data.ReservationObjects.FirstOrDefault(x => x.ObjectId == request.SecondNumber);
-            else if (data.AccessGroups.Any(x => x.Id == request.FourthNumber && x.UnitId == request.ThirdNumber))
-                item = new ReservationObject { ObjectId = -1, AccessGroup = request.FourthNumber, Unit = request.ThirdNumber };
+            if (request.Mode == ReservationUpdateRecord.UpdateMode.AddModWithObject)
+                item = data.ReservationObjects.FirstOrDefault(x => x.Object1 == request.Object1 && x.Object2 == request.Object2 && x.Object3 == request.Object3);
+            else if (request.Mode == ReservationUpdateRecord.UpdateMode.AddModWithObjectID)
+                item = data.ReservationObjects.FirstOrDefault(x => x.ObjectId == request.ObjectId);
+            else if (data.AccessGroups.Any(x => x.Id == request.AccessGroupId && x.UnitId == request.UnitId))
+                item = new ReservationObject { ObjectId = -1, AccessGroup = request.AccessGroupId, Unit = request.UnitId };
             if (item == null)
                 return false;
-            Reservation reservation = data.Reservations.FirstOrDefault(x => x.Identifier == request.FirstText && (request.FirstNumber <= 0 || x.ReservationId == request.FirstNumber));
+            Reservation reservation = data.Reservations.FirstOrDefault(x => x.Identifier == request.Identifier && (request.ReservationId <= 0 || x.ReservationId == request.ReservationId));
             if (reservation == null)
             {
                 reservation = new Reservation { ReservationId = data.Reservations.Select(x => x.ReservationId).DefaultIfEmpty(0).Max() + 1, State = (int)ReservationStates.RS_Active };
@@ -87,12 +87,12 @@ namespace EvvirenServer
             }
             else
                 reservation.State = (int)ReservationStates.RS_Altered;
-            reservation.Identifier = request.FirstText;
-            reservation.Object1 = request.SecondText;
-            reservation.Object2 = request.ThirdText;
-            reservation.Object3 = request.FourthText;
-            reservation.From = request.FirstTime;
-            reservation.To = request.SecondTime;
+            reservation.Identifier = request.Identifier;
+            reservation.Object1 = request.Object1;
+            reservation.Object2 = request.Object2;
+            reservation.Object3 = request.Object3;
+            reservation.From = request.From;
+            reservation.To = request.To;
             reservation.ObjectId = item.ObjectId;
             reservation.UnitId = item.Unit;
             reservation.AccessGroupId = item.AccessGroup;
@@ -100,15 +100,15 @@ namespace EvvirenServer
             return true;
         }
 
-        private bool UpdateReservationObject(MediaRecord request)
+        private bool UpdateReservationObject(ReservationObjectRecord request)
         {
-            ReservationObject item = data.ReservationObjects.FirstOrDefault(x => x.ObjectId == request.Channel);
-            ActionStates action = (ActionStates)request.Format;
+            ReservationObject item = data.ReservationObjects.FirstOrDefault(x => x.ObjectId == request.ObjectId);
+            ActionStates action = (ActionStates)request.Action;
             if (action == ActionStates.ActionState_Added)
             {
-                if (item != null || !data.AccessGroups.Any(x => x.Id == request.Bitrate && x.UnitId == request.Length))
+                if (item != null || !data.AccessGroups.Any(x => x.Id == request.AccessGroup && x.UnitId == request.Unit))
                     return false;
-                item = new ReservationObject { ObjectId = request.Channel };
+                item = new ReservationObject { ObjectId = request.ObjectId };
                 data.ReservationObjects.Add(item);
             }
             else if (item == null)
@@ -117,11 +117,11 @@ namespace EvvirenServer
                 data.ReservationObjects.Remove(item);
             if (action != ActionStates.ActionState_Deleted)
             {
-                item.AccessGroup = request.Bitrate;
-                item.Unit = request.Length;
-                item.Object1 = request.Title;
-                item.Object2 = request.Artist;
-                item.Object3 = request.Album;
+                item.AccessGroup = request.AccessGroup;
+                item.Unit = request.Unit;
+                item.Object1 = request.Object1;
+                item.Object2 = request.Object2;
+                item.Object3 = request.Object3;
             }
             Publish(ReservationObjectEvents, ToRecord(item, 0, action));
             return true;
@@ -137,23 +137,23 @@ namespace EvvirenServer
             return data.AccessGroups.Where(x => x.Id == accessGroupId).Select(x => x.Name).FirstOrDefault();
         }
 
-        private MediaRecord ToRecord(ReservationObject item, int requestId, ActionStates action)
+        private ReservationObjectRecord ToRecord(ReservationObject item, int requestId, ActionStates action)
         {
-            return new MediaRecord(requestId)
+            return new ReservationObjectRecord(requestId)
             {
-                Bitrate = item.AccessGroup, Title = item.Object1, Artist = item.Object2, Album = item.Object3, Length = item.Unit,
-                Channel = item.ObjectId, Path = UnitName(item.Unit), Url = AccessGroupName(item.AccessGroup), Format = (MediaRecord.MediaKind)action
+                AccessGroup = item.AccessGroup, Object1 = item.Object1, Object2 = item.Object2, Object3 = item.Object3, Unit = item.Unit,
+                ObjectId = item.ObjectId, UnitText = UnitName(item.Unit), AccessGroupText = AccessGroupName(item.AccessGroup), Action = (ReservationObjectRecord.ActionKind)action
             };
         }
 
-        private ReportRecord ToRecord(Reservation reservation, int requestId)
+        private ReservationRecord ToRecord(Reservation reservation, int requestId)
         {
-            return new ReportRecord(requestId)
+            return new ReservationRecord(requestId)
             {
-                Created = reservation.From, Title = reservation.Identifier, Subtitle = reservation.Object1, Summary = reservation.Object2,
-                Footer = reservation.Object3, Score = reservation.ReservationId, Updated = reservation.To, Page = reservation.AccessGroupId,
-                Author = AccessGroupName(reservation.AccessGroupId), Count = reservation.ObjectId, Kind15 = (ReportRecord.ReportKind)reservation.State,
-                Total = reservation.UnitId, Body = UnitName(reservation.UnitId)
+                From = reservation.From, Identifier = reservation.Identifier, Object1 = reservation.Object1, Object2 = reservation.Object2,
+                Object3 = reservation.Object3, ReservationId = reservation.ReservationId, To = reservation.To, AccessGroupId = reservation.AccessGroupId,
+                AccessGroupText = AccessGroupName(reservation.AccessGroupId), ObjectId = reservation.ObjectId, State = (ReservationRecord.StateKind)reservation.State,
+                UnitId = reservation.UnitId, UnitText = UnitName(reservation.UnitId)
             };
         }
     }
