@@ -12,14 +12,14 @@ internal class AccessGroupItemList : List<IEvvirenAccessGroupItem>
 		this.api = api;
 	}
 
-	internal void OnAccessGroupItemEvent(object sender, ShapeRecord type)
+	internal void OnAccessGroupItemEvent(object sender, ItemRecord type)
     {
         int unitId = type.Count;
-        if (type.Form == ShapeRecord.ShapeKind.Arc)
+        if (type.Form == ItemRecord.ItemForm.Arc)
         {
             if (unitId == this.unitId)
             {
-                ArcShape apiAagt = type as ArcShape;
+                AccessGroupItemRecord apiAagt = type as AccessGroupItemRecord;
                 IEvvirenAccessGroupItem gagt = new EvvirenAccessGroupItem(api, apiAagt);
                 Add(gagt);
             }

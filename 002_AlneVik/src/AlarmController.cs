@@ -20,9 +20,9 @@ class AlarmController : EventRouter, IEvvirenAlarmControl
     public IList<IEvvirenAlarmGroup> GetAllAlarmGroups()
     {
         // create a basic request 
-        ActorRecord request = new ActorRecord(0, 0, "");
+        AlarmGroupRecord request = new AlarmGroupRecord(0, 0, "");
         request.Count = RequestIdSequence.NextId;
-        request.Phase = ActorRecord.ActorPhase.Get;
+        request.Phase = AlarmGroupRecord.AlarmGroupPhase.Get;
         AlarmGroupList retList = new AlarmGroupList(this,request.Count);
         StatusReceived += new StatusEventHandler(retList.AddMatching);
         try
@@ -40,9 +40,9 @@ class AlarmController : EventRouter, IEvvirenAlarmControl
 
     public void SetAlarmGroup(int UnitID, int AlarmGroupID)
     {
-        ActorRecord request = new ActorRecord(UnitID, AlarmGroupID, "");
+        AlarmGroupRecord request = new AlarmGroupRecord(UnitID, AlarmGroupID, "");
         request.Count = RequestIdSequence.NextId;
-        request.Phase = ActorRecord.ActorPhase.Set;
+        request.Phase = AlarmGroupRecord.AlarmGroupPhase.Set;
 
         if (!SendEventMessage(request))
             throw new AlneVikException(LastError);
@@ -50,9 +50,9 @@ class AlarmController : EventRouter, IEvvirenAlarmControl
 
     public void UnsetAlarmGroup(int UnitID, int AlarmGroupID)
     {
-        ActorRecord request = new ActorRecord(UnitID, AlarmGroupID, "");
+        AlarmGroupRecord request = new AlarmGroupRecord(UnitID, AlarmGroupID, "");
         request.Count = RequestIdSequence.NextId;
-        request.Phase = ActorRecord.ActorPhase.UnSet;
+        request.Phase = AlarmGroupRecord.AlarmGroupPhase.UnSet;
 
         if (!SendEventMessage(request))
             throw new AlneVikException(LastError);
@@ -60,9 +60,9 @@ class AlarmController : EventRouter, IEvvirenAlarmControl
 
     public void SubscribeToStatusUpdates(int UnitID)
     {
-        ActorRecord request = new ActorRecord(UnitID, 0, "");
+        AlarmGroupRecord request = new AlarmGroupRecord(UnitID, 0, "");
         request.Count = RequestIdSequence.NextId;
-        request.Phase = ActorRecord.ActorPhase.Subscribe;
+        request.Phase = AlarmGroupRecord.AlarmGroupPhase.Subscribe;
 
         if (!SendEventMessage(request))
             throw new AlneVikException(LastError);
@@ -70,15 +70,15 @@ class AlarmController : EventRouter, IEvvirenAlarmControl
 
     public void StopSubscribtion(int UnitID)
     {
-        ActorRecord request = new ActorRecord(UnitID, 0, "");
+        AlarmGroupRecord request = new AlarmGroupRecord(UnitID, 0, "");
         request.Count = RequestIdSequence.NextId;
-        request.Phase = ActorRecord.ActorPhase.UnSubscribe;
+        request.Phase = AlarmGroupRecord.AlarmGroupPhase.UnSubscribe;
 
         if (!SendEventMessage(request))
             throw new AlneVikException(LastError);
     }
 
-    internal override void OnEventStatusMessage(ActorRecord answer)
+    internal override void OnEventStatusMessage(AlarmGroupRecord answer)
     {
         if (this.OnAlarmGroupStatus != null)
         {

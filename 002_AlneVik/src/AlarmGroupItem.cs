@@ -5,7 +5,7 @@ class AlarmGroupItem : IEvvirenAlarmGroup
 {
     private AlarmController _control;
     private int _actionlevel;
-    internal AlarmGroupItem(AlarmController control, ActorRecord answer)
+    internal AlarmGroupItem(AlarmController control, AlarmGroupRecord answer)
     {
         this.Name = answer.Name;
         this.UnitID = answer.Width;

@@ -19,9 +19,9 @@ class AlarmGroupList : System.Collections.Generic.List<IEvvirenAlarmGroup>
         if (_PacketNumber != answerPacketNumber)
             return;
 
-        if (answer.Kind == Record.RecordKind.Actor)
+        if (answer.Kind == Record.RecordKind.EventStatus)
         {
-            AlarmGroupItem door = new AlarmGroupItem(_control, (ActorRecord)answer);
+            AlarmGroupItem door = new AlarmGroupItem(_control, (AlarmGroupRecord)answer);
             this.Add(door);
         }
     }

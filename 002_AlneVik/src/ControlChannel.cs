@@ -6,7 +6,7 @@ internal class ControlChannel : IEvvirenControlChannel
 {
     private ControlChannelController _myServer;
 
-    internal ControlChannel(ControlChannelController server, ShipRecord cc)
+    internal ControlChannel(ControlChannelController server, ControlChannelRecord cc)
     {
         this.Name = cc.Name;
         this.UnitID = cc.Width;
@@ -72,17 +72,17 @@ internal class ControlChannel : IEvvirenControlChannel
 
     public void SetOn()
     {
-        _myServer.SendUnitOperationFive(UnitID, ControlChannelID);
+        _myServer.SetControlChannelOn(UnitID, ControlChannelID);
     }
 
     public void SetOff()
     {
-        _myServer.SendUnitOperationFour(UnitID, ControlChannelID);
+        _myServer.SetControlChannelOff(UnitID, ControlChannelID);
     }
 
     public void SetAuto()
     {
-        _myServer.SendUnitOperationSix(UnitID, ControlChannelID);
+        _myServer.SetControlChannelAuto(UnitID, ControlChannelID);
     }
 
    
@@ -123,7 +123,7 @@ internal class ControlChannelList : System.Collections.Generic.List<IEvvirenCont
   {
       if (cc.Count == _iUnitID && cc.Kind == Record.RecordKind.ControlChannel)
       {
-          ControlChannel t = new ControlChannel(_myServer, (ShipRecord)cc);
+          ControlChannel t = new ControlChannel(_myServer, (ControlChannelRecord)cc);
           this.Add(t);
       }
   }

@@ -10,7 +10,7 @@ internal class ControlChannelController : EventRouter, IEvvirenControlChannelCon
 	#region Events
 	public event ControlChannelStatusObjectHandler OnControlChannelStatus;
 
-	internal override void OnControlChannelRecord(ShipRecord controlChannelStatus)
+	internal override void OnControlChannelRecord(ControlChannelRecord controlChannelStatus)
 	{
 		#region Update Client
 		if (OnControlChannelStatus != null)
@@ -68,9 +68,9 @@ internal class ControlChannelController : EventRouter, IEvvirenControlChannelCon
 
 	public IList<IEvvirenControlChannel> GetAllControlChannels(int unitId)
 	{
-        ShipRecord requestStream = new ShipRecord(unitId, 0, "");
+        ControlChannelRecord requestStream = new ControlChannelRecord(unitId, 0, "");
 		requestStream.Count = RequestIdSequence.NextId;
-		requestStream.Phase = ShipRecord.ShipPhase.List;
+		requestStream.Phase = ControlChannelRecord.ControlChannelPhase.List;
 
 		ControlChannelList controlChannels = new ControlChannelList(this, requestStream.Count);
 		
@@ -89,31 +89,31 @@ internal class ControlChannelController : EventRouter, IEvvirenControlChannelCon
 		}
 	}
 
-    public void SendUnitOperationFive(int unitId, int accessGroupId)
+    public void SetControlChannelOn(int unitId, int controlChannelId)
     {
-        ShipRecord requestStream = new ShipRecord(unitId, accessGroupId, "");
+        ControlChannelRecord requestStream = new ControlChannelRecord(unitId, controlChannelId, "");
         requestStream.Count = RequestIdSequence.NextId;
-        requestStream.Phase = ShipRecord.ShipPhase.OperationFive;
+        requestStream.Phase = ControlChannelRecord.ControlChannelPhase.SetOn;
 
         if (!SendEventMessage(requestStream))
             throw new AlneVikException(LastError);
     }
 
-	public void SendUnitOperationFour(int unitId, int accessGroupId)
+	public void SetControlChannelOff(int unitId, int controlChannelId)
 	{
-        ShipRecord requestStream = new ShipRecord(unitId, accessGroupId, "");
+        ControlChannelRecord requestStream = new ControlChannelRecord(unitId, controlChannelId, "");
         requestStream.Count = RequestIdSequence.NextId;
-		requestStream.Phase = ShipRecord.ShipPhase.OperationFour;
+		requestStream.Phase = ControlChannelRecord.ControlChannelPhase.SetOff;
 
 		if (!SendEventMessage(requestStream))
 			throw new AlneVikException(LastError);
 	}
 
-    public void SendUnitOperationSix(int unitId, int accessGroupId)
+    public void SetControlChannelAuto(int unitId, int controlChannelId)
     {
-        ShipRecord requestStream = new ShipRecord(unitId, accessGroupId, "");
+        ControlChannelRecord requestStream = new ControlChannelRecord(unitId, controlChannelId, "");
         requestStream.Count = RequestIdSequence.NextId;
-        requestStream.Phase = ShipRecord.ShipPhase.OperationSix;
+        requestStream.Phase = ControlChannelRecord.ControlChannelPhase.SetAuto;
 
         if (!SendEventMessage(requestStream))
             throw new AlneVikException(LastError);
@@ -121,9 +121,9 @@ internal class ControlChannelController : EventRouter, IEvvirenControlChannelCon
 
     public void SubscribeToStatusUpdates(int unitId)
     {
-        ShipRecord requestStream = new ShipRecord(unitId, 0, "");
+        ControlChannelRecord requestStream = new ControlChannelRecord(unitId, 0, "");
         requestStream.Count = RequestIdSequence.NextId;
-        requestStream.Phase = ShipRecord.ShipPhase.Subscribe;
+        requestStream.Phase = ControlChannelRecord.ControlChannelPhase.Subscribe;
 
         if (!SendEventMessage(requestStream))
             throw new AlneVikException(LastError);
@@ -131,9 +131,9 @@ internal class ControlChannelController : EventRouter, IEvvirenControlChannelCon
 
     public void StopSubscribtion(int unitId)
     {
-        ShipRecord requestStream = new ShipRecord(unitId, 0, "");
+        ControlChannelRecord requestStream = new ControlChannelRecord(unitId, 0, "");
         requestStream.Count = RequestIdSequence.NextId;
-        requestStream.Phase = ShipRecord.ShipPhase.Unsubscribe;
+        requestStream.Phase = ControlChannelRecord.ControlChannelPhase.Unsubscribe;
 
         if (!SendEventMessage(requestStream))
             throw new AlneVikException(LastError);

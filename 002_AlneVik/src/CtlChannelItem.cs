@@ -9,7 +9,7 @@ internal class CtlChannelItem : IEvvirenCtlChannelItem
     private int ctlChannelId;
     private int visibilityFlags;
 
-    internal CtlChannelItem(EvvirenUnitControl api, FlagShape apiQt)
+    internal CtlChannelItem(EvvirenUnitControl api, CtlChannelItemRecord apiQt)
     {
         Name = apiQt.Name;
         UnitID = apiQt.Width;

@@ -12,14 +12,14 @@ internal class CtlChannelItemList : List<IEvvirenCtlChannelItem>
         this.api = api;
     }
 
-    internal void OnCtlChannelItemEvent(object sender, ShapeRecord type)
+    internal void OnCtlChannelItemEvent(object sender, ItemRecord type)
     {
         int unitId = type.Count;
-        if (type.Form == ShapeRecord.ShapeKind.Flag)
+        if (type.Form == ItemRecord.ItemForm.Flag)
         {
             if (unitId == this.unitId)
             {
-                FlagShape apiCc = type as FlagShape;
+                CtlChannelItemRecord apiCc = type as CtlChannelItemRecord;
                 IEvvirenCtlChannelItem gagt = new CtlChannelItem(api, apiCc);
                 Add(gagt);
             }

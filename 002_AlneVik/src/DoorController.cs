@@ -19,9 +19,9 @@ internal class DoorController : EventRouter, IEvvirenDoorControl
     public IList<IEvvirenDoor> GetAllDoors()
     {
         // create a basic request 
-        CheckpointRecord request = new CheckpointRecord(0, 0, "");
+        DoorRecord request = new DoorRecord(0, 0, "");
         request.Count = RequestIdSequence.NextId;
-        request.Phase = CheckpointRecord.CheckpointPhase.Get;
+        request.Phase = DoorRecord.DoorPhase.Get;
         DoorList retList = new DoorList(this, request.Count);
         StatusReceived += new StatusEventHandler(retList.AddMatching);
         try
@@ -37,7 +37,7 @@ internal class DoorController : EventRouter, IEvvirenDoorControl
         }
     }
 
-    internal override void OnActionMessage(CheckpointRecord answer)
+    internal override void OnActionMessage(DoorRecord answer)
     {
         if (this.OnDoorStatus != null)
         {
@@ -63,9 +63,9 @@ internal class DoorController : EventRouter, IEvvirenDoorControl
 
     public void OpenDoor(int UnitID, int DoorID)
     {
-        CheckpointRecord request = new CheckpointRecord(UnitID, DoorID, "");
+        DoorRecord request = new DoorRecord(UnitID, DoorID, "");
         request.Count = RequestIdSequence.NextId;
-        request.Phase = CheckpointRecord.CheckpointPhase.Open;
+        request.Phase = DoorRecord.DoorPhase.Open;
 
         if (!SendEventMessage(request))
             throw new AlneVikException(LastError);
@@ -73,9 +73,9 @@ internal class DoorController : EventRouter, IEvvirenDoorControl
 
     public void CloseDoor(int UnitID, int DoorID)
     {
-        CheckpointRecord request = new CheckpointRecord(UnitID, DoorID, "");
+        DoorRecord request = new DoorRecord(UnitID, DoorID, "");
         request.Count = RequestIdSequence.NextId;
-        request.Phase = CheckpointRecord.CheckpointPhase.Close;
+        request.Phase = DoorRecord.DoorPhase.Close;
 
         if (!SendEventMessage(request))
             throw new AlneVikException(LastError);
@@ -83,9 +83,9 @@ internal class DoorController : EventRouter, IEvvirenDoorControl
 
     public void SetDoorOpen(int UnitID, int DoorID)
     {
-        CheckpointRecord request = new CheckpointRecord(UnitID, DoorID, "");
+        DoorRecord request = new DoorRecord(UnitID, DoorID, "");
         request.Count = RequestIdSequence.NextId;
-        request.Phase = CheckpointRecord.CheckpointPhase.SetOpen;
+        request.Phase = DoorRecord.DoorPhase.SetOpen;
 
         if (!SendEventMessage(request))
             throw new AlneVikException(LastError);
@@ -93,9 +93,9 @@ internal class DoorController : EventRouter, IEvvirenDoorControl
 
     public void SubscribeToStatusUpdates(int UnitId)
     {
-        CheckpointRecord request = new CheckpointRecord(UnitId, 0, "");
+        DoorRecord request = new DoorRecord(UnitId, 0, "");
         request.Count = RequestIdSequence.NextId;
-        request.Phase = CheckpointRecord.CheckpointPhase.Subscribe;
+        request.Phase = DoorRecord.DoorPhase.Subscribe;
 
         if (!SendEventMessage(request))
             throw new AlneVikException(LastError);
@@ -103,9 +103,9 @@ internal class DoorController : EventRouter, IEvvirenDoorControl
 
     public void StopSubscribtion(int UnitId)
     {
-        CheckpointRecord request = new CheckpointRecord(UnitId, 0, "");
+        DoorRecord request = new DoorRecord(UnitId, 0, "");
         request.Count = RequestIdSequence.NextId;
-        request.Phase = CheckpointRecord.CheckpointPhase.UnSubscribe;
+        request.Phase = DoorRecord.DoorPhase.UnSubscribe;
 
         if (!SendEventMessage(request))
             throw new AlneVikException(LastError);

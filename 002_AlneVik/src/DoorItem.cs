@@ -5,7 +5,7 @@ class DoorItem : IEvvirenDoor
 {
     private DoorController _control;
     private int _actionlevel;
-    internal DoorItem(DoorController control, CheckpointRecord answer)
+    internal DoorItem(DoorController control, DoorRecord answer)
     {
         this.Name = answer.Name;
         this.UnitID = answer.Width;

@@ -19,9 +19,9 @@ class DoorList : System.Collections.Generic.List<IEvvirenDoor>
         if (_PacketNumber != answerPacketNumber)
             return;
 
-        if (answer.Kind == Record.RecordKind.Checkpoint)
+        if (answer.Kind == Record.RecordKind.Action)
         {
-            DoorItem door = new DoorItem(_control, (CheckpointRecord)answer);
+            DoorItem door = new DoorItem(_control, (DoorRecord)answer);
             this.Add(door);
         }
     }

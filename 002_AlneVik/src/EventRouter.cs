@@ -13,8 +13,8 @@ internal class EventRouter
     internal delegate void StatusEventHandler(object sender, Record record);
     internal event StatusEventHandler StatusReceived;
 
-    internal delegate void AlarmEventHandler(object sender, ShapeRecord record);
-    internal event AlarmEventHandler AlarmReceived;
+    internal delegate void ItemEventHandler(object sender, ItemRecord record);
+    internal event ItemEventHandler ItemReceived;
 
     internal delegate void ResponseEventHandler(object sender, AccessGroupRecord record);
     internal event ResponseEventHandler ResponseReceived;
@@ -61,37 +61,37 @@ internal class EventRouter
                 switch (record.Kind)
                 {
                     case Record.RecordKind.Action:
-                        CheckpointRecord action = (CheckpointRecord)response;
+                        DoorRecord action = (DoorRecord)response;
                         if (StatusReceived != null)
                             StatusReceived(this, action);
                         OnActionMessage(action);
                         break;
 
                     case Record.RecordKind.EventStatus:
-                        ActorRecord eventStatus = (ActorRecord)response;
+                        AlarmGroupRecord eventStatus = (AlarmGroupRecord)response;
                         if (StatusReceived != null)
                             StatusReceived(this, eventStatus);
                         OnEventStatusMessage(eventStatus);
                         break;
 
                     case Record.RecordKind.ControlChannel:
-                        ShipRecord controlChannel = (ShipRecord)response;
+                        ControlChannelRecord controlChannel = (ControlChannelRecord)response;
                         if (StatusReceived != null)
                             StatusReceived(this, controlChannel);
                         OnControlChannelRecord(controlChannel);
                         break;
 
                     case Record.RecordKind.Config:
-                        TextRecord config = (TextRecord)response;
+                        UnitRecord config = (UnitRecord)response;
                         if (StatusReceived != null)
                             StatusReceived(this, config);
                         OnConfigMessage(config);
                         break;
 
                     case Record.RecordKind.Status:
-                        ShapeRecord status = (ShapeRecord)response;
-                        if (AlarmReceived != null)
-                            AlarmReceived(this, status);
+                        ItemRecord status = (ItemRecord)response;
+                        if (ItemReceived != null)
+                            ItemReceived(this, status);
                         OnStatusMessage(status);
                         break;
                 }
@@ -117,7 +117,7 @@ internal class EventRouter
         }
     }
 
-    internal virtual void OnStatusMessage(ShapeRecord message)
+    internal virtual void OnStatusMessage(ItemRecord message)
     {
     }
 
@@ -145,19 +145,19 @@ internal class EventRouter
         return false;
     }
 
-    internal virtual void OnActionMessage(CheckpointRecord message)
+    internal virtual void OnActionMessage(DoorRecord message)
     {
     }
 
-    internal virtual void OnEventStatusMessage(ActorRecord message)
+    internal virtual void OnEventStatusMessage(AlarmGroupRecord message)
     {
     }
 
-    internal virtual void OnControlChannelRecord(ShipRecord message)
+    internal virtual void OnControlChannelRecord(ControlChannelRecord message)
     {
     }
 
-    internal virtual void OnConfigMessage(TextRecord message)
+    internal virtual void OnConfigMessage(UnitRecord message)
     {
     }
 

@@ -9,7 +9,7 @@ namespace AlneVik
         private int unitId;
         private string name;
 
-        internal EvvirenAccessGroupItem(EvvirenUnitControl api, ArcShape apiAccessGroup)
+        internal EvvirenAccessGroupItem(EvvirenUnitControl api, AccessGroupItemRecord apiAccessGroup)
         {
             Name = apiAccessGroup.Name;
             UnitID = apiAccessGroup.Width;

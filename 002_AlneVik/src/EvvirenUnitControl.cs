@@ -13,7 +13,7 @@ internal class EvvirenUnitControl : EventRouter, IEvvirenUnitControl
     }
 
     #region EvvirenInterface
-    internal override void OnConfigMessage(TextRecord cEvent)
+    internal override void OnConfigMessage(UnitRecord cEvent)
     {
         if (OnUnit == null)
             return;
@@ -27,9 +27,9 @@ internal class EvvirenUnitControl : EventRouter, IEvvirenUnitControl
     #region IEvvirenUnit
     public IList<IEvvirenUnit> GetAllUnits()
     {
-        TextRecord s;
+        UnitRecord s;
         UnitList list;
-        s = new TextRecord(0, "");
+        s = new UnitRecord(0, "");
         s.Count = RequestIdSequence.NextId;
         list = new UnitList(this, ((Record)s).Count);
         StatusReceived += new StatusEventHandler(list.OnUnitEvent);
@@ -84,12 +84,12 @@ internal class EvvirenUnitControl : EventRouter, IEvvirenUnitControl
     #region IEvvirenUnitItem
     public IList<IEvvirenUnitItem> GetAllUnitItems()
     {
-        LineShape s;
+        UnitItemRecord s;
         UnitItemList list;
-        s = new LineShape(0, 0, null);
+        s = new UnitItemRecord(0, 0, null);
         ((Record)s).Count = RequestIdSequence.NextId;
         list = new UnitItemList(this, ((Record)s).Count);
-        AlarmReceived += new AlarmEventHandler(list.OnUnitItemEvent);
+        ItemReceived += new ItemEventHandler(list.OnUnitItemEvent);
         try
         {
             if (!SendEventMessageAndWait((Record)s))
@@ -99,7 +99,7 @@ internal class EvvirenUnitControl : EventRouter, IEvvirenUnitControl
         }
         finally
         {
-            AlarmReceived -= new AlarmEventHandler(list.OnUnitItemEvent);
+            ItemReceived -= new ItemEventHandler(list.OnUnitItemEvent);
         }
     }
     public IList<IEvvirenCtlChannelItem> GetAllControlChannelItems(int unitId)
@@ -108,16 +108,16 @@ internal class EvvirenUnitControl : EventRouter, IEvvirenUnitControl
     }
     public IList<IEvvirenCtlChannelItem> GetControlChannelItems(int unitId, VisibleTo visible)
     {
-        FlagShape s;
+        CtlChannelItemRecord s;
         CtlChannelItemList list;
         
-        s = new FlagShape(unitId, 0, null);
+        s = new CtlChannelItemRecord(unitId, 0, null);
         ((Record)s).Count = RequestIdSequence.NextId;
         s.SetFlags((int)visible);
         
         
         list = new CtlChannelItemList(this, ((Record)s).Count);
-        AlarmReceived += new AlarmEventHandler(list.OnCtlChannelItemEvent);
+        ItemReceived += new ItemEventHandler(list.OnCtlChannelItemEvent);
         try
         {
             if (!SendEventMessageAndWait((Record)s))
@@ -127,17 +127,17 @@ internal class EvvirenUnitControl : EventRouter, IEvvirenUnitControl
         }
         finally
         {
-            AlarmReceived -= new AlarmEventHandler(list.OnCtlChannelItemEvent);
+            ItemReceived -= new ItemEventHandler(list.OnCtlChannelItemEvent);
         }
     }
     public IList<IEvvirenAccessGroupItem> GetAllAccessGroupItems(int unitId)
     {
-        ArcShape s;
+        AccessGroupItemRecord s;
         AccessGroupItemList list;
-        s = new ArcShape(unitId, 0, null);
+        s = new AccessGroupItemRecord(unitId, 0, null);
         ((Record)s).Count = RequestIdSequence.NextId;
         list = new AccessGroupItemList(this, ((Record)s).Count);
-        AlarmReceived += new AlarmEventHandler(list.OnAccessGroupItemEvent);
+        ItemReceived += new ItemEventHandler(list.OnAccessGroupItemEvent);
         try
         {
             if (!SendEventMessageAndWait((Record)s))
@@ -147,7 +147,7 @@ internal class EvvirenUnitControl : EventRouter, IEvvirenUnitControl
         }
         finally
         {
-            AlarmReceived -= new AlarmEventHandler(list.OnAccessGroupItemEvent);
+            ItemReceived -= new ItemEventHandler(list.OnAccessGroupItemEvent);
         }
 
 

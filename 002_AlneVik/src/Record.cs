@@ -64,20 +64,20 @@ internal class Record : RecordFile
 
         switch (kind)
         {
-            case RecordKind.Text:
-                record = TextRecord.FromBytes(ref data, offset + (Int32)headerSize);
+            case RecordKind.Unit:
+                record = UnitRecord.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
-            case RecordKind.Checkpoint:
-                record = CheckpointRecord.FromBytes(ref data, offset + (Int32)headerSize);
+            case RecordKind.Action:
+                record = DoorRecord.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
-            case RecordKind.Ship:
-                record = ShipRecord.FromBytes(ref data, offset + (Int32)headerSize);
+            case RecordKind.ControlChannel:
+                record = ControlChannelRecord.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
-            case RecordKind.Actor:
-                record = ActorRecord.FromBytes(ref data, offset + (Int32)headerSize);
+            case RecordKind.EventStatus:
+                record = AlarmGroupRecord.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
-            case RecordKind.Fragment:
-                record = ShapeRecord.FromBytes(ref data, offset + (Int32)headerSize);
+            case RecordKind.Status:
+                record = ItemRecord.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
             default:
                 record = null;

@@ -9,7 +9,7 @@ internal class Unit : IEvvirenUnit
     private string name;
     private int unitId;
 
-    internal Unit(EvvirenUnitControl api, TextRecord apiUnit)
+    internal Unit(EvvirenUnitControl api, UnitRecord apiUnit)
     {
         Name = apiUnit.Name;
         UnitID = apiUnit.Width;

@@ -8,7 +8,7 @@ internal class UnitItem : IEvvirenUnitItem
     private string name;
     private int unitId;
 
-    internal UnitItem(EvvirenUnitControl api, LineShape apiItem)
+    internal UnitItem(EvvirenUnitControl api, UnitItemRecord apiItem)
     {
         Name = apiItem.Name;
         UnitID = apiItem.Width;

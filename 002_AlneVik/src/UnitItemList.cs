@@ -12,14 +12,14 @@ internal class UnitItemList : List<IEvvirenUnitItem>
         this.api = api;
     }
 
-    internal void OnUnitItemEvent(object sender, ShapeRecord type)
+    internal void OnUnitItemEvent(object sender, ItemRecord type)
     {
         int unitId = type.Count;
-        if (type.Form == ShapeRecord.ShapeKind.Line)
+        if (type.Form == ItemRecord.ItemForm.Line)
         {
             if (unitId == this.unitId)
             {
-                LineShape apiQt = type as LineShape;
+                UnitItemRecord apiQt = type as UnitItemRecord;
                 UnitItem newItem = new UnitItem(api, apiQt);
                 Add(newItem);
             }

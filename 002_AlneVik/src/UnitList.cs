@@ -19,7 +19,7 @@ internal class UnitList : List<IEvvirenUnit>
         {
             if (unitId == this.unitId)
             {
-                TextRecord apiOb = (TextRecord) type;
+                UnitRecord apiOb = (UnitRecord) type;
                 Unit newUnit = new Unit(api, apiOb);
                 Add(newUnit);
             }

@@ -17,30 +17,30 @@ namespace EvvirenServer
             {
                 case Record.RecordKind.Unit:
                     foreach (NamedItem unit in data.Units)
-                        client.Send(new TextRecord(unit.Id, unit.Name) { Height = unit.Code, Count = request.Count });
+                        client.Send(new UnitRecord(unit.Id, unit.Name) { Height = unit.Code, Count = request.Count });
                     finals = 2;
                     break;
                 case Record.RecordKind.Status:
-                    SendItems(client, (ShapeRecord)request);
+                    SendItems(client, (ItemRecord)request);
                     finals = 2;
                     break;
                 case Record.RecordKind.Action:
-                    CheckpointRecord door = (CheckpointRecord)request;
-                    success = Operate(client, "doors", data.Doors, door, (int)door.Phase, (int)CheckpointRecord.CheckpointPhase.Get, (int)CheckpointRecord.CheckpointPhase.Subscribe,
-                        (int)CheckpointRecord.CheckpointPhase.UnSubscribe, DoorAction((CheckpointRecord.CheckpointPhase)door.Phase), (d, id) => ToRecord(new CheckpointRecord(d.UnitId, d.Id, d.Name), d, id));
-                    finals = door.Phase == CheckpointRecord.CheckpointPhase.Get ? 2 : 1;
+                    DoorRecord door = (DoorRecord)request;
+                    success = Operate(client, "doors", data.Doors, door, (int)door.Phase, (int)DoorRecord.DoorPhase.Get, (int)DoorRecord.DoorPhase.Subscribe,
+                        (int)DoorRecord.DoorPhase.UnSubscribe, DoorAction((DoorRecord.DoorPhase)door.Phase), (d, id) => ToRecord(new DoorRecord(d.UnitId, d.Id, d.Name), d, id));
+                    finals = door.Phase == DoorRecord.DoorPhase.Get ? 2 : 1;
                     break;
                 case Record.RecordKind.EventStatus:
-                    ActorRecord alarm = (ActorRecord)request;
-                    success = Operate(client, "alarmgroups", data.AlarmGroups, alarm, (int)alarm.Phase, (int)ActorRecord.ActorPhase.Get, (int)ActorRecord.ActorPhase.Subscribe,
-                        (int)ActorRecord.ActorPhase.UnSubscribe, AlarmAction(alarm.Phase), (d, id) => ToRecord(new ActorRecord(d.UnitId, d.Id, d.Name), d, id));
-                    finals = alarm.Phase == ActorRecord.ActorPhase.Get ? 2 : 1;
+                    AlarmGroupRecord alarm = (AlarmGroupRecord)request;
+                    success = Operate(client, "alarmgroups", data.AlarmGroups, alarm, (int)alarm.Phase, (int)AlarmGroupRecord.AlarmGroupPhase.Get, (int)AlarmGroupRecord.AlarmGroupPhase.Subscribe,
+                        (int)AlarmGroupRecord.AlarmGroupPhase.UnSubscribe, AlarmAction(alarm.Phase), (d, id) => ToRecord(new AlarmGroupRecord(d.UnitId, d.Id, d.Name), d, id));
+                    finals = alarm.Phase == AlarmGroupRecord.AlarmGroupPhase.Get ? 2 : 1;
                     break;
                 case Record.RecordKind.ControlChannel:
-                    ShipRecord channel = (ShipRecord)request;
-                    success = Operate(client, "controlchannels", data.ControlChannels, channel, (int)channel.Phase, (int)ShipRecord.ShipPhase.List, (int)ShipRecord.ShipPhase.Subscribe,
-                        (int)ShipRecord.ShipPhase.Unsubscribe, ChannelAction(channel.Phase), (d, id) => ToRecord(new ShipRecord(d.UnitId, d.Id, d.Name), d, id));
-                    finals = channel.Phase == ShipRecord.ShipPhase.List ? 2 : 1;
+                    ControlChannelRecord channel = (ControlChannelRecord)request;
+                    success = Operate(client, "controlchannels", data.ControlChannels, channel, (int)channel.Phase, (int)ControlChannelRecord.ControlChannelPhase.List, (int)ControlChannelRecord.ControlChannelPhase.Subscribe,
+                        (int)ControlChannelRecord.ControlChannelPhase.Unsubscribe, ChannelAction(channel.Phase), (d, id) => ToRecord(new ControlChannelRecord(d.UnitId, d.Id, d.Name), d, id));
+                    finals = channel.Phase == ControlChannelRecord.ControlChannelPhase.List ? 2 : 1;
                     break;
                 default:
                     success = false;
@@ -59,34 +59,34 @@ namespace EvvirenServer
             public string Text;
         }
 
-        private static DeviceAction DoorAction(CheckpointRecord.CheckpointPhase phase)
+        private static DeviceAction DoorAction(DoorRecord.DoorPhase phase)
         {
             switch (phase)
             {
-                case CheckpointRecord.CheckpointPhase.Open: return new DeviceAction { Authority = (int)DoorActionAuthority.eAuth_Open, Status = (int)DoorStatus.DoorState_Unlocked, Text = "Unlocked" };
-                case CheckpointRecord.CheckpointPhase.Close: return new DeviceAction { Authority = (int)DoorActionAuthority.eAuth_SetClosed, Status = (int)DoorStatus.DoorState_Locked, Text = "Locked" };
-                case CheckpointRecord.CheckpointPhase.SetOpen: return new DeviceAction { Authority = (int)DoorActionAuthority.eAuth_SetOpen, Status = (int)DoorStatus.DoorState_ControlOpen, Text = "ControlOpen" };
+                case DoorRecord.DoorPhase.Open: return new DeviceAction { Authority = (int)DoorActionAuthority.eAuth_Open, Status = (int)DoorStatus.DoorState_Unlocked, Text = "Unlocked" };
+                case DoorRecord.DoorPhase.Close: return new DeviceAction { Authority = (int)DoorActionAuthority.eAuth_SetClosed, Status = (int)DoorStatus.DoorState_Locked, Text = "Locked" };
+                case DoorRecord.DoorPhase.SetOpen: return new DeviceAction { Authority = (int)DoorActionAuthority.eAuth_SetOpen, Status = (int)DoorStatus.DoorState_ControlOpen, Text = "ControlOpen" };
                 default: return null;
             }
         }
 
-        private static DeviceAction AlarmAction(ActorRecord.ActorPhase phase)
+        private static DeviceAction AlarmAction(AlarmGroupRecord.AlarmGroupPhase phase)
         {
             switch (phase)
             {
-                case ActorRecord.ActorPhase.Set: return new DeviceAction { Authority = (int)AlarmGroupActionAuthority.eAuth_Set, Status = (int)AlarmGroupStatus.AlarmGroupState_Set, Text = "Set" };
-                case ActorRecord.ActorPhase.UnSet: return new DeviceAction { Authority = (int)AlarmGroupActionAuthority.eAuth_UnSet, Status = (int)AlarmGroupStatus.AlarmGroupState_UnSet, Text = "UnSet" };
+                case AlarmGroupRecord.AlarmGroupPhase.Set: return new DeviceAction { Authority = (int)AlarmGroupActionAuthority.eAuth_Set, Status = (int)AlarmGroupStatus.AlarmGroupState_Set, Text = "Set" };
+                case AlarmGroupRecord.AlarmGroupPhase.UnSet: return new DeviceAction { Authority = (int)AlarmGroupActionAuthority.eAuth_UnSet, Status = (int)AlarmGroupStatus.AlarmGroupState_UnSet, Text = "UnSet" };
                 default: return null;
             }
         }
 
-        private static DeviceAction ChannelAction(ShipRecord.ShipPhase phase)
+        private static DeviceAction ChannelAction(ControlChannelRecord.ControlChannelPhase phase)
         {
             switch (phase)
             {
-                case ShipRecord.ShipPhase.OperationFive: return new DeviceAction { Authority = (int)ControlChannelActionAuthority.eAuth_SetOn, Status = (int)ControlChannelStatus.CtlState_ON, Text = "ON" };
-                case ShipRecord.ShipPhase.OperationFour: return new DeviceAction { Authority = (int)ControlChannelActionAuthority.eAuth_SetOff, Status = (int)ControlChannelStatus.CtlState_OFF, Text = "OFF" };
-                case ShipRecord.ShipPhase.OperationSix: return new DeviceAction { Authority = (int)ControlChannelActionAuthority.eAuth_SetAuto, Status = (int)ControlChannelStatus.CtlState_AUTO, Text = "AUTO" };
+                case ControlChannelRecord.ControlChannelPhase.SetOn: return new DeviceAction { Authority = (int)ControlChannelActionAuthority.eAuth_SetOn, Status = (int)ControlChannelStatus.CtlState_ON, Text = "ON" };
+                case ControlChannelRecord.ControlChannelPhase.SetOff: return new DeviceAction { Authority = (int)ControlChannelActionAuthority.eAuth_SetOff, Status = (int)ControlChannelStatus.CtlState_OFF, Text = "OFF" };
+                case ControlChannelRecord.ControlChannelPhase.SetAuto: return new DeviceAction { Authority = (int)ControlChannelActionAuthority.eAuth_SetAuto, Status = (int)ControlChannelStatus.CtlState_AUTO, Text = "AUTO" };
                 default: return null;
             }
         }
@@ -128,25 +128,25 @@ namespace EvvirenServer
             return true;
         }
 
-        private static Record ToRecord(CheckpointRecord record, Device device, int requestId)
+        private static Record ToRecord(DoorRecord record, Device device, int requestId)
         {
-            record.Mode = (CheckpointRecord.CheckpointMode)device.Status;
+            record.Mode = (DoorRecord.DoorMode)device.Status;
             record.Flags = device.Authority;
             record.Count = requestId;
             return record;
         }
 
-        private static Record ToRecord(ActorRecord record, Device device, int requestId)
+        private static Record ToRecord(AlarmGroupRecord record, Device device, int requestId)
         {
-            record.Mode = (ActorRecord.ActorMode)device.Status;
+            record.Mode = (AlarmGroupRecord.AlarmGroupMode)device.Status;
             record.Flags = device.Authority;
             record.Count = requestId;
             return record;
         }
 
-        private static Record ToRecord(ShipRecord record, Device device, int requestId)
+        private static Record ToRecord(ControlChannelRecord record, Device device, int requestId)
         {
-            record.Mode = (ShipRecord.ShipMode)device.Status;
+            record.Mode = (ControlChannelRecord.ControlChannelMode)device.Status;
             record.Flags = device.Authority;
             record.Count = requestId;
             return record;
@@ -156,24 +156,24 @@ namespace EvvirenServer
         /// Unit items (lines), the control channel items of a unit (flags: a VisibleTo value to filter by, 0 for all)
         /// and the access group items of a unit (arcs).
         /// </summary>
-        private void SendItems(Client client, ShapeRecord request)
+        private void SendItems(Client client, ItemRecord request)
         {
-            List<ShapeRecord> items = new List<ShapeRecord>();
-            if (request.Form == ShapeRecord.ShapeKind.Line)
-                items.AddRange(data.Units.Select(x => new LineShape(x.Id, x.Code, x.Name)));
-            else if (request.Form == ShapeRecord.ShapeKind.Arc)
-                items.AddRange(data.AccessGroups.Where(x => x.UnitId == request.Width).Select(x => new ArcShape(x.UnitId, x.Id, x.Name)));
-            else if (request.Form == ShapeRecord.ShapeKind.Flag)
+            List<ItemRecord> items = new List<ItemRecord>();
+            if (request.Form == ItemRecord.ItemForm.Line)
+                items.AddRange(data.Units.Select(x => new UnitItemRecord(x.Id, x.Code, x.Name)));
+            else if (request.Form == ItemRecord.ItemForm.Arc)
+                items.AddRange(data.AccessGroups.Where(x => x.UnitId == request.Width).Select(x => new AccessGroupItemRecord(x.UnitId, x.Id, x.Name)));
+            else if (request.Form == ItemRecord.ItemForm.Flag)
             {
-                int visible = ((FlagShape)request).GetFlags();
+                int visible = ((CtlChannelItemRecord)request).GetFlags();
                 foreach (Device channel in data.ControlChannels.Where(x => x.UnitId == request.Width && (visible == 0 || (x.Visibility & (1 << visible)) != 0)))
                 {
-                    FlagShape item = new FlagShape(channel.UnitId, channel.Id, channel.Name);
+                    CtlChannelItemRecord item = new CtlChannelItemRecord(channel.UnitId, channel.Id, channel.Name);
                     item.SetFlags(channel.Visibility);
                     items.Add(item);
                 }
             }
-            foreach (ShapeRecord item in items)
+            foreach (ItemRecord item in items)
             {
                 item.Count = request.Count;
                 client.Send(item);

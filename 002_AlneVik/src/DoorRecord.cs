@@ -1,6 +1,6 @@
 using System;
 
-internal class CheckpointRecord : Record
+internal class DoorRecord : Record
 {
     private IntValue modeField = new IntValue();
     private IntValue phaseField = new IntValue();
@@ -8,8 +8,8 @@ internal class CheckpointRecord : Record
     private LongValue timestampField = new LongValue();
     private StringValue labelField = new StringValue();
 
-    public CheckpointRecord(Int32 width, Int32 height, String name) :
-        base(RecordKind.Checkpoint)
+    public DoorRecord(Int32 width, Int32 height, String name) :
+        base(RecordKind.Action)
     {
         FieldList fields = this.CreateSection();
         fields.Add(ref this.modeField);
@@ -22,15 +22,15 @@ internal class CheckpointRecord : Record
         this.Name = name;
     }
 
-    public CheckpointMode Mode
+    public DoorMode Mode
     {
-        get { return (CheckpointMode)this.modeField.Number; }
+        get { return (DoorMode)this.modeField.Number; }
         set { this.modeField.Number = (Int32)value; }
     }
 
-    public CheckpointPhase Phase
+    public DoorPhase Phase
     {
-        get { return (CheckpointPhase)this.phaseField.Number; }
+        get { return (DoorPhase)this.phaseField.Number; }
         set { this.phaseField.Number = (Int32)value; }
     }
 
@@ -40,7 +40,7 @@ internal class CheckpointRecord : Record
         set { this.flagsField.Number = value; }
     }
 
-    public Boolean HasFlag(CheckpointFlag flag)
+    public Boolean HasFlag(DoorFlag flag)
     {
         return (this.flagsField.Number & (1 << (Int32)flag)) != 0;
     }
@@ -57,12 +57,12 @@ internal class CheckpointRecord : Record
         set { this.labelField.Text = value; }
     }
 
-    public static CheckpointRecord FromBytes(ref Byte[] data, Int32 offset)
+    public static DoorRecord FromBytes(ref Byte[] data, Int32 offset)
     {
-        return new CheckpointRecord(0, 0, null);
+        return new DoorRecord(0, 0, null);
     }
 
-    public enum CheckpointMode : int
+    public enum DoorMode : int
     {
         Open = 0,
         Closed = 1,
@@ -75,7 +75,7 @@ internal class CheckpointRecord : Record
         Expired = 8,
     }
 
-    public enum CheckpointPhase : int
+    public enum DoorPhase : int
     {
         Unknown = 0,
         Entering = 1,
@@ -93,7 +93,7 @@ internal class CheckpointRecord : Record
         UnSubscribe = 6,
     }
 
-    public enum CheckpointFlag : int
+    public enum DoorFlag : int
     {
         Checked = 0,
         Skipped = 1,

@@ -1,13 +1,13 @@
 using System;
 
-internal class ShipRecord : Record
+internal class ControlChannelRecord : Record
 {
     private IntValue modeField = new IntValue();
     private IntValue phaseField = new IntValue();
     private IntValue flagsField = new IntValue();
 
-    public ShipRecord(Int32 width, Int32 height, String name) :
-        base(RecordKind.Ship)
+    public ControlChannelRecord(Int32 width, Int32 height, String name) :
+        base(RecordKind.ControlChannel)
     {
         FieldList fields = this.CreateSection();
         fields.Add(ref this.modeField);
@@ -18,15 +18,15 @@ internal class ShipRecord : Record
         this.Name = name;
     }
 
-    public ShipMode Mode
+    public ControlChannelMode Mode
     {
-        get { return (ShipMode)this.modeField.Number; }
+        get { return (ControlChannelMode)this.modeField.Number; }
         set { this.modeField.Number = (Int32)value; }
     }
 
-    public ShipPhase Phase
+    public ControlChannelPhase Phase
     {
-        get { return (ShipPhase)this.phaseField.Number; }
+        get { return (ControlChannelPhase)this.phaseField.Number; }
         set { this.phaseField.Number = (Int32)value; }
     }
 
@@ -36,17 +36,17 @@ internal class ShipRecord : Record
         set { this.flagsField.Number = value; }
     }
 
-    public Boolean HasFlag(ShipFlag flag)
+    public Boolean HasFlag(ControlChannelFlag flag)
     {
         return (this.flagsField.Number & (1 << (Int32)flag)) != 0;
     }
 
-    public static ShipRecord FromBytes(ref Byte[] data, Int32 offset)
+    public static ControlChannelRecord FromBytes(ref Byte[] data, Int32 offset)
     {
-        return new ShipRecord(0, 0, null);
+        return new ControlChannelRecord(0, 0, null);
     }
 
-    public enum ShipMode : int
+    public enum ControlChannelMode : int
     {
         Docked = 0,
         Sailing = 1,
@@ -57,7 +57,7 @@ internal class ShipRecord : Record
         Scrapped = 6,
     }
 
-    public enum ShipPhase : int
+    public enum ControlChannelPhase : int
     {
         Standby = 0,
         Patrol = 1,
@@ -69,12 +69,12 @@ internal class ShipRecord : Record
         List = 1,
         Subscribe = 2,
         Unsubscribe = 3,
-        OperationFour = 4,
-        OperationFive = 5,
-        OperationSix = 6,
+        SetOff = 4,
+        SetOn = 5,
+        SetAuto = 6,
     }
 
-    public enum ShipFlag : int
+    public enum ControlChannelFlag : int
     {
         Afloat = 0,
         Damaged = 1,

@@ -1,13 +1,13 @@
 using System;
 
-internal class ActorRecord : Record
+internal class AlarmGroupRecord : Record
 {
     private IntValue modeField = new IntValue();
     private IntValue phaseField = new IntValue();
     private IntValue flagsField = new IntValue();
 
-    public ActorRecord(Int32 width, Int32 height, String name) :
-        base(RecordKind.Actor)
+    public AlarmGroupRecord(Int32 width, Int32 height, String name) :
+        base(RecordKind.EventStatus)
     {
         FieldList fields = this.CreateSection();
         fields.Add(ref this.modeField);
@@ -18,15 +18,15 @@ internal class ActorRecord : Record
         this.Name = name;
     }
 
-    public ActorMode Mode
+    public AlarmGroupMode Mode
     {
-        get { return (ActorMode)this.modeField.Number; }
+        get { return (AlarmGroupMode)this.modeField.Number; }
         set { this.modeField.Number = (Int32)value; }
     }
 
-    public ActorPhase Phase
+    public AlarmGroupPhase Phase
     {
-        get { return (ActorPhase)this.phaseField.Number; }
+        get { return (AlarmGroupPhase)this.phaseField.Number; }
         set { this.phaseField.Number = (Int32)value; }
     }
 
@@ -36,17 +36,17 @@ internal class ActorRecord : Record
         set { this.flagsField.Number = value; }
     }
 
-    public Boolean HasFlag(ActorFlag flag)
+    public Boolean HasFlag(AlarmGroupFlag flag)
     {
         return (this.flagsField.Number & (1 << (Int32)flag)) != 0;
     }
 
-    public static ActorRecord FromBytes(ref Byte[] data, Int32 offset)
+    public static AlarmGroupRecord FromBytes(ref Byte[] data, Int32 offset)
     {
-        return new ActorRecord(0, 0, null);
+        return new AlarmGroupRecord(0, 0, null);
     }
 
-    public enum ActorMode : int
+    public enum AlarmGroupMode : int
     {
         Idle = 0,
         Walking = 1,
@@ -59,7 +59,7 @@ internal class ActorRecord : Record
         Dead = 8,
     }
 
-    public enum ActorPhase : int
+    public enum AlarmGroupPhase : int
     {
         Spawn = 0,
         Alive = 1,
@@ -74,7 +74,7 @@ internal class ActorRecord : Record
         UnSubscribe = 5,
     }
 
-    public enum ActorFlag : int
+    public enum AlarmGroupFlag : int
     {
         Grounded = 0,
         Visible = 1,

@@ -1,0 +1,90 @@
+using System;
+using System.IO;
+using System.Text;
+
+internal class ItemRecord : Record
+{
+    private IntValue formField = new IntValue();
+
+    public ItemRecord(ItemForm form, Int32 width, Int32 height, String name) :
+        base(RecordKind.Status)
+    {
+        FieldList fields = this.CreateSection();
+        this.Form = form;
+        fields.Add(ref this.formField);
+        this.Width = width;
+        this.Height = height;
+        this.Name = name;
+    }
+
+    public ItemForm Form
+    {
+        get { return (ItemForm)this.formField.Number; }
+        set { this.formField.Number = (Int32)value; }
+    }
+
+    public static ItemRecord FromBytes(ref Byte[] data, Int32 offset)
+    {
+        BinaryReader reader = new BinaryReader(new MemoryStream(data), Encoding.BigEndianUnicode);
+        reader.BaseStream.Position = offset + 4;
+        ItemForm form = (ItemForm)IntValue.SwapEndian(reader.ReadInt32());
+        reader.Close();
+
+        switch (form)
+        {
+            case ItemForm.Line:
+                return new UnitItemRecord(0, 0, null);
+            case ItemForm.Flag:
+                return new CtlChannelItemRecord(0, 0, null);
+            case ItemForm.Arc:
+                return new AccessGroupItemRecord(0, 0, null);
+            default:
+                return null;
+        }
+    }
+
+    public enum ItemForm : int
+    {
+        Unknown = 0,
+        Line = 1,
+        Flag = 2,
+        Arc = 3,
+    }
+}
+
+internal class UnitItemRecord : ItemRecord
+{
+    public UnitItemRecord(Int32 width, Int32 height, String name) :
+        base(ItemForm.Line, width, height, name)
+    {
+    }
+}
+
+internal class CtlChannelItemRecord : ItemRecord
+{
+    private IntValue flagsField = new IntValue();
+
+    public CtlChannelItemRecord(Int32 width, Int32 height, String name) :
+        base(ItemForm.Flag, width, height, name)
+    {
+        this.CreateSection().Add(ref this.flagsField);
+    }
+
+    public Int32 GetFlags()
+    {
+        return this.flagsField.Number;
+    }
+
+    public void SetFlags(Int32 flags)
+    {
+        this.flagsField.Number = flags;
+    }
+}
+
+internal class AccessGroupItemRecord : ItemRecord
+{
+    public AccessGroupItemRecord(Int32 width, Int32 height, String name) :
+        base(ItemForm.Arc, width, height, name)
+    {
+    }
+}
