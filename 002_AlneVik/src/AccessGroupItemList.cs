@@ -14,7 +14,7 @@ internal class AccessGroupItemList : List<IEvvirenAccessGroupItem>
 
 	internal void OnAccessGroupItemEvent(object sender, ItemRecord type)
     {
-        int unitId = type.Count;
+        int unitId = type.RequestId;
         if (type.Form == ItemRecord.ItemForm.Arc)
         {
             if (unitId == this.unitId)

@@ -21,9 +21,9 @@ class AlarmController : EventRouter, IEvvirenAlarmControl
     {
         // create a basic request 
         AlarmGroupRecord request = new AlarmGroupRecord(0, 0, "");
-        request.Count = RequestIdSequence.NextId;
+        request.RequestId = RequestIdSequence.NextId;
         request.Phase = AlarmGroupRecord.AlarmGroupPhase.Get;
-        AlarmGroupList retList = new AlarmGroupList(this,request.Count);
+        AlarmGroupList retList = new AlarmGroupList(this,request.RequestId);
         StatusReceived += new StatusEventHandler(retList.AddMatching);
         try
         {
@@ -41,7 +41,7 @@ class AlarmController : EventRouter, IEvvirenAlarmControl
     public void SetAlarmGroup(int UnitID, int AlarmGroupID)
     {
         AlarmGroupRecord request = new AlarmGroupRecord(UnitID, AlarmGroupID, "");
-        request.Count = RequestIdSequence.NextId;
+        request.RequestId = RequestIdSequence.NextId;
         request.Phase = AlarmGroupRecord.AlarmGroupPhase.Set;
 
         if (!SendEventMessage(request))
@@ -51,7 +51,7 @@ class AlarmController : EventRouter, IEvvirenAlarmControl
     public void UnsetAlarmGroup(int UnitID, int AlarmGroupID)
     {
         AlarmGroupRecord request = new AlarmGroupRecord(UnitID, AlarmGroupID, "");
-        request.Count = RequestIdSequence.NextId;
+        request.RequestId = RequestIdSequence.NextId;
         request.Phase = AlarmGroupRecord.AlarmGroupPhase.UnSet;
 
         if (!SendEventMessage(request))
@@ -61,7 +61,7 @@ class AlarmController : EventRouter, IEvvirenAlarmControl
     public void SubscribeToStatusUpdates(int UnitID)
     {
         AlarmGroupRecord request = new AlarmGroupRecord(UnitID, 0, "");
-        request.Count = RequestIdSequence.NextId;
+        request.RequestId = RequestIdSequence.NextId;
         request.Phase = AlarmGroupRecord.AlarmGroupPhase.Subscribe;
 
         if (!SendEventMessage(request))
@@ -71,7 +71,7 @@ class AlarmController : EventRouter, IEvvirenAlarmControl
     public void StopSubscribtion(int UnitID)
     {
         AlarmGroupRecord request = new AlarmGroupRecord(UnitID, 0, "");
-        request.Count = RequestIdSequence.NextId;
+        request.RequestId = RequestIdSequence.NextId;
         request.Phase = AlarmGroupRecord.AlarmGroupPhase.UnSubscribe;
 
         if (!SendEventMessage(request))

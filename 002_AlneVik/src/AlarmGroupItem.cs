@@ -8,9 +8,9 @@ class AlarmGroupItem : IEvvirenAlarmGroup
     internal AlarmGroupItem(AlarmController control, AlarmGroupRecord answer)
     {
         this.Name = answer.Name;
-        this.UnitID = answer.Width;
+        this.UnitID = answer.UnitId;
         this.Status = (AlarmGroupStatus)answer.Mode;
-        this.AlarmGroupID = answer.Height;
+        this.AlarmGroupID = answer.DeviceId;
         _control = control;
         _actionlevel = answer.Flags;
     }

@@ -14,7 +14,7 @@ class AlarmGroupList : System.Collections.Generic.List<IEvvirenAlarmGroup>
 
     internal void AddMatching(object receiver, Record answer)
     {
-        int answerPacketNumber = answer.Count;
+        int answerPacketNumber = answer.RequestId;
 
         if (_PacketNumber != answerPacketNumber)
             return;

@@ -9,10 +9,10 @@ internal class ControlChannel : IEvvirenControlChannel
     internal ControlChannel(ControlChannelController server, ControlChannelRecord cc)
     {
         this.Name = cc.Name;
-        this.UnitID = cc.Width;
+        this.UnitID = cc.UnitId;
         this.Status = (ControlChannelStatus)cc.Mode;
 
-        this.ControlChannelID = cc.Height;
+        this.ControlChannelID = cc.DeviceId;
 
         _myServer = server;
 
@@ -109,19 +109,19 @@ internal class ControlChannel : IEvvirenControlChannel
 internal class ControlChannelList : System.Collections.Generic.List<IEvvirenControlChannel>
 {
  
-  int _iUnitID;
+  int _iRequestID;
 
   ControlChannelController _myServer;
 
-  internal ControlChannelList(ControlChannelController server, int iUnitID)
+  internal ControlChannelList(ControlChannelController server, int iRequestID)
   {
-      _iUnitID = iUnitID;
+      _iRequestID = iRequestID;
       _myServer = server;
   }
 
   internal void OnChannelMessage(object sender, Record cc)
   {
-      if (cc.Count == _iUnitID && cc.Kind == Record.RecordKind.ControlChannel)
+      if (cc.RequestId == _iRequestID && cc.Kind == Record.RecordKind.ControlChannel)
       {
           ControlChannel t = new ControlChannel(_myServer, (ControlChannelRecord)cc);
           this.Add(t);

@@ -69,10 +69,10 @@ internal class ControlChannelController : EventRouter, IEvvirenControlChannelCon
 	public IList<IEvvirenControlChannel> GetAllControlChannels(int unitId)
 	{
         ControlChannelRecord requestStream = new ControlChannelRecord(unitId, 0, "");
-		requestStream.Count = RequestIdSequence.NextId;
+		requestStream.RequestId = RequestIdSequence.NextId;
 		requestStream.Phase = ControlChannelRecord.ControlChannelPhase.List;
 
-		ControlChannelList controlChannels = new ControlChannelList(this, requestStream.Count);
+		ControlChannelList controlChannels = new ControlChannelList(this, requestStream.RequestId);
 		
 		base.StatusReceived += new StatusEventHandler(controlChannels.OnChannelMessage);
 
@@ -92,7 +92,7 @@ internal class ControlChannelController : EventRouter, IEvvirenControlChannelCon
     public void SetControlChannelOn(int unitId, int controlChannelId)
     {
         ControlChannelRecord requestStream = new ControlChannelRecord(unitId, controlChannelId, "");
-        requestStream.Count = RequestIdSequence.NextId;
+        requestStream.RequestId = RequestIdSequence.NextId;
         requestStream.Phase = ControlChannelRecord.ControlChannelPhase.SetOn;
 
         if (!SendEventMessage(requestStream))
@@ -102,7 +102,7 @@ internal class ControlChannelController : EventRouter, IEvvirenControlChannelCon
 	public void SetControlChannelOff(int unitId, int controlChannelId)
 	{
         ControlChannelRecord requestStream = new ControlChannelRecord(unitId, controlChannelId, "");
-        requestStream.Count = RequestIdSequence.NextId;
+        requestStream.RequestId = RequestIdSequence.NextId;
 		requestStream.Phase = ControlChannelRecord.ControlChannelPhase.SetOff;
 
 		if (!SendEventMessage(requestStream))
@@ -112,7 +112,7 @@ internal class ControlChannelController : EventRouter, IEvvirenControlChannelCon
     public void SetControlChannelAuto(int unitId, int controlChannelId)
     {
         ControlChannelRecord requestStream = new ControlChannelRecord(unitId, controlChannelId, "");
-        requestStream.Count = RequestIdSequence.NextId;
+        requestStream.RequestId = RequestIdSequence.NextId;
         requestStream.Phase = ControlChannelRecord.ControlChannelPhase.SetAuto;
 
         if (!SendEventMessage(requestStream))
@@ -122,7 +122,7 @@ internal class ControlChannelController : EventRouter, IEvvirenControlChannelCon
     public void SubscribeToStatusUpdates(int unitId)
     {
         ControlChannelRecord requestStream = new ControlChannelRecord(unitId, 0, "");
-        requestStream.Count = RequestIdSequence.NextId;
+        requestStream.RequestId = RequestIdSequence.NextId;
         requestStream.Phase = ControlChannelRecord.ControlChannelPhase.Subscribe;
 
         if (!SendEventMessage(requestStream))
@@ -132,7 +132,7 @@ internal class ControlChannelController : EventRouter, IEvvirenControlChannelCon
     public void StopSubscribtion(int unitId)
     {
         ControlChannelRecord requestStream = new ControlChannelRecord(unitId, 0, "");
-        requestStream.Count = RequestIdSequence.NextId;
+        requestStream.RequestId = RequestIdSequence.NextId;
         requestStream.Phase = ControlChannelRecord.ControlChannelPhase.Unsubscribe;
 
         if (!SendEventMessage(requestStream))

@@ -6,15 +6,15 @@ internal class ControlChannelRecord : Record
     private IntValue phaseField = new IntValue();
     private IntValue flagsField = new IntValue();
 
-    public ControlChannelRecord(Int32 width, Int32 height, String name) :
+    public ControlChannelRecord(Int32 unitId, Int32 deviceId, String name) :
         base(RecordKind.ControlChannel)
     {
         FieldList fields = this.CreateSection();
         fields.Add(ref this.modeField);
         fields.Add(ref this.phaseField);
         fields.Add(ref this.flagsField);
-        this.Width = width;
-        this.Height = height;
+        this.UnitId = unitId;
+        this.DeviceId = deviceId;
         this.Name = name;
     }
 

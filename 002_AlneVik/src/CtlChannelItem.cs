@@ -12,8 +12,8 @@ internal class CtlChannelItem : IEvvirenCtlChannelItem
     internal CtlChannelItem(EvvirenUnitControl api, CtlChannelItemRecord apiQt)
     {
         Name = apiQt.Name;
-        UnitID = apiQt.Width;
-        CtlChannelId = apiQt.Height;
+        UnitID = apiQt.UnitId;
+        CtlChannelId = apiQt.DeviceId;
         this.api = api;
         VisibilityFlags = apiQt.GetFlags();
     }

@@ -14,7 +14,7 @@ internal class CtlChannelItemList : List<IEvvirenCtlChannelItem>
 
     internal void OnCtlChannelItemEvent(object sender, ItemRecord type)
     {
-        int unitId = type.Count;
+        int unitId = type.RequestId;
         if (type.Form == ItemRecord.ItemForm.Flag)
         {
             if (unitId == this.unitId)

@@ -20,9 +20,9 @@ internal class DoorController : EventRouter, IEvvirenDoorControl
     {
         // create a basic request 
         DoorRecord request = new DoorRecord(0, 0, "");
-        request.Count = RequestIdSequence.NextId;
+        request.RequestId = RequestIdSequence.NextId;
         request.Phase = DoorRecord.DoorPhase.Get;
-        DoorList retList = new DoorList(this, request.Count);
+        DoorList retList = new DoorList(this, request.RequestId);
         StatusReceived += new StatusEventHandler(retList.AddMatching);
         try
         {
@@ -64,7 +64,7 @@ internal class DoorController : EventRouter, IEvvirenDoorControl
     public void OpenDoor(int UnitID, int DoorID)
     {
         DoorRecord request = new DoorRecord(UnitID, DoorID, "");
-        request.Count = RequestIdSequence.NextId;
+        request.RequestId = RequestIdSequence.NextId;
         request.Phase = DoorRecord.DoorPhase.Open;
 
         if (!SendEventMessage(request))
@@ -74,7 +74,7 @@ internal class DoorController : EventRouter, IEvvirenDoorControl
     public void CloseDoor(int UnitID, int DoorID)
     {
         DoorRecord request = new DoorRecord(UnitID, DoorID, "");
-        request.Count = RequestIdSequence.NextId;
+        request.RequestId = RequestIdSequence.NextId;
         request.Phase = DoorRecord.DoorPhase.Close;
 
         if (!SendEventMessage(request))
@@ -84,7 +84,7 @@ internal class DoorController : EventRouter, IEvvirenDoorControl
     public void SetDoorOpen(int UnitID, int DoorID)
     {
         DoorRecord request = new DoorRecord(UnitID, DoorID, "");
-        request.Count = RequestIdSequence.NextId;
+        request.RequestId = RequestIdSequence.NextId;
         request.Phase = DoorRecord.DoorPhase.SetOpen;
 
         if (!SendEventMessage(request))
@@ -94,7 +94,7 @@ internal class DoorController : EventRouter, IEvvirenDoorControl
     public void SubscribeToStatusUpdates(int UnitId)
     {
         DoorRecord request = new DoorRecord(UnitId, 0, "");
-        request.Count = RequestIdSequence.NextId;
+        request.RequestId = RequestIdSequence.NextId;
         request.Phase = DoorRecord.DoorPhase.Subscribe;
 
         if (!SendEventMessage(request))
@@ -104,7 +104,7 @@ internal class DoorController : EventRouter, IEvvirenDoorControl
     public void StopSubscribtion(int UnitId)
     {
         DoorRecord request = new DoorRecord(UnitId, 0, "");
-        request.Count = RequestIdSequence.NextId;
+        request.RequestId = RequestIdSequence.NextId;
         request.Phase = DoorRecord.DoorPhase.UnSubscribe;
 
         if (!SendEventMessage(request))

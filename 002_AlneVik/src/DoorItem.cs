@@ -8,9 +8,9 @@ class DoorItem : IEvvirenDoor
     internal DoorItem(DoorController control, DoorRecord answer)
     {
         this.Name = answer.Name;
-        this.UnitID = answer.Width;
+        this.UnitID = answer.UnitId;
         this.Status = (DoorStatus)answer.Mode;
-        this.DoorID = answer.Height;
+        this.DoorID = answer.DeviceId;
         _control = control;
         _actionlevel = answer.Flags;
     }

@@ -14,7 +14,7 @@ class DoorList : System.Collections.Generic.List<IEvvirenDoor>
 
     internal void AddMatching(object receiver, Record answer)
     {
-        int answerPacketNumber = answer.Count;
+        int answerPacketNumber = answer.RequestId;
 
         if (_PacketNumber != answerPacketNumber)
             return;

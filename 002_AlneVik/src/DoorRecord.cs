@@ -8,7 +8,7 @@ internal class DoorRecord : Record
     private LongValue timestampField = new LongValue();
     private StringValue labelField = new StringValue();
 
-    public DoorRecord(Int32 width, Int32 height, String name) :
+    public DoorRecord(Int32 unitId, Int32 deviceId, String name) :
         base(RecordKind.Action)
     {
         FieldList fields = this.CreateSection();
@@ -17,8 +17,8 @@ internal class DoorRecord : Record
         fields.Add(ref this.flagsField);
         fields.Add(ref this.timestampField);
         fields.Add(ref this.labelField);
-        this.Width = width;
-        this.Height = height;
+        this.UnitId = unitId;
+        this.DeviceId = deviceId;
         this.Name = name;
     }
 

@@ -12,8 +12,8 @@ namespace AlneVik
         internal EvvirenAccessGroupItem(EvvirenUnitControl api, AccessGroupItemRecord apiAccessGroup)
         {
             Name = apiAccessGroup.Name;
-            UnitID = apiAccessGroup.Width;
-            AccessGroupId = apiAccessGroup.Height;
+            UnitID = apiAccessGroup.UnitId;
+            AccessGroupId = apiAccessGroup.DeviceId;
 			this.api = api;
 		}
 

@@ -30,8 +30,8 @@ internal class EvvirenUnitControl : EventRouter, IEvvirenUnitControl
         UnitRecord s;
         UnitList list;
         s = new UnitRecord(0, "");
-        s.Count = RequestIdSequence.NextId;
-        list = new UnitList(this, ((Record)s).Count);
+        s.RequestId = RequestIdSequence.NextId;
+        list = new UnitList(this, ((Record)s).RequestId);
         StatusReceived += new StatusEventHandler(list.OnUnitEvent);
         try
         {
@@ -87,8 +87,8 @@ internal class EvvirenUnitControl : EventRouter, IEvvirenUnitControl
         UnitItemRecord s;
         UnitItemList list;
         s = new UnitItemRecord(0, 0, null);
-        ((Record)s).Count = RequestIdSequence.NextId;
-        list = new UnitItemList(this, ((Record)s).Count);
+        ((Record)s).RequestId = RequestIdSequence.NextId;
+        list = new UnitItemList(this, ((Record)s).RequestId);
         ItemReceived += new ItemEventHandler(list.OnUnitItemEvent);
         try
         {
@@ -112,11 +112,11 @@ internal class EvvirenUnitControl : EventRouter, IEvvirenUnitControl
         CtlChannelItemList list;
         
         s = new CtlChannelItemRecord(unitId, 0, null);
-        ((Record)s).Count = RequestIdSequence.NextId;
+        ((Record)s).RequestId = RequestIdSequence.NextId;
         s.SetFlags((int)visible);
         
         
-        list = new CtlChannelItemList(this, ((Record)s).Count);
+        list = new CtlChannelItemList(this, ((Record)s).RequestId);
         ItemReceived += new ItemEventHandler(list.OnCtlChannelItemEvent);
         try
         {
@@ -135,8 +135,8 @@ internal class EvvirenUnitControl : EventRouter, IEvvirenUnitControl
         AccessGroupItemRecord s;
         AccessGroupItemList list;
         s = new AccessGroupItemRecord(unitId, 0, null);
-        ((Record)s).Count = RequestIdSequence.NextId;
-        list = new AccessGroupItemList(this, ((Record)s).Count);
+        ((Record)s).RequestId = RequestIdSequence.NextId;
+        list = new AccessGroupItemList(this, ((Record)s).RequestId);
         ItemReceived += new ItemEventHandler(list.OnAccessGroupItemEvent);
         try
         {

@@ -6,14 +6,14 @@ internal class ItemRecord : Record
 {
     private IntValue formField = new IntValue();
 
-    public ItemRecord(ItemForm form, Int32 width, Int32 height, String name) :
+    public ItemRecord(ItemForm form, Int32 unitId, Int32 deviceId, String name) :
         base(RecordKind.Status)
     {
         FieldList fields = this.CreateSection();
         this.Form = form;
         fields.Add(ref this.formField);
-        this.Width = width;
-        this.Height = height;
+        this.UnitId = unitId;
+        this.DeviceId = deviceId;
         this.Name = name;
     }
 
@@ -54,8 +54,8 @@ internal class ItemRecord : Record
 
 internal class UnitItemRecord : ItemRecord
 {
-    public UnitItemRecord(Int32 width, Int32 height, String name) :
-        base(ItemForm.Line, width, height, name)
+    public UnitItemRecord(Int32 unitId, Int32 deviceId, String name) :
+        base(ItemForm.Line, unitId, deviceId, name)
     {
     }
 }
@@ -64,8 +64,8 @@ internal class CtlChannelItemRecord : ItemRecord
 {
     private IntValue flagsField = new IntValue();
 
-    public CtlChannelItemRecord(Int32 width, Int32 height, String name) :
-        base(ItemForm.Flag, width, height, name)
+    public CtlChannelItemRecord(Int32 unitId, Int32 deviceId, String name) :
+        base(ItemForm.Flag, unitId, deviceId, name)
     {
         this.CreateSection().Add(ref this.flagsField);
     }
@@ -83,8 +83,8 @@ internal class CtlChannelItemRecord : ItemRecord
 
 internal class AccessGroupItemRecord : ItemRecord
 {
-    public AccessGroupItemRecord(Int32 width, Int32 height, String name) :
-        base(ItemForm.Arc, width, height, name)
+    public AccessGroupItemRecord(Int32 unitId, Int32 deviceId, String name) :
+        base(ItemForm.Arc, unitId, deviceId, name)
     {
     }
 }

@@ -5,9 +5,9 @@ using System.Text;
 internal class Record : RecordFile
 {
     private IntValue kindField = new IntValue();
-    private IntValue countField = new IntValue();
-    private IntValue widthField = new IntValue();
-    private IntValue heightField = new IntValue();
+    private IntValue requestIdField = new IntValue();
+    private IntValue unitIdField = new IntValue();
+    private IntValue deviceIdField = new IntValue();
     private StringValue nameField = new StringValue();
 
     public Record(RecordKind kind) :
@@ -16,9 +16,9 @@ internal class Record : RecordFile
         FieldList fields = this.CreateSection();
         this.Kind = kind;
         fields.Add(ref this.kindField);
-        fields.Add(ref this.countField);
-        fields.Add(ref this.widthField);
-        fields.Add(ref this.heightField);
+        fields.Add(ref this.requestIdField);
+        fields.Add(ref this.unitIdField);
+        fields.Add(ref this.deviceIdField);
         fields.Add(ref this.nameField);
     }
 
@@ -28,22 +28,22 @@ internal class Record : RecordFile
         set { this.kindField.Number = (Int32)value; }
     }
 
-    public Int32 Count
+    public Int32 RequestId
     {
-        get { return this.countField.Number; }
-        set { this.countField.Number = value; }
+        get { return this.requestIdField.Number; }
+        set { this.requestIdField.Number = value; }
     }
 
-    public Int32 Width
+    public Int32 UnitId
     {
-        get { return this.widthField.Number; }
-        set { this.widthField.Number = value; }
+        get { return this.unitIdField.Number; }
+        set { this.unitIdField.Number = value; }
     }
 
-    public Int32 Height
+    public Int32 DeviceId
     {
-        get { return this.heightField.Number; }
-        set { this.heightField.Number = value; }
+        get { return this.deviceIdField.Number; }
+        set { this.deviceIdField.Number = value; }
     }
 
     public String Name

@@ -371,10 +371,10 @@ internal class SessionChannel :IDisposable {
             requestId=entity.Size;
         } else if(imsg.Type==RecordType.ERR) {
             Record record = (Record)imsg;
-            if(record.Count==0) {
-                record.Count=RequestIdSequence.NextId;
+            if(record.RequestId==0) {
+                record.RequestId=RequestIdSequence.NextId;
             }
-            requestId=record.Count;
+            requestId=record.RequestId;
         } else if(imsg.Type==RecordType.NOTIFICATION) {
             TypedRecordBase typed = (TypedRecordBase)imsg;
             if(typed.Tertiary==0) {

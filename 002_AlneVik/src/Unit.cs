@@ -12,8 +12,8 @@ internal class Unit : IEvvirenUnit
     internal Unit(EvvirenUnitControl api, UnitRecord apiUnit)
     {
         Name = apiUnit.Name;
-        UnitID = apiUnit.Width;
-        UnitCode = apiUnit.Height;
+        UnitID = apiUnit.UnitId;
+        UnitCode = apiUnit.DeviceId;
 		this.api = api;
 	}
 

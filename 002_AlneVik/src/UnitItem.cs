@@ -11,8 +11,8 @@ internal class UnitItem : IEvvirenUnitItem
     internal UnitItem(EvvirenUnitControl api, UnitItemRecord apiItem)
     {
         Name = apiItem.Name;
-        UnitID = apiItem.Width;
-        ItemCode = apiItem.Height;
+        UnitID = apiItem.UnitId;
+        ItemCode = apiItem.DeviceId;
         this.api = api;
     }
 

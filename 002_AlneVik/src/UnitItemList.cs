@@ -14,7 +14,7 @@ internal class UnitItemList : List<IEvvirenUnitItem>
 
     internal void OnUnitItemEvent(object sender, ItemRecord type)
     {
-        int unitId = type.Count;
+        int unitId = type.RequestId;
         if (type.Form == ItemRecord.ItemForm.Line)
         {
             if (unitId == this.unitId)

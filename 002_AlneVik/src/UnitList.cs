@@ -14,7 +14,7 @@ internal class UnitList : List<IEvvirenUnit>
 
     internal void OnUnitEvent(object sender, Record type)
     {
-        int unitId = type.Count;
+        int unitId = type.RequestId;
         if (type.Kind == Record.RecordKind.Unit)
         {
             if (unitId == this.unitId)

@@ -2,11 +2,11 @@ using System;
 
 internal class UnitRecord : Record
 {
-    public UnitRecord(Int32 width, String name) :
+    public UnitRecord(Int32 unitId, String name) :
         base(RecordKind.Unit)
     {
-        this.Width = width;
-        this.Height = 0;
+        this.UnitId = unitId;
+        this.DeviceId = 0;
         this.Name = name;
     }
 

@@ -17,7 +17,7 @@ namespace EvvirenServer
             {
                 case Record.RecordKind.Unit:
                     foreach (NamedItem unit in data.Units)
-                        client.Send(new UnitRecord(unit.Id, unit.Name) { Height = unit.Code, Count = request.Count });
+                        client.Send(new UnitRecord(unit.Id, unit.Name) { DeviceId = unit.Code, RequestId = request.RequestId });
                     finals = 2;
                     break;
                 case Record.RecordKind.Status:
@@ -46,7 +46,7 @@ namespace EvvirenServer
                     success = false;
                     break;
             }
-            Final(client, request.Count, success, finals);
+            Final(client, request.RequestId, success, finals);
         }
 
         /// <summary>
@@ -100,19 +100,19 @@ namespace EvvirenServer
         {
             if (phase == list)
             {
-                foreach (Device device in devices.Where(x => request.Width == 0 || x.UnitId == request.Width))
-                    client.Send(toRecord(device, request.Count));
+                foreach (Device device in devices.Where(x => request.UnitId == 0 || x.UnitId == request.UnitId))
+                    client.Send(toRecord(device, request.RequestId));
                 return true;
             }
             if (phase == subscribe || phase == unsubscribe)
             {
                 if (phase == subscribe)
-                    client.Subscriptions.Add(subscription + ":" + request.Width);
+                    client.Subscriptions.Add(subscription + ":" + request.UnitId);
                 else
-                    client.Subscriptions.Remove(subscription + ":" + request.Width);
+                    client.Subscriptions.Remove(subscription + ":" + request.UnitId);
                 return true;
             }
-            Device target = devices.FirstOrDefault(x => x.UnitId == request.Width && x.Id == request.Height);
+            Device target = devices.FirstOrDefault(x => x.UnitId == request.UnitId && x.Id == request.DeviceId);
             if (action == null || target == null || (target.Authority & (1 << action.Authority)) == 0)
                 return false;
             if (target.Status != action.Status)
@@ -132,7 +132,7 @@ namespace EvvirenServer
         {
             record.Mode = (DoorRecord.DoorMode)device.Status;
             record.Flags = device.Authority;
-            record.Count = requestId;
+            record.RequestId = requestId;
             return record;
         }
 
@@ -140,7 +140,7 @@ namespace EvvirenServer
         {
             record.Mode = (AlarmGroupRecord.AlarmGroupMode)device.Status;
             record.Flags = device.Authority;
-            record.Count = requestId;
+            record.RequestId = requestId;
             return record;
         }
 
@@ -148,7 +148,7 @@ namespace EvvirenServer
         {
             record.Mode = (ControlChannelRecord.ControlChannelMode)device.Status;
             record.Flags = device.Authority;
-            record.Count = requestId;
+            record.RequestId = requestId;
             return record;
         }
 
@@ -162,11 +162,11 @@ namespace EvvirenServer
             if (request.Form == ItemRecord.ItemForm.Line)
                 items.AddRange(data.Units.Select(x => new UnitItemRecord(x.Id, x.Code, x.Name)));
             else if (request.Form == ItemRecord.ItemForm.Arc)
-                items.AddRange(data.AccessGroups.Where(x => x.UnitId == request.Width).Select(x => new AccessGroupItemRecord(x.UnitId, x.Id, x.Name)));
+                items.AddRange(data.AccessGroups.Where(x => x.UnitId == request.UnitId).Select(x => new AccessGroupItemRecord(x.UnitId, x.Id, x.Name)));
             else if (request.Form == ItemRecord.ItemForm.Flag)
             {
                 int visible = ((CtlChannelItemRecord)request).GetFlags();
-                foreach (Device channel in data.ControlChannels.Where(x => x.UnitId == request.Width && (visible == 0 || (x.Visibility & (1 << visible)) != 0)))
+                foreach (Device channel in data.ControlChannels.Where(x => x.UnitId == request.UnitId && (visible == 0 || (x.Visibility & (1 << visible)) != 0)))
                 {
                     CtlChannelItemRecord item = new CtlChannelItemRecord(channel.UnitId, channel.Id, channel.Name);
                     item.SetFlags(channel.Visibility);
@@ -175,7 +175,7 @@ namespace EvvirenServer
             }
             foreach (ItemRecord item in items)
             {
-                item.Count = request.Count;
+                item.RequestId = request.RequestId;
                 client.Send(item);
             }
         }
