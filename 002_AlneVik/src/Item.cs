@@ -52,13 +52,13 @@ internal class Item : RecordFile
                 item = VirtualSystemRecord.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
             case ItemKind.Flag:
-                item = FlagRecord.FromBytes(ref data, offset + (Int32)headerSize);
+                item = InputStateRecord.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
             case ItemKind.Note:
-                item = NoteRecord.FromBytes(ref data, offset + (Int32)headerSize);
+                item = VirtualSystemActionRecord.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
             case ItemKind.Label:
-                item = LabelRecord.FromBytes(ref data, offset + (Int32)headerSize);
+                item = VirtualSystemListRequest.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
             default:
                 item = null;

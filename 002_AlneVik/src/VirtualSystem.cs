@@ -6,8 +6,8 @@ using AlneVik;
 
 /// <summary>
 /// The virtual system of the session: inputs and events that this client owns and reports to Evviren.
-/// Definitions travel as <see cref="VirtualSystemRecord"/> messages, list requests as <see cref="LabelRecord"/>,
-/// the active state of an input as <see cref="FlagRecord"/> and action requests (both ways) as <see cref="NoteRecord"/>.
+/// Definitions travel as <see cref="VirtualSystemRecord"/> messages, list requests as <see cref="VirtualSystemListRequest"/>,
+/// the active state of an input as <see cref="InputStateRecord"/> and action requests (both ways) as <see cref="VirtualSystemActionRecord"/>.
 /// </summary>
 class VirtualSystem : IVirtualSystem
 {
@@ -41,10 +41,10 @@ class VirtualSystem : IVirtualSystem
                     DefinitionReceived(this, ref definition);
                 break;
             case Item.ItemKind.Note:
-                NoteRecord note = (NoteRecord)item;
-                VirtualSystemActionRequest request = new VirtualSystemActionRequest(note.Kind16, this, note.Count);
-                request.Input = note.Priority;
-                request.Text = note.Body;
+                VirtualSystemActionRecord note = (VirtualSystemActionRecord)item;
+                VirtualSystemActionRequest request = new VirtualSystemActionRequest(note.Action, this, note.Count);
+                request.Input = note.Input;
+                request.Text = note.Text;
                 NotifyActionRequest(request);
                 break;
         }
@@ -81,7 +81,7 @@ class VirtualSystem : IVirtualSystem
         return definition;
     }
 
-    void Query(LabelRecord request, DefinitionHandler collect)
+    void Query(VirtualSystemListRequest request, DefinitionHandler collect)
     {
         DefinitionReceived += collect;
         try
@@ -94,9 +94,9 @@ class VirtualSystem : IVirtualSystem
         }
     }
 
-    LabelRecord ListRequest(VirtualSystemRecord.MessageType kind)
+    VirtualSystemListRequest ListRequest(VirtualSystemRecord.MessageType kind)
     {
-        LabelRecord request = new LabelRecord((int)kind);
+        VirtualSystemListRequest request = new VirtualSystemListRequest((int)kind);
         request.Size = RequestIdSequence.NextId;
         return request;
     }
@@ -109,7 +109,7 @@ class VirtualSystem : IVirtualSystem
     public IList<IVirtualSystemInput> GetAllInputs()
     {
         List<IVirtualSystemInput> inputs = new List<IVirtualSystemInput>();
-        LabelRecord request = ListRequest(VirtualSystemRecord.MessageType.VirtualSystemMessageType_InputsDefinitions);
+        VirtualSystemListRequest request = ListRequest(VirtualSystemRecord.MessageType.VirtualSystemMessageType_InputsDefinitions);
         Query(request, delegate (object sender, ref VirtualSystemRecord definition)
         {
             if (definition.Size == request.Size && definition.EventKind == VirtualSystemRecord.MessageType.VirtualSystemMessageType_InputsDefinitions)
@@ -142,19 +142,19 @@ class VirtualSystem : IVirtualSystem
 
     public void SetInputActive(int Idx, bool Active, int PersonId = 0)
     {
-        FlagRecord state = new FlagRecord(RequestIdSequence.NextId);
-        state.Revision = Idx;
+        InputStateRecord state = new InputStateRecord(RequestIdSequence.NextId);
+        state.Input = Idx;
         state.Active = Active;
-        state.Version = PersonId;
+        state.PersonId = PersonId;
         Send(state);
     }
 
     public void InputRestored(int Idx, string Text = "", int PersonId = 0)
     {
-        NoteRecord note = new NoteRecord(RequestIdSequence.NextId);
-        note.Kind16 = (NoteRecord.NoteKind)VirtualSystemActions.VirtualAction_Restored;
-        note.Priority = Idx;
-        note.Body = Text;
+        VirtualSystemActionRecord note = new VirtualSystemActionRecord(RequestIdSequence.NextId);
+        note.Action = (VirtualSystemActionRecord.ActionKind)VirtualSystemActions.VirtualAction_Restored;
+        note.Input = Idx;
+        note.Text = Text;
         note.Count = PersonId;
         Send(note);
     }
@@ -166,7 +166,7 @@ class VirtualSystem : IVirtualSystem
 
     public IList<IVirtualSystemEvent> GetAllEvents()
     {
-        LabelRecord request = ListRequest(VirtualSystemRecord.MessageType.VirtualSystemMessageType_EventsDefinitions);
+        VirtualSystemListRequest request = ListRequest(VirtualSystemRecord.MessageType.VirtualSystemMessageType_EventsDefinitions);
         VirtualSystemEventList events = new VirtualSystemEventList(this, request.Size);
         Query(request, events.CollectMatchingEvent);
         return events;

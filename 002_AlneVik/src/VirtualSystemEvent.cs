@@ -6,16 +6,16 @@ class VirtualSystemActionRequest : IVirtualSystemActionRequest
 {
     int Input_;
     string Text_;
-    int nInterval;
-    VirtualSystem p;
+    int personId;
+    VirtualSystem virtualSystem;
     VirtualSystemActions action;
 
 
-    public VirtualSystemActionRequest(NoteRecord.NoteKind s, VirtualSystem omnissession, int time)
+    public VirtualSystemActionRequest(VirtualSystemActionRecord.ActionKind action, VirtualSystem virtualSystem, int personId)
     {
-        p = omnissession;
-        nInterval = time;
-        action = (VirtualSystemActions)s;
+        this.virtualSystem = virtualSystem;
+        this.personId = personId;
+        this.action = (VirtualSystemActions)action;
     }
 
     public int Input
@@ -52,12 +52,12 @@ class VirtualSystemActionRequest : IVirtualSystemActionRequest
         if (text != null)
             if (text.Length > 0)
                 Text_ = text;
-        p.InputRestored(Input_, Text_, nInterval);
+        virtualSystem.InputRestored(Input_, Text_, personId);
     }
 
     public void SetActive(bool bActive)
     {
-        p.SetInputActive(Input_, (action == VirtualSystemActions.VirtualAction_SetActive), nInterval);
+        virtualSystem.SetInputActive(Input_, (action == VirtualSystemActions.VirtualAction_SetActive), personId);
     }
 }
 class VirtualSystemEvent : IVirtualSystemEvent

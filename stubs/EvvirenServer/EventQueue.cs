@@ -127,10 +127,10 @@ namespace EvvirenServer
         {
             if (!clients.Contains(input.Owner))
                 return false;
-            NoteRecord note = new NoteRecord(0);
-            note.Kind16 = (NoteRecord.NoteKind)action;
-            note.Priority = input.Idx;
-            note.Body = text;
+            VirtualSystemActionRecord note = new VirtualSystemActionRecord(0);
+            note.Action = (VirtualSystemActionRecord.ActionKind)action;
+            note.Input = input.Idx;
+            note.Text = text;
             input.Owner.Send(note);
             return true;
         }
@@ -234,7 +234,7 @@ namespace EvvirenServer
             switch (request.Kind)
             {
                 case Item.ItemKind.Label:
-                    bool inputList = ((LabelRecord)request).Order == (int)VirtualSystemRecord.MessageType.VirtualSystemMessageType_InputsDefinitions;
+                    bool inputList = ((VirtualSystemListRequest)request).ListType == (int)VirtualSystemRecord.MessageType.VirtualSystemMessageType_InputsDefinitions;
                     if (inputList)
                     {
                         foreach (VirtualInput item in inputs)
@@ -257,18 +257,18 @@ namespace EvvirenServer
                     success = Define(client, (VirtualSystemRecord)request);
                     break;
                 case Item.ItemKind.Flag:
-                    FlagRecord state = (FlagRecord)request;
-                    input = inputs.FirstOrDefault(x => x.Idx == state.Revision);
+                    InputStateRecord state = (InputStateRecord)request;
+                    input = inputs.FirstOrDefault(x => x.Idx == state.Input);
                     success = input != null;
                     if (success)
                         input.Passive = !state.Active;
                     break;
                 case Item.ItemKind.Note:
-                    NoteRecord note = (NoteRecord)request;
-                    input = inputs.FirstOrDefault(x => x.Idx == note.Priority);
+                    VirtualSystemActionRecord note = (VirtualSystemActionRecord)request;
+                    input = inputs.FirstOrDefault(x => x.Idx == note.Input);
                     success = input != null;
                     if (success)
-                        Restore(input, note.Body);
+                        Restore(input, note.Text);
                     break;
                 default:
                     success = false;

@@ -1,25 +1,25 @@
 using System;
 
-internal class LabelRecord : Item
+internal class VirtualSystemListRequest : Item
 {
-    private IntValue orderField = new IntValue();
+    private IntValue listTypeField = new IntValue();
     private StringValue nameField = new StringValue();
     private StringValue valueField = new StringValue();
 
-    public LabelRecord(Int32 order) :
+    public VirtualSystemListRequest(Int32 listType) :
         base(ItemKind.Label)
     {
         FieldList fields = this.CreateSection();
-        fields.Add(ref this.orderField);
+        fields.Add(ref this.listTypeField);
         fields.Add(ref this.nameField);
         fields.Add(ref this.valueField);
-        this.Order = order;
+        this.ListType = listType;
     }
 
-    public Int32 Order
+    public Int32 ListType
     {
-        get { return this.orderField.Number; }
-        set { this.orderField.Number = value; }
+        get { return this.listTypeField.Number; }
+        set { this.listTypeField.Number = value; }
     }
 
     public String Name
@@ -34,8 +34,8 @@ internal class LabelRecord : Item
         set { this.valueField.Text = value; }
     }
 
-    public static LabelRecord FromBytes(ref Byte[] data, Int32 offset)
+    public static VirtualSystemListRequest FromBytes(ref Byte[] data, Int32 offset)
     {
-        return new LabelRecord(0);
+        return new VirtualSystemListRequest(0);
     }
 }
