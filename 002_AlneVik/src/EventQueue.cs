@@ -106,10 +106,10 @@ internal class EventQueue : IEvvirenEventQueue
     public IList<IEventQueueEventItem> GetEvents()
     {
         EvvirenEventQueueEvents eventList;
-        StageRecord un;
+        EventQueueCommandRecord un;
         
-        un = new StageRecord(StageRecord.StageKind.GetEvents, RequestIdSequence.NextId);
-        eventList = new EvvirenEventQueueEvents(this, ((TypedRecordBase)un).Tertiary);
+        un = new EventQueueCommandRecord(EventQueueCommandRecord.CommandKind.GetEvents, RequestIdSequence.NextId);
+        eventList = new EvvirenEventQueueEvents(this, ((EventQueueRecord)un).RequestId);
         EventReceived += new EventQueueHandler(eventList.OnEvent);
         try
         {
@@ -124,7 +124,7 @@ internal class EventQueue : IEvvirenEventQueue
         }
     }
 
-    private bool Send(TypedRecordBase gs)
+    private bool Send(EventQueueRecord gs)
     {
         using (var q = new SessionChannel(m_eEvvirenSession, false))
         {
@@ -136,7 +136,7 @@ internal class EventQueue : IEvvirenEventQueue
         return false;
     }
     
-    internal bool ExecuteWaiting(TypedRecordBase eGEvvirenService)
+    internal bool ExecuteWaiting(EventQueueRecord eGEvvirenService)
     {
         using (var q = new SessionChannel(m_eEvvirenSession, false))
         {
@@ -159,11 +159,11 @@ internal class EventQueue : IEvvirenEventQueue
 
             case RecordFile.RecordType.TypedRecord:
                 {
-                    switch ((eMessage as TypedRecordBase).Kind)
+                    switch ((eMessage as EventQueueRecord).Kind)
                     {
-                        case TypedRecordBase.TypedKind.EventItem:
+                        case EventQueueRecord.TypedKind.EventItem:
                             {
-                                LargeRecord received = (LargeRecord)eMessage;
+                                EventItemRecord received = (EventItemRecord)eMessage;
                                 if (m_NotifyCallBack != null)
                                     m_NotifyCallBack(this, received);
                                 NotifyRequests(new EventQueueItem(this, received));
@@ -192,92 +192,92 @@ internal class EventQueue : IEvvirenEventQueue
 
     public void SubscribeToEventQueue()
     {
-        StageRecord eGOService;
+        EventQueueCommandRecord eGOService;
         
-        eGOService = new StageRecord(StageRecord.StageKind.Subscribe, RequestIdSequence.NextId);
-        if (!Send((TypedRecordBase)eGOService))
+        eGOService = new EventQueueCommandRecord(EventQueueCommandRecord.CommandKind.Subscribe, RequestIdSequence.NextId);
+        if (!Send((EventQueueRecord)eGOService))
             throw new AlneVikException(LastError);
     }
     public void StopSubscribtion()
     {
-        StageRecord eGOService;
+        EventQueueCommandRecord eGOService;
         
-        eGOService = new StageRecord(StageRecord.StageKind.Unsubscribe, RequestIdSequence.NextId);
-        if (!Send((TypedRecordBase)eGOService))
+        eGOService = new EventQueueCommandRecord(EventQueueCommandRecord.CommandKind.Unsubscribe, RequestIdSequence.NextId);
+        if (!Send((EventQueueRecord)eGOService))
             throw new AlneVikException(LastError);
 
     }
     public void ResetEvent(int EventId, int EventItemId, string Text)
     {
-        SizedRecord eGOService;
+        EventItemActionRecord eGOService;
         
-        eGOService = new SizedRecord(EventId, EventItemId, RequestIdSequence.NextId);
-        eGOService.Slot = SizedRecord.SlotKind.Reset;
-        eGOService.Caption = Text;
-        if (!Send((TypedRecordBase)eGOService))
+        eGOService = new EventItemActionRecord(EventId, EventItemId, RequestIdSequence.NextId);
+        eGOService.Action = EventItemActionRecord.ActionKind.Reset;
+        eGOService.Text = Text;
+        if (!Send((EventQueueRecord)eGOService))
             throw new AlneVikException(LastError);
     }
 
     public void ResetEvent(int EventId, int EventItemId)
     {
-        SizedRecord eGOService;
+        EventItemActionRecord eGOService;
         
-        eGOService = new SizedRecord(EventId, EventItemId, RequestIdSequence.NextId);
-        eGOService.Slot = SizedRecord.SlotKind.Reset;
-        if (!Send((TypedRecordBase)eGOService))
+        eGOService = new EventItemActionRecord(EventId, EventItemId, RequestIdSequence.NextId);
+        eGOService.Action = EventItemActionRecord.ActionKind.Reset;
+        if (!Send((EventQueueRecord)eGOService))
             throw new AlneVikException(LastError);
 
     }
     public void Acknowledge(int EventId, int EventItemId)
     {
-        SizedRecord eGOService;
+        EventItemActionRecord eGOService;
         
-        eGOService = new SizedRecord(EventId, EventItemId, RequestIdSequence.NextId);
-        eGOService.Slot = SizedRecord.SlotKind.Acknowledge;
-        if (!Send((TypedRecordBase)eGOService))
+        eGOService = new EventItemActionRecord(EventId, EventItemId, RequestIdSequence.NextId);
+        eGOService.Action = EventItemActionRecord.ActionKind.Acknowledge;
+        if (!Send((EventQueueRecord)eGOService))
             throw new AlneVikException(LastError);
 
     }
     public void Silence(int EventId, int EventItemId)
     {
-        SizedRecord eGOService;
+        EventItemActionRecord eGOService;
         
-        eGOService = new SizedRecord(EventId, EventItemId, RequestIdSequence.NextId);
-        eGOService.Slot = SizedRecord.SlotKind.Silence;
-        if (!Send((TypedRecordBase)eGOService))
+        eGOService = new EventItemActionRecord(EventId, EventItemId, RequestIdSequence.NextId);
+        eGOService.Action = EventItemActionRecord.ActionKind.Silence;
+        if (!Send((EventQueueRecord)eGOService))
             throw new AlneVikException(LastError);
 
     }
     public void SetActive(int EventId, int EventItemId, bool Active)
     {
-        SizedRecord eGOService;
+        EventItemActionRecord eGOService;
         
-        eGOService = new SizedRecord(EventId, EventItemId, RequestIdSequence.NextId);
+        eGOService = new EventItemActionRecord(EventId, EventItemId, RequestIdSequence.NextId);
         if (Active == true)
-            eGOService.Slot = SizedRecord.SlotKind.Activate;
+            eGOService.Action = EventItemActionRecord.ActionKind.Activate;
         else
-            eGOService.Slot = SizedRecord.SlotKind.Deactivate;
-        if (!Send((TypedRecordBase)eGOService))
+            eGOService.Action = EventItemActionRecord.ActionKind.Deactivate;
+        if (!Send((EventQueueRecord)eGOService))
             throw new AlneVikException(LastError);
 
     }
     public void Terminate(int EventId, int EventItemId)
     {
-        SizedRecord eGOService;
+        EventItemActionRecord eGOService;
         
-        eGOService = new SizedRecord(EventId, EventItemId, RequestIdSequence.NextId);
-        eGOService.Slot = SizedRecord.SlotKind.Terminate;
-        if (!Send((TypedRecordBase)eGOService))
+        eGOService = new EventItemActionRecord(EventId, EventItemId, RequestIdSequence.NextId);
+        eGOService.Action = EventItemActionRecord.ActionKind.Terminate;
+        if (!Send((EventQueueRecord)eGOService))
             throw new AlneVikException(LastError);
 
     }
     public void Delete(int EventId, int EventItemId)
     {
-        SizedRecord eGOService;
+        EventItemActionRecord eGOService;
         
-        eGOService = new SizedRecord(EventId, EventItemId, RequestIdSequence.NextId);
-        eGOService.Slot = SizedRecord.SlotKind.Delete;
-        if (!Send((TypedRecordBase)eGOService))
+        eGOService = new EventItemActionRecord(EventId, EventItemId, RequestIdSequence.NextId);
+        eGOService.Action = EventItemActionRecord.ActionKind.Delete;
+        if (!Send((EventQueueRecord)eGOService))
             throw new AlneVikException(LastError);
 
     }
@@ -285,4 +285,4 @@ internal class EventQueue : IEvvirenEventQueue
     #endregion EvvirenInterface
    
 }
-internal delegate void EventQueueHandler(object sender, TypedRecordBase record);
+internal delegate void EventQueueHandler(object sender, EventQueueRecord record);

@@ -5,49 +5,49 @@ internal class EventQueueItem : IEventQueueEventItem
 {
     private EventQueue _myServer;
 
-    public EventQueueItem(EventQueue server, LargeRecord EventQueueEventItem)
+    public EventQueueItem(EventQueue server, EventItemRecord EventQueueEventItem)
     {
         _myServer = server;
 
-        this.EventID = EventQueueEventItem.Primary;
-        this.EventItemID = EventQueueEventItem.Secondary;
-        this.Event = EventQueueEventItem.Counter8;
-        this.EventText = EventQueueEventItem.Text5;
-        this.AckedByPersonFirstName = EventQueueEventItem.Text10;
-        this.AckedByPersonID = EventQueueEventItem.Counter13;
-        this.AckedByPersonLastName = EventQueueEventItem.Text9;
-        this.ActionPlan = EventQueueEventItem.Text15;
-        this.AckedTime = EventQueueEventItem.Moment5;
-        this.AlarmTime = EventQueueEventItem.Moment3;
-        this.ClosedByPersonFirstName = EventQueueEventItem.Text12;
-        this.ClosedByPersonID = EventQueueEventItem.Counter6;
-        this.ClosedByPersonLastName = EventQueueEventItem.Text11;
-        this.ClosedTime = EventQueueEventItem.Moment2;
-        this.ClosedText = EventQueueEventItem.Text14;
-        this.Data = EventQueueEventItem.Counter10;
-        this.DataText = EventQueueEventItem.Text4;
-        this.GeographicalArea = EventQueueEventItem.Counter2;
-        this.GeographicalAreaName = EventQueueEventItem.Text8;
-        this.InactiveTime = EventQueueEventItem.Moment4;
-        this.ItemType = EventQueueEventItem.Counter9;
-        this.OpenedTime = EventQueueEventItem.Moment1;
-        this.Priority = EventQueueEventItem.Counter5;
-        this.ReportGroup = EventQueueEventItem.Counter3;
-        this.ReportGroupName = EventQueueEventItem.Text2;
-        this.ResetGroup = EventQueueEventItem.Counter4;
-        this.ResetGroupName = EventQueueEventItem.Text3;
-        this.RouteGroup = EventQueueEventItem.Counter12;
-        this.RouteGroupName = EventQueueEventItem.Text7;
-        this.Sequence = EventQueueEventItem.Counter7;
-        this.SubUnit = EventQueueEventItem.Counter11;
-        this.SubUnitName = EventQueueEventItem.Text6;
+        this.EventID = EventQueueEventItem.EventId;
+        this.EventItemID = EventQueueEventItem.EventItemId;
+        this.Event = EventQueueEventItem.Event;
+        this.EventText = EventQueueEventItem.EventText;
+        this.AckedByPersonFirstName = EventQueueEventItem.AckedByPersonFirstName;
+        this.AckedByPersonID = EventQueueEventItem.AckedByPersonId;
+        this.AckedByPersonLastName = EventQueueEventItem.AckedByPersonLastName;
+        this.ActionPlan = EventQueueEventItem.ActionPlan;
+        this.AckedTime = EventQueueEventItem.AckedTime;
+        this.AlarmTime = EventQueueEventItem.AlarmTime;
+        this.ClosedByPersonFirstName = EventQueueEventItem.ClosedByPersonFirstName;
+        this.ClosedByPersonID = EventQueueEventItem.ClosedByPersonId;
+        this.ClosedByPersonLastName = EventQueueEventItem.ClosedByPersonLastName;
+        this.ClosedTime = EventQueueEventItem.ClosedTime;
+        this.ClosedText = EventQueueEventItem.ClosedText;
+        this.Data = EventQueueEventItem.Data;
+        this.DataText = EventQueueEventItem.DataText;
+        this.GeographicalArea = EventQueueEventItem.GeographicalArea;
+        this.GeographicalAreaName = EventQueueEventItem.GeographicalAreaName;
+        this.InactiveTime = EventQueueEventItem.InactiveTime;
+        this.ItemType = EventQueueEventItem.ItemType;
+        this.OpenedTime = EventQueueEventItem.OpenedTime;
+        this.Priority = EventQueueEventItem.Priority;
+        this.ReportGroup = EventQueueEventItem.ReportGroup;
+        this.ReportGroupName = EventQueueEventItem.ReportGroupName;
+        this.ResetGroup = EventQueueEventItem.ResetGroup;
+        this.ResetGroupName = EventQueueEventItem.ResetGroupName;
+        this.RouteGroup = EventQueueEventItem.RouteGroup;
+        this.RouteGroupName = EventQueueEventItem.RouteGroupName;
+        this.Sequence = EventQueueEventItem.Sequence;
+        this.SubUnit = EventQueueEventItem.SubUnit;
+        this.SubUnitName = EventQueueEventItem.SubUnitName;
         this.SystemType = (SystemTypes)EventQueueEventItem.Mode;
-        this.Unit = EventQueueEventItem.Counter1;
-        this.UnitName = EventQueueEventItem.Text1;
+        this.Unit = EventQueueEventItem.Unit;
+        this.UnitName = EventQueueEventItem.UnitName;
         this._myActions = EventQueueEventItem.PrimaryFlags;
         this._eventFlags = EventQueueEventItem.SecondaryFlags;
-        this.EventType = EventQueueEventItem.Counter14;
-        this.EventTypeName = EventQueueEventItem.Text13;
+        this.EventType = EventQueueEventItem.EventType;
+        this.EventTypeName = EventQueueEventItem.EventTypeName;
 
     }
 

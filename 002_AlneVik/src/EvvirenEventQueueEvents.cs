@@ -12,20 +12,20 @@ namespace AlneVik
             m_eEventQueue = eEventQueue;
         }
         
-        internal void OnEvent(object Sender, TypedRecordBase gsReceived)
+        internal void OnEvent(object Sender, EventQueueRecord gsReceived)
         {
             int iRemoteEventQueueId;
             int iLocEventQueueId;
             
-            iRemoteEventQueueId = gsReceived.Tertiary;
+            iRemoteEventQueueId = gsReceived.RequestId;
             iLocEventQueueId = m_iLocEventQueueId;
-            if (gsReceived.Kind == TypedRecordBase.TypedKind.EventItem)
+            if (gsReceived.Kind == EventQueueRecord.TypedKind.EventItem)
             {
                 if (iRemoteEventQueueId == iLocEventQueueId)
                 {
                     EventQueueItem NewEvent;
                     
-                    NewEvent = new EventQueueItem(m_eEventQueue, (LargeRecord)gsReceived);
+                    NewEvent = new EventQueueItem(m_eEventQueue, (EventItemRecord)gsReceived);
                     Add(NewEvent);
                 }
             }

@@ -1066,7 +1066,7 @@ internal class RecordFile : System.ICloneable
                 result = Record.Deserialize(ref data, 8);
                 break;
             case RecordType.Type14:
-                result = TypedRecordBase.Read(ref data, 8);
+                result = EventQueueRecord.Read(ref data, 8);
                 break;
             case RecordType.Type15:
                 result = PolymorphicRecord.Deserialize(ref data, 8);

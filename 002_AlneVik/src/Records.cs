@@ -470,37 +470,37 @@ internal class ReservationDeleteRecord : Entity {
         DelAll = Alphanumeric,
     }
 }
-internal class SizedRecord : TypedRecordBase {
-    private IntValue slot = new IntValue();
-    private StringValue caption = new StringValue();
-    public SizedRecord(int primary, int secondary, int tertiary) : base(TypedRecordBase.TypedKind.Sized) {
+internal class EventItemActionRecord : EventQueueRecord {
+    private IntValue action = new IntValue();
+    private StringValue text = new StringValue();
+    public EventItemActionRecord(int eventId, int eventItemId, int requestId) : base(EventQueueRecord.TypedKind.Sized) {
         FieldList fields = this.CreateSection();
-        fields.Add(ref slot);
-        fields.Add(ref caption);
-        this.Primary = primary;
-        this.Secondary = secondary;
-        this.Tertiary = tertiary;
+        fields.Add(ref action);
+        fields.Add(ref text);
+        this.EventId = eventId;
+        this.EventItemId = eventItemId;
+        this.RequestId = requestId;
     }
-    public SizedRecord.SlotKind Slot {
+    public EventItemActionRecord.ActionKind Action {
         get {
-            return (SizedRecord.SlotKind)this.slot.Number;
+            return (EventItemActionRecord.ActionKind)this.action.Number;
         }
         set {
-            this.slot.Number = (int)value;
+            this.action.Number = (int)value;
         }
     }
-    public string Caption {
+    public string Text {
         get {
-            return this.caption.Text;
+            return this.text.Text;
         }
         set {
-            this.caption.Text = value;
+            this.text.Text = value;
         }
     }
-    public static SizedRecord Create(ref byte[] data, int offset) {
-        return new SizedRecord(0, 0, 0);
+    public static EventItemActionRecord Create(ref byte[] data, int offset) {
+        return new EventItemActionRecord(0, 0, 0);
     }
-    public enum SlotKind {
+    public enum ActionKind {
         Slot0, 
         Slot1, 
         Slot2, 
@@ -518,64 +518,64 @@ internal class SizedRecord : TypedRecordBase {
         Delete = Slot7,
     }
 }
-internal class TypedRecordBase : RecordFile {
+internal class EventQueueRecord : RecordFile {
     private IntValue kind = new IntValue();
-    private IntValue tertiary = new IntValue();
-    private IntValue primary = new IntValue();
-    private IntValue secondary = new IntValue();
-    public TypedRecordBase(TypedRecordBase.TypedKind typedKind) : base(RecordFile.RecordType.TypedRecord) {
+    private IntValue requestId = new IntValue();
+    private IntValue eventId = new IntValue();
+    private IntValue eventItemId = new IntValue();
+    public EventQueueRecord(EventQueueRecord.TypedKind typedKind) : base(RecordFile.RecordType.TypedRecord) {
         FieldList fields = this.CreateSection();
         this.Kind = typedKind;
         fields.Add(ref kind);
-        fields.Add(ref tertiary);
-        fields.Add(ref primary);
-        fields.Add(ref secondary);
+        fields.Add(ref requestId);
+        fields.Add(ref eventId);
+        fields.Add(ref eventItemId);
     }
-    public TypedRecordBase.TypedKind Kind {
+    public EventQueueRecord.TypedKind Kind {
         get {
-            return (TypedRecordBase.TypedKind)this.kind.Number;
+            return (EventQueueRecord.TypedKind)this.kind.Number;
         }
         set {
             this.kind.Number = (int)value;
         }
     }
-    public int Tertiary {
+    public int RequestId {
         get {
-            return this.tertiary.Number;
+            return this.requestId.Number;
         }
         set {
-            this.tertiary.Number = value;
+            this.requestId.Number = value;
         }
     }
-    public int Primary {
+    public int EventId {
         get {
-            return this.primary.Number;
+            return this.eventId.Number;
         }
         set {
-            this.primary.Number = value;
+            this.eventId.Number = value;
         }
     }
-    public int Secondary {
+    public int EventItemId {
         get {
-            return this.secondary.Number;
+            return this.eventItemId.Number;
         }
         set {
-            this.secondary.Number = value;
+            this.eventItemId.Number = value;
         }
     }
-    public static TypedRecordBase Read(ref byte[] data, int offset) {
+    public static EventQueueRecord Read(ref byte[] data, int offset) {
         byte[] buffer = new byte[data.Length - offset];
         System.Buffer.BlockCopy(data, offset, buffer, 0, data.Length - offset);
         System.IO.BinaryReader reader = new System.IO.BinaryReader(new System.IO.MemoryStream(buffer), System.Text.Encoding.BigEndianUnicode);
         uint headerSize = IntValue.SwapEndian(reader.ReadUInt32());
-        TypedRecordBase.TypedKind typedKind = (TypedRecordBase.TypedKind)IntValue.SwapEndian(reader.ReadUInt32());
+        EventQueueRecord.TypedKind typedKind = (EventQueueRecord.TypedKind)IntValue.SwapEndian(reader.ReadUInt32());
         switch (typedKind) {
-        case TypedRecordBase.TypedKind.Stage:
-            return StageRecord.Create(ref data, offset + (int)headerSize);
-        case TypedRecordBase.TypedKind.Large:
-            return LargeRecord.Create(ref data, offset + (int)headerSize);
-        case TypedRecordBase.TypedKind.Sized:
-            return SizedRecord.Create(ref data, offset + (int)headerSize);
+        case EventQueueRecord.TypedKind.Stage:
+            return EventQueueCommandRecord.Create(ref data, offset + (int)headerSize);
+        case EventQueueRecord.TypedKind.Large:
+            return EventItemRecord.Create(ref data, offset + (int)headerSize);
+        case EventQueueRecord.TypedKind.Sized:
+            return EventItemActionRecord.Create(ref data, offset + (int)headerSize);
         default:
             return null;
         }
@@ -588,88 +588,88 @@ internal class TypedRecordBase : RecordFile {
         EventItem = Large,
     }
 }
-internal class LargeRecord : TypedRecordBase {
+internal class EventItemRecord : EventQueueRecord {
     private IntValue primaryFlags = new IntValue();
-    private IntValue counter1 = new IntValue();
-    private IntValue counter2 = new IntValue();
-    private IntValue counter3 = new IntValue();
-    private IntValue counter4 = new IntValue();
-    private IntValue counter5 = new IntValue();
-    private IntValue counter6 = new IntValue();
-    private LongValue moment1 = new LongValue();
-    private LongValue moment2 = new LongValue();
-    private StringValue text1 = new StringValue();
-    private StringValue text2 = new StringValue();
-    private StringValue text3 = new StringValue();
-    private IntValue counter7 = new IntValue();
+    private IntValue unit = new IntValue();
+    private IntValue geographicalArea = new IntValue();
+    private IntValue reportGroup = new IntValue();
+    private IntValue resetGroup = new IntValue();
+    private IntValue priority = new IntValue();
+    private IntValue closedByPersonId = new IntValue();
+    private LongValue openedTime = new LongValue();
+    private LongValue closedTime = new LongValue();
+    private StringValue unitName = new StringValue();
+    private StringValue reportGroupName = new StringValue();
+    private StringValue resetGroupName = new StringValue();
+    private IntValue sequence = new IntValue();
     private IntValue secondaryFlags = new IntValue();
-    private IntValue counter8 = new IntValue();
-    private IntValue counter9 = new IntValue();
-    private IntValue counter10 = new IntValue();
-    private IntValue counter11 = new IntValue();
-    private IntValue counter12 = new IntValue();
-    private IntValue counter13 = new IntValue();
-    private StringValue text4 = new StringValue();
-    private LongValue moment3 = new LongValue();
-    private LongValue moment4 = new LongValue();
-    private LongValue moment5 = new LongValue();
-    private StringValue text5 = new StringValue();
-    private StringValue text6 = new StringValue();
-    private StringValue text7 = new StringValue();
-    private StringValue text8 = new StringValue();
-    private StringValue text9 = new StringValue();
-    private StringValue text10 = new StringValue();
-    private StringValue text11 = new StringValue();
-    private StringValue text12 = new StringValue();
+    private IntValue eventNumber = new IntValue();
+    private IntValue itemType = new IntValue();
+    private IntValue data = new IntValue();
+    private IntValue subUnit = new IntValue();
+    private IntValue routeGroup = new IntValue();
+    private IntValue ackedByPersonId = new IntValue();
+    private StringValue dataText = new StringValue();
+    private LongValue alarmTime = new LongValue();
+    private LongValue inactiveTime = new LongValue();
+    private LongValue ackedTime = new LongValue();
+    private StringValue eventText = new StringValue();
+    private StringValue subUnitName = new StringValue();
+    private StringValue routeGroupName = new StringValue();
+    private StringValue geographicalAreaName = new StringValue();
+    private StringValue ackedByPersonLastName = new StringValue();
+    private StringValue ackedByPersonFirstName = new StringValue();
+    private StringValue closedByPersonLastName = new StringValue();
+    private StringValue closedByPersonFirstName = new StringValue();
     private IntValue mode = new IntValue();
-    private IntValue counter14 = new IntValue();
-    private StringValue text13 = new StringValue();
-    private StringValue text14 = new StringValue();
-    private StringValue text15 = new StringValue();
-    public LargeRecord(int primary, int secondary, int tertiary) : base(TypedRecordBase.TypedKind.Large) {
+    private IntValue eventType = new IntValue();
+    private StringValue eventTypeName = new StringValue();
+    private StringValue closedText = new StringValue();
+    private StringValue actionPlan = new StringValue();
+    public EventItemRecord(int eventId, int eventItemId, int requestId) : base(EventQueueRecord.TypedKind.Large) {
         FieldList fields = this.CreateSection();
         fields.Add(ref primaryFlags);
-        fields.Add(ref counter1);
-        fields.Add(ref counter2);
-        fields.Add(ref counter3);
-        fields.Add(ref counter4);
-        fields.Add(ref counter5);
-        fields.Add(ref counter6);
-        fields.Add(ref moment1);
-        fields.Add(ref moment2);
-        fields.Add(ref text1);
-        fields.Add(ref text2);
-        fields.Add(ref text3);
-        fields.Add(ref counter7);
+        fields.Add(ref unit);
+        fields.Add(ref geographicalArea);
+        fields.Add(ref reportGroup);
+        fields.Add(ref resetGroup);
+        fields.Add(ref priority);
+        fields.Add(ref closedByPersonId);
+        fields.Add(ref openedTime);
+        fields.Add(ref closedTime);
+        fields.Add(ref unitName);
+        fields.Add(ref reportGroupName);
+        fields.Add(ref resetGroupName);
+        fields.Add(ref sequence);
         fields.Add(ref secondaryFlags);
-        fields.Add(ref counter8);
-        fields.Add(ref counter9);
-        fields.Add(ref counter10);
-        fields.Add(ref counter11);
-        fields.Add(ref counter12);
-        fields.Add(ref counter13);
-        fields.Add(ref text4);
-        fields.Add(ref moment3);
-        fields.Add(ref moment4);
-        fields.Add(ref moment5);
-        fields.Add(ref text5);
-        fields.Add(ref text6);
-        fields.Add(ref text7);
-        fields.Add(ref text8);
-        fields.Add(ref text9);
-        fields.Add(ref text10);
-        fields.Add(ref text11);
-        fields.Add(ref text12);
+        fields.Add(ref eventNumber);
+        fields.Add(ref itemType);
+        fields.Add(ref data);
+        fields.Add(ref subUnit);
+        fields.Add(ref routeGroup);
+        fields.Add(ref ackedByPersonId);
+        fields.Add(ref dataText);
+        fields.Add(ref alarmTime);
+        fields.Add(ref inactiveTime);
+        fields.Add(ref ackedTime);
+        fields.Add(ref eventText);
+        fields.Add(ref subUnitName);
+        fields.Add(ref routeGroupName);
+        fields.Add(ref geographicalAreaName);
+        fields.Add(ref ackedByPersonLastName);
+        fields.Add(ref ackedByPersonFirstName);
+        fields.Add(ref closedByPersonLastName);
+        fields.Add(ref closedByPersonFirstName);
         fields.Add(ref mode);
-        fields.Add(ref counter14);
-        fields.Add(ref text13);
-        fields.Add(ref text14);
-        fields.Add(ref text15);
-        this.Primary = primary;
-        this.Secondary = secondary;
-        this.Tertiary = tertiary;
+        fields.Add(ref eventType);
+        fields.Add(ref eventTypeName);
+        fields.Add(ref closedText);
+        fields.Add(ref actionPlan);
+        this.EventId = eventId;
+        this.EventItemId = eventItemId;
+        this.RequestId = requestId;
     }
-    public bool HasPrimaryFlag(LargeRecord.PrimaryFlag flag) {
+    public bool HasPrimaryFlag(EventItemRecord.PrimaryFlag flag) {
         return (this.primaryFlags.Number & 1 << (int)flag) != 0;
     }
     public int PrimaryFlags {
@@ -688,291 +688,291 @@ internal class LargeRecord : TypedRecordBase {
             this.secondaryFlags.Number = value;
         }
     }
-    public int Counter1 {
+    public int Unit {
         get {
-            return this.counter1.Number;
+            return this.unit.Number;
         }
         set {
-            this.counter1.Number = value;
+            this.unit.Number = value;
         }
     }
-    public int Counter2 {
+    public int GeographicalArea {
         get {
-            return this.counter2.Number;
+            return this.geographicalArea.Number;
         }
         set {
-            this.counter2.Number = value;
+            this.geographicalArea.Number = value;
         }
     }
-    public int Counter3 {
+    public int ReportGroup {
         get {
-            return this.counter3.Number;
+            return this.reportGroup.Number;
         }
         set {
-            this.counter3.Number = value;
+            this.reportGroup.Number = value;
         }
     }
-    public int Counter4 {
+    public int ResetGroup {
         get {
-            return this.counter4.Number;
+            return this.resetGroup.Number;
         }
         set {
-            this.counter4.Number = value;
+            this.resetGroup.Number = value;
         }
     }
-    public int Counter5 {
+    public int Priority {
         get {
-            return this.counter5.Number;
+            return this.priority.Number;
         }
         set {
-            this.counter5.Number = value;
+            this.priority.Number = value;
         }
     }
-    public int Counter6 {
+    public int ClosedByPersonId {
         get {
-            return this.counter6.Number;
+            return this.closedByPersonId.Number;
         }
         set {
-            this.counter6.Number = value;
+            this.closedByPersonId.Number = value;
         }
     }
-    public DateTime Moment1 {
+    public DateTime OpenedTime {
         get {
-            return new DateTime(this.moment1.Integer, DateTimeKind.Local);
+            return new DateTime(this.openedTime.Integer, DateTimeKind.Local);
         }
         set {
-            this.moment1.Integer = value.Ticks;
+            this.openedTime.Integer = value.Ticks;
         }
     }
-    public DateTime Moment2 {
+    public DateTime ClosedTime {
         get {
-            return new DateTime(this.moment2.Integer, DateTimeKind.Local);
+            return new DateTime(this.closedTime.Integer, DateTimeKind.Local);
         }
         set {
-            this.moment2.Integer = value.Ticks;
+            this.closedTime.Integer = value.Ticks;
         }
     }
-    public string Text1 {
+    public string UnitName {
         get {
-            return this.text1.Text;
+            return this.unitName.Text;
         }
         set {
-            this.text1.Text = value;
+            this.unitName.Text = value;
         }
     }
-    public string Text2 {
+    public string ReportGroupName {
         get {
-            return this.text2.Text;
+            return this.reportGroupName.Text;
         }
         set {
-            this.text2.Text = value;
+            this.reportGroupName.Text = value;
         }
     }
-    public string Text3 {
+    public string ResetGroupName {
         get {
-            return this.text3.Text;
+            return this.resetGroupName.Text;
         }
         set {
-            this.text3.Text = value;
+            this.resetGroupName.Text = value;
         }
     }
-    public int Counter7 {
+    public int Sequence {
         get {
-            return this.counter7.Number;
+            return this.sequence.Number;
         }
         set {
-            this.counter7.Number = value;
+            this.sequence.Number = value;
         }
     }
-    public bool HasSecondaryFlag(LargeRecord.SecondaryFlag flag) {
+    public bool HasSecondaryFlag(EventItemRecord.SecondaryFlag flag) {
         return (this.secondaryFlags.Number & 1 << (int)flag) != 0;
     }
-    public int Counter8 {
+    public int Event {
         get {
-            return this.counter8.Number;
+            return this.eventNumber.Number;
         }
         set {
-            this.counter8.Number = value;
+            this.eventNumber.Number = value;
         }
     }
-    public int Counter9 {
+    public int ItemType {
         get {
-            return this.counter9.Number;
+            return this.itemType.Number;
         }
         set {
-            this.counter9.Number = value;
+            this.itemType.Number = value;
         }
     }
-    public int Counter10 {
+    public int Data {
         get {
-            return this.counter10.Number;
+            return this.data.Number;
         }
         set {
-            this.counter10.Number = value;
+            this.data.Number = value;
         }
     }
-    public int Counter11 {
+    public int SubUnit {
         get {
-            return this.counter11.Number;
+            return this.subUnit.Number;
         }
         set {
-            this.counter11.Number = value;
+            this.subUnit.Number = value;
         }
     }
-    public int Counter12 {
+    public int RouteGroup {
         get {
-            return this.counter12.Number;
+            return this.routeGroup.Number;
         }
         set {
-            this.counter12.Number = value;
+            this.routeGroup.Number = value;
         }
     }
-    public int Counter13 {
+    public int AckedByPersonId {
         get {
-            return this.counter13.Number;
+            return this.ackedByPersonId.Number;
         }
         set {
-            this.counter13.Number = value;
+            this.ackedByPersonId.Number = value;
         }
     }
-    public string Text4 {
+    public string DataText {
         get {
-            return this.text4.Text;
+            return this.dataText.Text;
         }
         set {
-            this.text4.Text = value;
+            this.dataText.Text = value;
         }
     }
-    public DateTime Moment3 {
+    public DateTime AlarmTime {
         get {
-            return new DateTime(this.moment3.Integer, DateTimeKind.Local);
+            return new DateTime(this.alarmTime.Integer, DateTimeKind.Local);
         }
         set {
-            this.moment3.Integer = value.Ticks;
+            this.alarmTime.Integer = value.Ticks;
         }
     }
-    public DateTime Moment4 {
+    public DateTime InactiveTime {
         get {
-            return new DateTime(this.moment4.Integer, DateTimeKind.Local);
+            return new DateTime(this.inactiveTime.Integer, DateTimeKind.Local);
         }
         set {
-            this.moment4.Integer = value.Ticks;
+            this.inactiveTime.Integer = value.Ticks;
         }
     }
-    public DateTime Moment5 {
+    public DateTime AckedTime {
         get {
-            return new DateTime(this.moment5.Integer, DateTimeKind.Local);
+            return new DateTime(this.ackedTime.Integer, DateTimeKind.Local);
         }
         set {
-            this.moment5.Integer = value.Ticks;
+            this.ackedTime.Integer = value.Ticks;
         }
     }
-    public string Text5 {
+    public string EventText {
         get {
-            return this.text5.Text;
+            return this.eventText.Text;
         }
         set {
-            this.text5.Text = value;
+            this.eventText.Text = value;
         }
     }
-    public string Text6 {
+    public string SubUnitName {
         get {
-            return this.text6.Text;
+            return this.subUnitName.Text;
         }
         set {
-            this.text6.Text = value;
+            this.subUnitName.Text = value;
         }
     }
-    public string Text7 {
+    public string RouteGroupName {
         get {
-            return this.text7.Text;
+            return this.routeGroupName.Text;
         }
         set {
-            this.text7.Text = value;
+            this.routeGroupName.Text = value;
         }
     }
-    public string Text8 {
+    public string GeographicalAreaName {
         get {
-            return this.text8.Text;
+            return this.geographicalAreaName.Text;
         }
         set {
-            this.text8.Text = value;
+            this.geographicalAreaName.Text = value;
         }
     }
-    public string Text9 {
+    public string AckedByPersonLastName {
         get {
-            return this.text9.Text;
+            return this.ackedByPersonLastName.Text;
         }
         set {
-            this.text9.Text = value;
+            this.ackedByPersonLastName.Text = value;
         }
     }
-    public string Text10 {
+    public string AckedByPersonFirstName {
         get {
-            return this.text10.Text;
+            return this.ackedByPersonFirstName.Text;
         }
         set {
-            this.text10.Text = value;
+            this.ackedByPersonFirstName.Text = value;
         }
     }
-    public string Text11 {
+    public string ClosedByPersonLastName {
         get {
-            return this.text11.Text;
+            return this.closedByPersonLastName.Text;
         }
         set {
-            this.text11.Text = value;
+            this.closedByPersonLastName.Text = value;
         }
     }
-    public string Text12 {
+    public string ClosedByPersonFirstName {
         get {
-            return this.text12.Text;
+            return this.closedByPersonFirstName.Text;
         }
         set {
-            this.text12.Text = value;
+            this.closedByPersonFirstName.Text = value;
         }
     }
-    public LargeRecord.LargeMode Mode {
+    public EventItemRecord.SystemMode Mode {
         get {
-            return (LargeRecord.LargeMode)this.mode.Number;
+            return (EventItemRecord.SystemMode)this.mode.Number;
         }
         set {
             this.mode.Number = (int)value;
         }
     }
-    public int Counter14 {
+    public int EventType {
         get {
-            return this.counter14.Number;
+            return this.eventType.Number;
         }
         set {
-            this.counter14.Number = value;
+            this.eventType.Number = value;
         }
     }
-    public string Text13 {
+    public string EventTypeName {
         get {
-            return this.text13.Text;
+            return this.eventTypeName.Text;
         }
         set {
-            this.text13.Text = value;
+            this.eventTypeName.Text = value;
         }
     }
-    public string Text14 {
+    public string ClosedText {
         get {
-            return this.text14.Text;
+            return this.closedText.Text;
         }
         set {
-            this.text14.Text = value;
+            this.closedText.Text = value;
         }
     }
-    public string Text15 {
+    public string ActionPlan {
         get {
-            return this.text15.Text;
+            return this.actionPlan.Text;
         }
         set {
-            this.text15.Text = value;
+            this.actionPlan.Text = value;
         }
     }
-    public static LargeRecord Create(ref byte[] data, int offset) {
-        return new LargeRecord(0, 0, 0);
+    public static EventItemRecord Create(ref byte[] data, int offset) {
+        return new EventItemRecord(0, 0, 0);
     }
     public enum PrimaryFlag {
         Bit0, 
@@ -1007,31 +1007,31 @@ internal class LargeRecord : TypedRecordBase {
         Bit19, 
         Bit20
     }
-    public enum LargeMode {
+    public enum SystemMode {
         Default, 
         Fast, 
         Slow
     }
 }
-internal class StageRecord : TypedRecordBase {
-    private IntValue stage = new IntValue();
-    public StageRecord(StageRecord.StageKind stageKind, int tertiary) : base(TypedRecordBase.TypedKind.Stage) {
-        this.CreateSection().Add(ref stage);
-        this.Stage = stageKind;
-        this.Tertiary = tertiary;
+internal class EventQueueCommandRecord : EventQueueRecord {
+    private IntValue command = new IntValue();
+    public EventQueueCommandRecord(EventQueueCommandRecord.CommandKind stageKind, int requestId) : base(EventQueueRecord.TypedKind.Stage) {
+        this.CreateSection().Add(ref command);
+        this.Command = stageKind;
+        this.RequestId = requestId;
     }
-    public StageRecord.StageKind Stage {
+    public EventQueueCommandRecord.CommandKind Command {
         get {
-            return (StageRecord.StageKind)this.stage.Number;
+            return (EventQueueCommandRecord.CommandKind)this.command.Number;
         }
         set {
-            this.stage.Number = (int)value;
+            this.command.Number = (int)value;
         }
     }
-    public static StageRecord Create(ref byte[] data, int offset) {
-        return new StageRecord(StageRecord.StageKind.Step0, 0);
+    public static EventQueueCommandRecord Create(ref byte[] data, int offset) {
+        return new EventQueueCommandRecord(EventQueueCommandRecord.CommandKind.Step0, 0);
     }
-    public enum StageKind {
+    public enum CommandKind {
         Step0, 
         Step1, 
         Step2, 

@@ -376,11 +376,11 @@ internal class SessionChannel :IDisposable {
             }
             requestId=record.RequestId;
         } else if(imsg.Type==RecordType.NOTIFICATION) {
-            TypedRecordBase typed = (TypedRecordBase)imsg;
-            if(typed.Tertiary==0) {
-                typed.Tertiary=RequestIdSequence.NextId;
+            EventQueueRecord typed = (EventQueueRecord)imsg;
+            if(typed.RequestId==0) {
+                typed.RequestId=RequestIdSequence.NextId;
             }
-            requestId=typed.Tertiary;
+            requestId=typed.RequestId;
         } else {
             return false;
         }

@@ -26,83 +26,83 @@ namespace EvvirenServer
             public Client Owner;
         }
 
-        private void HandleEventQueue(Client client, TypedRecordBase request)
+        private void HandleEventQueue(Client client, EventQueueRecord request)
         {
             bool success = true;
             int finals = 1;
-            if (request.Kind == TypedRecordBase.TypedKind.Stage)
+            if (request.Kind == EventQueueRecord.TypedKind.Stage)
             {
-                StageRecord stage = (StageRecord)request;
-                if (stage.Stage == StageRecord.StageKind.GetEvents)
+                EventQueueCommandRecord stage = (EventQueueCommandRecord)request;
+                if (stage.Command == EventQueueCommandRecord.CommandKind.GetEvents)
                 {
                     foreach (EventItem item in data.EventItems)
-                        client.Send(ToRecord(item, request.Tertiary));
+                        client.Send(ToRecord(item, request.RequestId));
                     finals = 2;
                 }
-                else if (stage.Stage == StageRecord.StageKind.Subscribe)
+                else if (stage.Command == EventQueueCommandRecord.CommandKind.Subscribe)
                     client.Subscriptions.Add(EventQueueEvents);
                 else
                     client.Subscriptions.Remove(EventQueueEvents);
             }
-            else if (request.Kind == TypedRecordBase.TypedKind.Sized)
-                success = Act((SizedRecord)request);
+            else if (request.Kind == EventQueueRecord.TypedKind.Sized)
+                success = Act((EventItemActionRecord)request);
             else
                 success = false;
-            Final(client, request.Tertiary, success, finals);
+            Final(client, request.RequestId, success, finals);
         }
 
         /// <summary>
         /// Acts on an event item when its action flags allow it. Reset and (de)activation of an item that a virtual
         /// input raised are asked of the client that owns the input.
         /// </summary>
-        private bool Act(SizedRecord request)
+        private bool Act(EventItemActionRecord request)
         {
-            EventItem item = data.EventItems.FirstOrDefault(x => x.EventId == request.Primary && x.EventItemId == request.Secondary);
+            EventItem item = data.EventItems.FirstOrDefault(x => x.EventId == request.EventId && x.EventItemId == request.EventItemId);
             if (item == null)
                 return false;
             ActionAuthorities needed;
-            switch (request.Slot)
+            switch (request.Action)
             {
-                case SizedRecord.SlotKind.Reset: needed = ActionAuthorities.eAa_Reset; break;
-                case SizedRecord.SlotKind.Acknowledge: needed = ActionAuthorities.eAa_Ack; break;
-                case SizedRecord.SlotKind.Silence: needed = ActionAuthorities.eAa_SirenSilence; break;
-                case SizedRecord.SlotKind.Terminate: needed = ActionAuthorities.eAa_SirenTerminate; break;
-                case SizedRecord.SlotKind.Delete: needed = ActionAuthorities.eAa_DeleteInactive; break;
+                case EventItemActionRecord.ActionKind.Reset: needed = ActionAuthorities.eAa_Reset; break;
+                case EventItemActionRecord.ActionKind.Acknowledge: needed = ActionAuthorities.eAa_Ack; break;
+                case EventItemActionRecord.ActionKind.Silence: needed = ActionAuthorities.eAa_SirenSilence; break;
+                case EventItemActionRecord.ActionKind.Terminate: needed = ActionAuthorities.eAa_SirenTerminate; break;
+                case EventItemActionRecord.ActionKind.Delete: needed = ActionAuthorities.eAa_DeleteInactive; break;
                 default: needed = ActionAuthorities.eAa_SectCtrl; break;
             }
             if ((item.ActionFlags & (1 << (int)needed)) == 0)
                 return false;
             VirtualInput input = inputs.FirstOrDefault(x => x.Idx == item.InputIdx);
-            switch (request.Slot)
+            switch (request.Action)
             {
-                case SizedRecord.SlotKind.Reset:
-                    if (Has(item, EventStatuses.eEs_ResetTextMandatory) && string.IsNullOrEmpty(request.Caption))
+                case EventItemActionRecord.ActionKind.Reset:
+                    if (Has(item, EventStatuses.eEs_ResetTextMandatory) && string.IsNullOrEmpty(request.Text))
                         return false;
                     if (input != null)
-                        return AskOwner(input, VirtualSystemActions.VirtualAction_ResetRequest, request.Caption);
+                        return AskOwner(input, VirtualSystemActions.VirtualAction_ResetRequest, request.Text);
                     item.ClosedTime = DateTime.Now;
-                    item.ClosedText = request.Caption;
+                    item.ClosedText = request.Text;
                     Deactivate(item);
                     break;
-                case SizedRecord.SlotKind.Acknowledge:
+                case EventItemActionRecord.ActionKind.Acknowledge:
                     item.EventFlags |= 1 << (int)EventStatuses.eEs_Acked;
                     item.AckedTime = DateTime.Now;
                     break;
-                case SizedRecord.SlotKind.Silence:
+                case EventItemActionRecord.ActionKind.Silence:
                     item.ActionFlags &= ~(int)EventActionFlags.SirenSilence;
                     break;
-                case SizedRecord.SlotKind.Terminate:
+                case EventItemActionRecord.ActionKind.Terminate:
                     item.ActionFlags &= ~(int)EventActionFlags.SirenTerminate;
                     break;
-                case SizedRecord.SlotKind.Delete:
+                case EventItemActionRecord.ActionKind.Delete:
                     if (Has(item, EventStatuses.eEs_Alert))
                         return false;
                     data.EventItems.Remove(item);
                     return true;
                 default:
-                    bool active = request.Slot == SizedRecord.SlotKind.Activate;
+                    bool active = request.Action == EventItemActionRecord.ActionKind.Activate;
                     if (input != null)
-                        return AskOwner(input, active ? VirtualSystemActions.VirtualAction_SetActive : VirtualSystemActions.VirtualAction_SetPassive, request.Caption);
+                        return AskOwner(input, active ? VirtualSystemActions.VirtualAction_SetActive : VirtualSystemActions.VirtualAction_SetPassive, request.Text);
                     if (active)
                         item.EventFlags = (item.EventFlags | (1 << (int)EventStatuses.eEs_Alert)) & ~(1 << (int)EventStatuses.eEs_Inactive);
                     else
@@ -135,23 +135,23 @@ namespace EvvirenServer
             return true;
         }
 
-        private static LargeRecord ToRecord(EventItem item, int requestId)
+        private static EventItemRecord ToRecord(EventItem item, int requestId)
         {
-            LargeRecord record = new LargeRecord(item.EventId, item.EventItemId, requestId);
-            record.Counter8 = item.Event;
-            record.Text5 = item.EventText;
-            record.Counter1 = item.UnitId;
-            record.Text1 = item.UnitName;
-            record.Counter5 = item.Priority;
+            EventItemRecord record = new EventItemRecord(item.EventId, item.EventItemId, requestId);
+            record.Event = item.Event;
+            record.EventText = item.EventText;
+            record.Unit = item.UnitId;
+            record.UnitName = item.UnitName;
+            record.Priority = item.Priority;
             record.PrimaryFlags = item.ActionFlags;
             record.SecondaryFlags = item.EventFlags;
-            record.Moment3 = item.AlarmTime;
-            record.Moment1 = item.AlarmTime;
-            record.Moment5 = item.AckedTime;
-            record.Moment2 = item.ClosedTime;
-            record.Text14 = item.ClosedText;
-            record.Counter11 = item.InputIdx;
-            record.Mode = item.InputIdx >= 0 ? (LargeRecord.LargeMode)SystemTypes.eSt_Virtual : (LargeRecord.LargeMode)SystemTypes.eSt_Localnet;
+            record.AlarmTime = item.AlarmTime;
+            record.OpenedTime = item.AlarmTime;
+            record.AckedTime = item.AckedTime;
+            record.ClosedTime = item.ClosedTime;
+            record.ClosedText = item.ClosedText;
+            record.SubUnit = item.InputIdx;
+            record.Mode = item.InputIdx >= 0 ? (EventItemRecord.SystemMode)SystemTypes.eSt_Virtual : (EventItemRecord.SystemMode)SystemTypes.eSt_Localnet;
             return record;
         }
 

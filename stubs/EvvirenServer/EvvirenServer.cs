@@ -136,7 +136,7 @@ namespace EvvirenServer
                     HandleDevices(client, (Record)request);
                     break;
                 case RecordFile.RecordType.TypedRecord:
-                    HandleEventQueue(client, (TypedRecordBase)request);
+                    HandleEventQueue(client, (EventQueueRecord)request);
                     break;
             }
         }

@@ -22,7 +22,7 @@ namespace EvnoTro.Tests
                 person, batch, access, new EvvirenResponse(EvvirenResponse.ResponseStatus.Done),
                 new ReservationRecord(4) { Identifier = "bokning-1" }, new EventSequenceRecord(5) { Text1 = "händelse" },
                 new VirtualSystemRecord(6, VirtualSystemRecord.EventSource.Remote) { Name = "ingång" }, new TimedRecord(7),
-                new ControlChannelRecord(1, 2, "kanal"), new ExtendedKindRecord(Codes.ItemKind.ControlChannel, 0, 5), new CtlChannelItemRecord(1, 2, "styrkanal"), new LargeRecord(1, 2, 3) { Text5 = "larm" },
+                new ControlChannelRecord(1, 2, "kanal"), new ExtendedKindRecord(Codes.ItemKind.ControlChannel, 0, 5), new CtlChannelItemRecord(1, 2, "styrkanal"), new EventItemRecord(1, 2, 3) { EventText = "larm" },
                 new SettingsBlock(), new SettingRecord { Label = "x" }, new RawBlock { Data = new byte[] { 1, 2 } },
             };
             foreach (var record in records)
