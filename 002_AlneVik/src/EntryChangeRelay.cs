@@ -6,7 +6,7 @@ internal class EntryChangeRelay
 
     public EntryChangeRelay()
     {
-        RecordFile.RecordLoaded += new RecordFile.RecordHandler(OnRecordLoaded);
+        RecordFile.ObjectLoaded += new RecordFile.ObjectLoadedHandler(OnRecordLoaded);
     }
 
     private void OnRecordLoaded(object sender, SerializedObject record)

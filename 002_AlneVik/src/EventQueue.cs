@@ -157,7 +157,7 @@ internal class EventQueue : IEvvirenEventQueue
         switch (eMessage.Type)
         {
 
-            case RecordFile.RecordType.TypedRecord:
+            case RecordFile.RecordType.EventQueue:
                 {
                     switch ((eMessage as EventQueueRecord).Kind)
                     {

@@ -220,12 +220,12 @@ namespace AlneVik {
 
                     break;
                 }
-                case RecordFile.RecordType.Record2:
+                case RecordFile.RecordType.CardAccess:
                 {
-                    CardAccessRecord record2 = (CardAccessRecord)tmpMsg;
+                    CardAccessRecord cardAccess = (CardAccessRecord)tmpMsg;
                     var tmp = stsSystemHdlr;
                     if (tmp != null) {
-                        tmp(this, record2);
+                        tmp(this, cardAccess);
                     }
 
                     break;

@@ -932,9 +932,9 @@ internal class DetailedRecord : SerializedObject
 }
 internal class RecordFile : System.ICloneable
 {
-    public delegate void RecordHandler(object p0, SerializedObject p1);
-    public delegate void SecondaryRecordHandler(object p0, RecordBase p1);
-    public delegate void TertiaryRecordHandler(object p0, EvvirenMessage p1);
+    public delegate void ObjectLoadedHandler(object sender, SerializedObject record);
+    public delegate void RecordBaseLoadedHandler(object sender, RecordBase record);
+    public delegate void MessageLoadedHandler(object sender, EvvirenMessage message);
 
     public enum RecordType
     {
@@ -977,13 +977,13 @@ internal class RecordFile : System.ICloneable
         HEADER = 10,
         Item = 11,
         ERRCOMP = 11,
-        Record2 = 12,
+        CardAccess = 12,
         CommandClass_CardApplicationAccess = 12,
         CLIENT = 12,
         Record = 13,
         Notification = 13,
         ERR = 13,
-        TypedRecord = 14,
+        EventQueue = 14,
         NOTIFICATION = 14,
         Raw = 14,
         Node = 16,
@@ -992,11 +992,11 @@ internal class RecordFile : System.ICloneable
         State = 20,
     }
 
-    public static event RecordHandler RecordLoaded;
+    public static event ObjectLoadedHandler ObjectLoaded;
 
-    public static event SecondaryRecordHandler SecondaryRecordLoaded;
+    public static event RecordBaseLoadedHandler RecordBaseLoaded;
 
-    public static event TertiaryRecordHandler TertiaryRecordLoaded;
+    public static event MessageLoadedHandler MessageLoaded;
 
     public object Clone()
     {
@@ -1041,43 +1041,43 @@ internal class RecordFile : System.ICloneable
         recordType = (RecordType) (int) typeCode;
         switch (recordType)
         {
-            case RecordType.Type3:
+            case RecordType.Object:
                 result = SerializedObject.Load(ref data, 8);
                 break;
             case RecordType.Type6:
                 result = RecordBase.ReadRecord(ref data, 8);
                 break;
-            case RecordType.Type7:
+            case RecordType.Message:
                 result = EvvirenMessage.Deserialize(ref data, 8);
                 break;
-            case RecordType.Type9:
+            case RecordType.Entity:
                 result = Entity.Deserialize(ref data, 8);
                 break;
-            case RecordType.Type10:
+            case RecordType.Header:
                 result = HeaderRecord.Read(ref data, 8);
                 break;
-            case RecordType.Type11:
+            case RecordType.Item:
                 result = Item.Deserialize(ref data, 8);
                 break;
-            case RecordType.Type12:
+            case RecordType.CardAccess:
                 result = CardAccessRecord.Read(ref data, 8);
                 break;
-            case RecordType.Type13:
+            case RecordType.Record:
                 result = Record.Deserialize(ref data, 8);
                 break;
-            case RecordType.Type14:
+            case RecordType.EventQueue:
                 result = EventQueueRecord.Read(ref data, 8);
                 break;
             case RecordType.Type15:
                 result = PolymorphicRecord.Deserialize(ref data, 8);
                 break;
-            case RecordType.Type16:
+            case RecordType.Node:
                 result = Node.Deserialize(ref data, 8);
                 break;
-            case RecordType.Type18:
+            case RecordType.RawBlock:
                 result = RawBlock.Load(ref data, 8);
                 break;
-            case RecordType.Type20:
+            case RecordType.State:
                 result = StateRecord.Load(ref data, 8);
                 break;
         }
@@ -1099,22 +1099,22 @@ internal class RecordFile : System.ICloneable
             }
             switch (recordType)
             {
-                case RecordType.Type3:
-                    if (RecordLoaded != null)
+                case RecordType.Object:
+                    if (ObjectLoaded != null)
                     {
-                        RecordLoaded(null, (SerializedObject) result);
+                        ObjectLoaded(null, (SerializedObject) result);
                     }
                     break;
                 case RecordType.Type6:
-                    if (SecondaryRecordLoaded != null)
+                    if (RecordBaseLoaded != null)
                     {
-                        SecondaryRecordLoaded(null, (RecordBase) result);
+                        RecordBaseLoaded(null, (RecordBase) result);
                     }
                     break;
-                case RecordType.Type7:
-                    if (TertiaryRecordLoaded != null)
+                case RecordType.Message:
+                    if (MessageLoaded != null)
                     {
-                        TertiaryRecordLoaded(null, (EvvirenMessage) result);
+                        MessageLoaded(null, (EvvirenMessage) result);
                     }
                     break;
             }

@@ -299,7 +299,7 @@ internal class TimedRecord : CardAccessRecord {
 internal class CardAccessRecord : RecordFile {
     private IntValue kind = new IntValue();
     private IntValue version = new IntValue();
-    public CardAccessRecord(CardAccessRecord.RecordKind recordKind) : base(RecordFile.RecordType.Record2) {
+    public CardAccessRecord(CardAccessRecord.RecordKind recordKind) : base(RecordFile.RecordType.CardAccess) {
         FieldList fields = this.CreateSection();
         this.Kind = recordKind;
         fields.Add(ref kind);
@@ -523,7 +523,7 @@ internal class EventQueueRecord : RecordFile {
     private IntValue requestId = new IntValue();
     private IntValue eventId = new IntValue();
     private IntValue eventItemId = new IntValue();
-    public EventQueueRecord(EventQueueRecord.TypedKind typedKind) : base(RecordFile.RecordType.TypedRecord) {
+    public EventQueueRecord(EventQueueRecord.TypedKind typedKind) : base(RecordFile.RecordType.EventQueue) {
         FieldList fields = this.CreateSection();
         this.Kind = typedKind;
         fields.Add(ref kind);

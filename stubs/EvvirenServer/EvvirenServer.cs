@@ -129,13 +129,13 @@ namespace EvvirenServer
                 case RecordFile.RecordType.Item:
                     HandleVirtualSystem(client, (Item)request);
                     break;
-                case RecordFile.RecordType.Record2:
+                case RecordFile.RecordType.CardAccess:
                     HandleCardEvents(client, (CardAccessRecord)request);
                     break;
                 case RecordFile.RecordType.Record:
                     HandleDevices(client, (Record)request);
                     break;
-                case RecordFile.RecordType.TypedRecord:
+                case RecordFile.RecordType.EventQueue:
                     HandleEventQueue(client, (EventQueueRecord)request);
                     break;
             }
