@@ -8,7 +8,7 @@ namespace AlneVik {
         public delegate void SessionConnectedHandler(object sender, bool Connected);
         public delegate void HeartBeatHandler(object sender, IEvvirenHeartBeat HeartBeat);
         internal delegate void PersonalRegistryHandler(object sender, EvvirenMessage msg);
-        internal delegate void stsSystemHandler(object sender, RecordFile msg);
+        internal delegate void SystemStatusHandler(object sender, RecordFile msg);
 
         private TcpConnection evvirenConn;
         private EvvirenPersonRegistry _PersonRegistry;
@@ -25,7 +25,7 @@ namespace AlneVik {
         private SessionConnectedHandler ConnectedHdlr = null;
         private HeartBeatHandler HeartBeatHdlr = null;
         private PersonalRegistryHandler PersonalRegistryHdlr = null;
-        private stsSystemHandler stsSystemHdlr = null;
+        private SystemStatusHandler SystemStatusHdlr = null;
         private Dispatcher mainThreadDispatcher = System.Windows.Threading.Dispatcher.CurrentDispatcher;
         private int ServerCompareMode;
         private string _ServerVersion;
@@ -38,7 +38,7 @@ namespace AlneVik {
         public event SessionConnectedHandler ConnectionHandler { add => ConnectedHdlr += value; remove => ConnectedHdlr -= value; }
         public event HeartBeatHandler OnHeartBeat { add => HeartBeatHdlr += value; remove => HeartBeatHdlr -= value; }
         internal event PersonalRegistryHandler PersonalRegistryEvent { add => PersonalRegistryHdlr += value; remove => PersonalRegistryHdlr -= value; }
-        internal event stsSystemHandler SystemStatusEvent { add => stsSystemHdlr += value; remove => stsSystemHdlr -= value; }
+        internal event SystemStatusHandler SystemStatusEvent { add => SystemStatusHdlr += value; remove => SystemStatusHdlr -= value; }
     #region IDisposable Support
         private void Dispose(Boolean disposing)
         {
@@ -164,7 +164,7 @@ namespace AlneVik {
                         case SerializedObject.ObjectKind.Mode:
                         {
                             ModeEntry modeEntry = (ModeEntry)tmpMsg;
-                            var tmp = stsSystemHdlr;
+                            var tmp = SystemStatusHdlr;
                             if (tmp != null) {
                                 tmp(this, modeEntry);
                             }
@@ -178,7 +178,7 @@ namespace AlneVik {
                         }
                         case SerializedObject.ObjectKind.Status:
                         {
-                            var tmp = stsSystemHdlr;
+                            var tmp = SystemStatusHdlr;
                             if (tmp != null) {
                                 tmp(this, tmpMsg);
                             }
@@ -203,7 +203,7 @@ namespace AlneVik {
                 case RecordFile.RecordType.Item:
                 {
                     Item item = (Item)tmpMsg;
-                    var tmp = stsSystemHdlr;
+                    var tmp = SystemStatusHdlr;
                     if (tmp != null) {
                         tmp(this, item);
                     }
@@ -213,7 +213,7 @@ namespace AlneVik {
                 case RecordFile.RecordType.Header:
                 {
                     HeaderRecord header = (HeaderRecord)tmpMsg;
-                    var tmp = stsSystemHdlr;
+                    var tmp = SystemStatusHdlr;
                     if (tmp != null) {
                         tmp(this, header);
                     }
@@ -223,7 +223,7 @@ namespace AlneVik {
                 case RecordFile.RecordType.CardAccess:
                 {
                     CardAccessRecord cardAccess = (CardAccessRecord)tmpMsg;
-                    var tmp = stsSystemHdlr;
+                    var tmp = SystemStatusHdlr;
                     if (tmp != null) {
                         tmp(this, cardAccess);
                     }
@@ -233,7 +233,7 @@ namespace AlneVik {
                 case RecordFile.RecordType.Entity:
                 {
                     Entity entity = (Entity)tmpMsg;
-                    var tmp = stsSystemHdlr;
+                    var tmp = SystemStatusHdlr;
                     if (tmp != null) {
                         tmp(this, entity);
                     }
@@ -243,7 +243,7 @@ namespace AlneVik {
                 case RecordFile.RecordType.Record:
                 {
                     Record record = (Record)tmpMsg;
-                    var tmp = stsSystemHdlr;
+                    var tmp = SystemStatusHdlr;
                     if (tmp != null) {
                         tmp(this, record);
                     }
@@ -252,7 +252,7 @@ namespace AlneVik {
                 }
                 case RecordFile.RecordType.Raw:
                 {
-                    var tmp = stsSystemHdlr;
+                    var tmp = SystemStatusHdlr;
                     if (tmp != null) {
                         tmp(this, tmpMsg);
                     }

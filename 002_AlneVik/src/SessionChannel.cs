@@ -138,7 +138,7 @@ internal class SessionChannel :IDisposable {
     public SessionChannel( AlneVik.EvvirenSession sourceSession,bool restrictByTaskNr=false) {
         pendingMessages = new Queue<RecordFile>();
         session = sourceSession;
-        session.SystemStatusEvent+=new AlneVik.EvvirenSession.stsSystemHandler(asyncMessageHandler);
+        session.SystemStatusEvent+=new AlneVik.EvvirenSession.SystemStatusHandler(asyncMessageHandler);
         responseEvent = new AutoResetEvent(false);
         if(restrictByTaskNr) {
             requestId=-2;
@@ -169,7 +169,7 @@ internal class SessionChannel :IDisposable {
     }
     private void _ReleaseResources() {
         if(session!=null) {
-            session.SystemStatusEvent -= new AlneVik.EvvirenSession.stsSystemHandler(asyncMessageHandler);
+            session.SystemStatusEvent -= new AlneVik.EvvirenSession.SystemStatusHandler(asyncMessageHandler);
         }
     }
     /// <summary>
