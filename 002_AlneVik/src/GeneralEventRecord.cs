@@ -5,27 +5,27 @@ class GeneralEventRecord : IGeneralEvent
 {
     public GeneralEventRecord(EventSequenceRecord answer)
     {
-        this.Data = answer.Counter7;
-        this.DataText = answer.Text4;
-        this.Event = answer.Counter4;
-        this.EventText = answer.Text1;
-        this.Extra = answer.Counter9;
-        this.LogNumber = answer.Counter1;
-        this.LogTime = answer.Moment1;
-        this.PersonID = answer.Counter11;
-        this.PersonLastName = answer.Text7;
-        this.PersonName = answer.Text6;
-        this.PersonRemark = answer.Text8;
-        this.Prio = answer.Counter10;
-        this.ReportGroup = answer.Counter8;
-        this.ReportGroupText = answer.Text5;
-        this.Revert = answer.Flag;
-        this.SubUnit = answer.Counter6;
-        this.SubUnitText = answer.Text3;
-        this.SystemID = answer.Counter2;
-        this.Type = answer.Counter3;
-        this.Unit = answer.Counter5;
-        this.UnitText = answer.Text2;
+        this.Data = answer.Data;
+        this.DataText = answer.DataText;
+        this.Event = answer.Event;
+        this.EventText = answer.EventText;
+        this.Extra = answer.Extra;
+        this.LogNumber = answer.LogNumber;
+        this.LogTime = answer.LogTime;
+        this.PersonID = answer.PersonId;
+        this.PersonLastName = answer.PersonLastName;
+        this.PersonName = answer.PersonName;
+        this.PersonRemark = answer.PersonRemark;
+        this.Prio = answer.Prio;
+        this.ReportGroup = answer.ReportGroup;
+        this.ReportGroupText = answer.ReportGroupText;
+        this.Revert = answer.Revert;
+        this.SubUnit = answer.SubUnit;
+        this.SubUnitText = answer.SubUnitText;
+        this.SystemID = answer.SystemId;
+        this.Type = answer.LogType;
+        this.Unit = answer.Unit;
+        this.UnitText = answer.UnitText;
     }
 
     #region IGeneralEvent Members

@@ -1045,220 +1045,220 @@ internal class EventQueueCommandRecord : EventQueueRecord {
     }
 }
 internal class EventSequenceRecord : HeaderRecord {
-    private IntValue counter1 = new IntValue();
-    private LongValue moment1 = new LongValue();
-    private IntValue counter2 = new IntValue();
-    private IntValue counter3 = new IntValue();
-    private IntValue counter4 = new IntValue();
-    private StringValue text1 = new StringValue();
-    private BoolValue flag = new BoolValue();
-    private IntValue counter5 = new IntValue();
-    private StringValue text2 = new StringValue();
-    private IntValue counter6 = new IntValue();
-    private StringValue text3 = new StringValue();
-    private IntValue counter7 = new IntValue();
-    private StringValue text4 = new StringValue();
-    private IntValue counter8 = new IntValue();
-    private StringValue text5 = new StringValue();
-    private IntValue counter9 = new IntValue();
-    private IntValue counter10 = new IntValue();
-    private StringValue text6 = new StringValue();
-    private StringValue text7 = new StringValue();
-    private StringValue text8 = new StringValue();
-    private IntValue counter11 = new IntValue();
+    private IntValue logNumber = new IntValue();
+    private LongValue logTime = new LongValue();
+    private IntValue systemId = new IntValue();
+    private IntValue logType = new IntValue();
+    private IntValue eventNumber = new IntValue();
+    private StringValue eventText = new StringValue();
+    private BoolValue revert = new BoolValue();
+    private IntValue unit = new IntValue();
+    private StringValue unitText = new StringValue();
+    private IntValue subUnit = new IntValue();
+    private StringValue subUnitText = new StringValue();
+    private IntValue data = new IntValue();
+    private StringValue dataText = new StringValue();
+    private IntValue reportGroup = new IntValue();
+    private StringValue reportGroupText = new StringValue();
+    private IntValue extra = new IntValue();
+    private IntValue prio = new IntValue();
+    private StringValue personName = new StringValue();
+    private StringValue personLastName = new StringValue();
+    private StringValue personRemark = new StringValue();
+    private IntValue personId = new IntValue();
     private StringValue text9 = new StringValue();
     public EventSequenceRecord(int version) : base(HeaderRecord.HeaderKind.Table) {
         FieldList fields = this.CreateSection();
-        fields.Add(ref counter1);
-        fields.Add(ref moment1);
-        fields.Add(ref counter2);
-        fields.Add(ref counter3);
-        fields.Add(ref counter4);
-        fields.Add(ref text1);
-        fields.Add(ref flag);
-        fields.Add(ref counter5);
-        fields.Add(ref text2);
-        fields.Add(ref counter6);
-        fields.Add(ref text3);
-        fields.Add(ref counter7);
-        fields.Add(ref text4);
-        fields.Add(ref counter8);
-        fields.Add(ref text5);
-        fields.Add(ref counter9);
-        fields.Add(ref counter10);
-        fields.Add(ref text6);
-        fields.Add(ref text7);
-        fields.Add(ref text8);
-        fields.Add(ref counter11);
+        fields.Add(ref logNumber);
+        fields.Add(ref logTime);
+        fields.Add(ref systemId);
+        fields.Add(ref logType);
+        fields.Add(ref eventNumber);
+        fields.Add(ref eventText);
+        fields.Add(ref revert);
+        fields.Add(ref unit);
+        fields.Add(ref unitText);
+        fields.Add(ref subUnit);
+        fields.Add(ref subUnitText);
+        fields.Add(ref data);
+        fields.Add(ref dataText);
+        fields.Add(ref reportGroup);
+        fields.Add(ref reportGroupText);
+        fields.Add(ref extra);
+        fields.Add(ref prio);
+        fields.Add(ref personName);
+        fields.Add(ref personLastName);
+        fields.Add(ref personRemark);
+        fields.Add(ref personId);
         fields.Add(ref text9);
         this.Version = version;
     }
-    public int Counter1 {
+    public int LogNumber {
         get {
-            return this.counter1.Number;
+            return this.logNumber.Number;
         }
         set {
-            this.counter1.Number = value;
+            this.logNumber.Number = value;
         }
     }
-    public DateTime Moment1 {
+    public DateTime LogTime {
         get {
-            return new DateTime(this.moment1.Integer, DateTimeKind.Local);
+            return new DateTime(this.logTime.Integer, DateTimeKind.Local);
         }
         set {
-            this.moment1.Integer = value.Ticks;
+            this.logTime.Integer = value.Ticks;
         }
     }
-    public int Counter2 {
+    public int SystemId {
         get {
-            return this.counter2.Number;
+            return this.systemId.Number;
         }
         set {
-            this.counter2.Number = value;
+            this.systemId.Number = value;
         }
     }
-    public int Counter3 {
+    public int LogType {
         get {
-            return this.counter3.Number;
+            return this.logType.Number;
         }
         set {
-            this.counter3.Number = value;
+            this.logType.Number = value;
         }
     }
-    public int Counter4 {
+    public int Event {
         get {
-            return this.counter4.Number;
+            return this.eventNumber.Number;
         }
         set {
-            this.counter4.Number = value;
+            this.eventNumber.Number = value;
         }
     }
-    public string Text1 {
+    public string EventText {
         get {
-            return this.text1.Text;
+            return this.eventText.Text;
         }
         set {
-            this.text1.Text = value;
+            this.eventText.Text = value;
         }
     }
-    public bool Flag {
+    public bool Revert {
         get {
-            return this.flag.Flag;
+            return this.revert.Flag;
         }
         set {
-            this.flag.Flag = value;
+            this.revert.Flag = value;
         }
     }
-    public int Counter5 {
+    public int Unit {
         get {
-            return this.counter5.Number;
+            return this.unit.Number;
         }
         set {
-            this.counter5.Number = value;
+            this.unit.Number = value;
         }
     }
-    public string Text2 {
+    public string UnitText {
         get {
-            return this.text2.Text;
+            return this.unitText.Text;
         }
         set {
-            this.text2.Text = value;
+            this.unitText.Text = value;
         }
     }
-    public int Counter6 {
+    public int SubUnit {
         get {
-            return this.counter6.Number;
+            return this.subUnit.Number;
         }
         set {
-            this.counter6.Number = value;
+            this.subUnit.Number = value;
         }
     }
-    public string Text3 {
+    public string SubUnitText {
         get {
-            return this.text3.Text;
+            return this.subUnitText.Text;
         }
         set {
-            this.text3.Text = value;
+            this.subUnitText.Text = value;
         }
     }
-    public int Counter7 {
+    public int Data {
         get {
-            return this.counter7.Number;
+            return this.data.Number;
         }
         set {
-            this.counter7.Number = value;
+            this.data.Number = value;
         }
     }
-    public string Text4 {
+    public string DataText {
         get {
-            return this.text4.Text;
+            return this.dataText.Text;
         }
         set {
-            this.text4.Text = value;
+            this.dataText.Text = value;
         }
     }
-    public int Counter8 {
+    public int ReportGroup {
         get {
-            return this.counter8.Number;
+            return this.reportGroup.Number;
         }
         set {
-            this.counter8.Number = value;
+            this.reportGroup.Number = value;
         }
     }
-    public string Text5 {
+    public string ReportGroupText {
         get {
-            return this.text5.Text;
+            return this.reportGroupText.Text;
         }
         set {
-            this.text5.Text = value;
+            this.reportGroupText.Text = value;
         }
     }
-    public int Counter9 {
+    public int Extra {
         get {
-            return this.counter9.Number;
+            return this.extra.Number;
         }
         set {
-            this.counter9.Number = value;
+            this.extra.Number = value;
         }
     }
-    public int Counter10 {
+    public int Prio {
         get {
-            return this.counter10.Number;
+            return this.prio.Number;
         }
         set {
-            this.counter10.Number = value;
+            this.prio.Number = value;
         }
     }
-    public string Text6 {
+    public string PersonName {
         get {
-            return this.text6.Text;
+            return this.personName.Text;
         }
         set {
-            this.text6.Text = value;
+            this.personName.Text = value;
         }
     }
-    public string Text7 {
+    public string PersonLastName {
         get {
-            return this.text7.Text;
+            return this.personLastName.Text;
         }
         set {
-            this.text7.Text = value;
+            this.personLastName.Text = value;
         }
     }
-    public string Text8 {
+    public string PersonRemark {
         get {
-            return this.text8.Text;
+            return this.personRemark.Text;
         }
         set {
-            this.text8.Text = value;
+            this.personRemark.Text = value;
         }
     }
-    public int Counter11 {
+    public int PersonId {
         get {
-            return this.counter11.Number;
+            return this.personId.Number;
         }
         set {
-            this.counter11.Number = value;
+            this.personId.Number = value;
         }
     }
     public string Text9 {

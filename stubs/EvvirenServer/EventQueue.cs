@@ -171,12 +171,12 @@ namespace EvvirenServer
         private void GeneralEvent(Client client, int unitId, string text)
         {
             EventSequenceRecord record = new EventSequenceRecord(0);
-            record.Counter1 = ++logNumber;
-            record.Moment1 = DateTime.Now;
-            record.Text1 = text;
-            record.Counter5 = unitId;
-            record.Text2 = UnitName(unitId);
-            record.Text6 = client.Identifier;
+            record.LogNumber = ++logNumber;
+            record.LogTime = DateTime.Now;
+            record.EventText = text;
+            record.Unit = unitId;
+            record.UnitText = UnitName(unitId);
+            record.PersonName = client.Identifier;
             Publish(GeneralEvents, record);
         }
 
