@@ -10,14 +10,14 @@ internal class CardEventRecord : ICardEvent
     private int subUnit;
     private int unit;
 
-    public CardEventRecord(TimedRecord message)
+    public CardEventRecord(CardAccessEventRecord message)
     {
-        Identifier = message.Title;
-        LogTime = message.Timestamp;
-        Operation = message.Summary;
-        Sequence = message.Count;
-        SubUnit = message.Flags;
-        Unit = message.Code;
+        Identifier = message.Identifier;
+        LogTime = message.LogTime;
+        Operation = message.Operation;
+        Sequence = message.Sequence;
+        SubUnit = message.SubUnit;
+        Unit = message.Unit;
     }
 
     public override string ToString()

@@ -41,8 +41,8 @@ class EvvirenSubscriptionHub : IEvvirenSubscriptions
     {
         createClientMessageManager();
 
-        ShortRecord cmd = new ShortRecord(RequestIdSequence.NextId);
-        cmd.Mode = ShortRecord.ShortMode.SubscriptionCommand_SaveRequest;
+        GeneralEventCommandRecord cmd = new GeneralEventCommandRecord(RequestIdSequence.NextId);
+        cmd.Command = GeneralEventCommandRecord.CommandKind.SubscriptionCommand_SaveRequest;
         if (!addMessageToSend(cmd))
             throw new AlneVikException(LastErrorCode);
 
@@ -52,8 +52,8 @@ class EvvirenSubscriptionHub : IEvvirenSubscriptions
 
     public void StopGeneralEventsSubscription()
     {
-        ShortRecord cmd = new ShortRecord(RequestIdSequence.NextId);
-        cmd.Mode = ShortRecord.ShortMode.SubscriptionCommand_RestoreCurrentRequest;
+        GeneralEventCommandRecord cmd = new GeneralEventCommandRecord(RequestIdSequence.NextId);
+        cmd.Command = GeneralEventCommandRecord.CommandKind.SubscriptionCommand_RestoreCurrentRequest;
         if (!addMessageToSend(cmd))
             throw new AlneVikException(LastErrorCode);
         
@@ -71,8 +71,8 @@ class EvvirenSubscriptionHub : IEvvirenSubscriptions
     {
         createClientMessageManager();
 
-        ChunkRecord cmd = new ChunkRecord(RequestIdSequence.NextId);
-        cmd.Phase = ChunkRecord.ChunkPhase.CardAccessMsgType_SubscribeSince;
+        CardAccessCommandRecord cmd = new CardAccessCommandRecord(RequestIdSequence.NextId);
+        cmd.Command = CardAccessCommandRecord.CommandKind.CardAccessMsgType_SubscribeSince;
         bSubsCardEvts = true;
         if (!addMessageToSend(cmd))
             throw new AlneVikException(LastErrorCode);
@@ -82,10 +82,10 @@ class EvvirenSubscriptionHub : IEvvirenSubscriptions
     {
         createClientMessageManager();
 
-        ChunkRecord cmd = new ChunkRecord(RequestIdSequence.NextId);
-        cmd.Phase = ChunkRecord.ChunkPhase.CardAccessMsgType_QueryBetweenDates;
-        cmd.StartTime = dtFrom;
-        cmd.EndTime = dtTo;
+        CardAccessCommandRecord cmd = new CardAccessCommandRecord(RequestIdSequence.NextId);
+        cmd.Command = CardAccessCommandRecord.CommandKind.CardAccessMsgType_QueryBetweenDates;
+        cmd.FromTime = dtFrom;
+        cmd.ToTime = dtTo;
         bSubsCardEvts = true;
         if (!addMessageToSend(cmd))
             throw new AlneVikException(LastErrorCode);
@@ -95,10 +95,10 @@ class EvvirenSubscriptionHub : IEvvirenSubscriptions
     {
         createClientMessageManager();
 
-        ChunkRecord cmd = new ChunkRecord(RequestIdSequence.NextId);
-        cmd.Phase = ChunkRecord.ChunkPhase.CardAccessMsgType_QueryBetweenSeq;
-        cmd.FirstValue = from;
-        cmd.SecondValue = to;
+        CardAccessCommandRecord cmd = new CardAccessCommandRecord(RequestIdSequence.NextId);
+        cmd.Command = CardAccessCommandRecord.CommandKind.CardAccessMsgType_QueryBetweenSeq;
+        cmd.FromSequence = from;
+        cmd.ToSequence = to;
         bSubsCardEvts = true;
         if (!addMessageToSend(cmd))
             throw new AlneVikException(LastErrorCode);
@@ -106,8 +106,8 @@ class EvvirenSubscriptionHub : IEvvirenSubscriptions
 
     public void StopCardEventsSubscription()
     {
-        ChunkRecord cmd = new ChunkRecord(RequestIdSequence.NextId);
-        cmd.Phase = ChunkRecord.ChunkPhase.CardAccessMsgType_UnsubscribeCardEvents;
+        CardAccessCommandRecord cmd = new CardAccessCommandRecord(RequestIdSequence.NextId);
+        cmd.Command = CardAccessCommandRecord.CommandKind.CardAccessMsgType_UnsubscribeCardEvents;
         if (!addMessageToSend(cmd))
             throw new AlneVikException(LastErrorCode);
         
@@ -197,7 +197,7 @@ class EvvirenSubscriptionHub : IEvvirenSubscriptions
 
                     if (ceaa.Kind == CardAccessRecord.RecordKind.CardAccessMsgType_SubscribeReceivedCardEvents)
                     {
-                        TimedRecord sme = (TimedRecord)ceaa;
+                        CardAccessEventRecord sme = (CardAccessEventRecord)ceaa;
                         handleCardEvents(sme);
                         return;
                     }
@@ -281,7 +281,7 @@ class EvvirenSubscriptionHub : IEvvirenSubscriptions
         doSubscribeWithMessage(evt);
     }
 
-    void handleCardEvents(TimedRecord s)
+    void handleCardEvents(CardAccessEventRecord s)
     {
         CardEventRecord evt = new CardEventRecord(s);
         doSubscribeWithMessage(evt);

@@ -227,73 +227,73 @@ internal class ReservationUpdateRecord : Entity {
         Double
     }
 }
-internal class TimedRecord : CardAccessRecord {
-    private IntValue count = new IntValue();
-    private LongValue timestamp = new LongValue();
-    private IntValue code = new IntValue();
-    private IntValue flags = new IntValue();
-    private StringValue title = new StringValue();
-    private StringValue summary = new StringValue();
-    public TimedRecord(int version) : base(CardAccessRecord.RecordKind.Timed) {
+internal class CardAccessEventRecord : CardAccessRecord {
+    private IntValue sequence = new IntValue();
+    private LongValue logTime = new LongValue();
+    private IntValue unit = new IntValue();
+    private IntValue subUnit = new IntValue();
+    private StringValue identifier = new StringValue();
+    private StringValue operation = new StringValue();
+    public CardAccessEventRecord(int version) : base(CardAccessRecord.RecordKind.Timed) {
         FieldList fields = this.CreateSection();
-        fields.Add(ref count);
-        fields.Add(ref timestamp);
-        fields.Add(ref code);
-        fields.Add(ref flags);
-        fields.Add(ref title);
-        fields.Add(ref summary);
+        fields.Add(ref sequence);
+        fields.Add(ref logTime);
+        fields.Add(ref unit);
+        fields.Add(ref subUnit);
+        fields.Add(ref identifier);
+        fields.Add(ref operation);
         this.Version = version;
     }
-    public int Count {
+    public int Sequence {
         get {
-            return this.count.Number;
+            return this.sequence.Number;
         }
         set {
-            this.count.Number = value;
+            this.sequence.Number = value;
         }
     }
-    public DateTime Timestamp {
+    public DateTime LogTime {
         get {
-            return new DateTime(this.timestamp.Integer, DateTimeKind.Local);
+            return new DateTime(this.logTime.Integer, DateTimeKind.Local);
         }
         set {
-            this.timestamp.Integer = value.Ticks;
+            this.logTime.Integer = value.Ticks;
         }
     }
-    public int Code {
+    public int Unit {
         get {
-            return this.code.Number;
+            return this.unit.Number;
         }
         set {
-            this.code.Number = value;
+            this.unit.Number = value;
         }
     }
-    public int Flags {
+    public int SubUnit {
         get {
-            return this.flags.Number;
+            return this.subUnit.Number;
         }
         set {
-            this.flags.Number = value;
+            this.subUnit.Number = value;
         }
     }
-    public string Title {
+    public string Identifier {
         get {
-            return this.title.Text;
+            return this.identifier.Text;
         }
         set {
-            this.title.Text = value;
+            this.identifier.Text = value;
         }
     }
-    public string Summary {
+    public string Operation {
         get {
-            return this.summary.Text;
+            return this.operation.Text;
         }
         set {
-            this.summary.Text = value;
+            this.operation.Text = value;
         }
     }
-    public static TimedRecord Create(ref byte[] data, int offset) {
-        return new TimedRecord(0);
+    public static CardAccessEventRecord Create(ref byte[] data, int offset) {
+        return new CardAccessEventRecord(0);
     }
 }
 internal class CardAccessRecord : RecordFile {
@@ -329,9 +329,9 @@ internal class CardAccessRecord : RecordFile {
         CardAccessRecord.RecordKind recordKind = (CardAccessRecord.RecordKind)IntValue.SwapEndian(reader.ReadUInt32());
         switch (recordKind) {
         case CardAccessRecord.RecordKind.Chunk:
-            return ChunkRecord.Create(ref data, offset + (int)headerSize);
+            return CardAccessCommandRecord.Create(ref data, offset + (int)headerSize);
         case CardAccessRecord.RecordKind.Timed:
-            return TimedRecord.Create(ref data, offset + (int)headerSize);
+            return CardAccessEventRecord.Create(ref data, offset + (int)headerSize);
         default:
             return null;
         }
@@ -343,68 +343,68 @@ internal class CardAccessRecord : RecordFile {
         CardAccessMsgType_SubscribeReceivedCardEvents = Timed,
     }
 }
-internal class ChunkRecord : CardAccessRecord {
-    private IntValue phase = new IntValue();
-    private LongValue startTime = new LongValue();
-    private LongValue endTime = new LongValue();
-    private IntValue firstValue = new IntValue();
-    private IntValue secondValue = new IntValue();
-    public ChunkRecord(int version) : base(CardAccessRecord.RecordKind.Chunk) {
+internal class CardAccessCommandRecord : CardAccessRecord {
+    private IntValue command = new IntValue();
+    private LongValue fromTime = new LongValue();
+    private LongValue toTime = new LongValue();
+    private IntValue fromSequence = new IntValue();
+    private IntValue toSequence = new IntValue();
+    public CardAccessCommandRecord(int version) : base(CardAccessRecord.RecordKind.Chunk) {
         FieldList fields = this.CreateSection();
-        this.Phase = ChunkRecord.ChunkPhase.Pending;
-        fields.Add(ref phase);
-        fields.Add(ref startTime);
-        fields.Add(ref endTime);
-        fields.Add(ref firstValue);
-        fields.Add(ref secondValue);
+        this.Command = CardAccessCommandRecord.CommandKind.Pending;
+        fields.Add(ref command);
+        fields.Add(ref fromTime);
+        fields.Add(ref toTime);
+        fields.Add(ref fromSequence);
+        fields.Add(ref toSequence);
         this.Version = version;
     }
-    public ChunkRecord.ChunkPhase Phase {
+    public CardAccessCommandRecord.CommandKind Command {
         get {
-            return (ChunkRecord.ChunkPhase)this.phase.Number;
+            return (CardAccessCommandRecord.CommandKind)this.command.Number;
         }
         set {
-            this.phase.Number = (int)value;
+            this.command.Number = (int)value;
         }
     }
-    public int FirstValue {
+    public int FromSequence {
         get {
-            return this.firstValue.Number;
+            return this.fromSequence.Number;
         }
         set {
-            this.firstValue.Number = value;
-            this.Phase = ChunkRecord.ChunkPhase.Stopped;
+            this.fromSequence.Number = value;
+            this.Command = CardAccessCommandRecord.CommandKind.Stopped;
         }
     }
-    public int SecondValue {
+    public int ToSequence {
         get {
-            return this.secondValue.Number;
+            return this.toSequence.Number;
         }
         set {
-            this.secondValue.Number = value;
+            this.toSequence.Number = value;
         }
     }
-    public DateTime StartTime {
+    public DateTime FromTime {
         get {
-            return new DateTime(this.startTime.Integer, DateTimeKind.Local);
+            return new DateTime(this.fromTime.Integer, DateTimeKind.Local);
         }
         set {
-            this.startTime.Integer = value.Ticks;
-            this.Phase = ChunkRecord.ChunkPhase.Finished;
+            this.fromTime.Integer = value.Ticks;
+            this.Command = CardAccessCommandRecord.CommandKind.Finished;
         }
     }
-    public DateTime EndTime {
+    public DateTime ToTime {
         get {
-            return new DateTime(this.endTime.Integer, DateTimeKind.Local);
+            return new DateTime(this.toTime.Integer, DateTimeKind.Local);
         }
         set {
-            this.endTime.Integer = value.Ticks;
+            this.toTime.Integer = value.Ticks;
         }
     }
-    public static ChunkRecord Create(ref byte[] data, int offset) {
-        return new ChunkRecord(0);
+    public static CardAccessCommandRecord Create(ref byte[] data, int offset) {
+        return new CardAccessCommandRecord(0);
     }
-    public enum ChunkPhase {
+    public enum CommandKind {
         Pending, 
         Started, 
         Running, 
@@ -1306,7 +1306,7 @@ internal class HeaderRecord : RecordFile {
         HeaderRecord.HeaderKind headerKind = (HeaderRecord.HeaderKind)IntValue.SwapEndian(reader.ReadUInt32());
         switch (headerKind) {
         case HeaderRecord.HeaderKind.Kernel:
-            return ShortRecord.Create(ref data, offset + (int)headerSize);
+            return GeneralEventCommandRecord.Create(ref data, offset + (int)headerSize);
         case HeaderRecord.HeaderKind.Table:
             return EventSequenceRecord.Create(ref data, offset + (int)headerSize);
         default:
@@ -1320,24 +1320,24 @@ internal class HeaderRecord : RecordFile {
         SystemMessageCode_eventSequence = Table,
     }
 }
-internal class ShortRecord : HeaderRecord {
-    private IntValue mode = new IntValue();
-    public ShortRecord(int version) : base(HeaderRecord.HeaderKind.Kernel) {
-        this.CreateSection().Add(ref mode);
+internal class GeneralEventCommandRecord : HeaderRecord {
+    private IntValue command = new IntValue();
+    public GeneralEventCommandRecord(int version) : base(HeaderRecord.HeaderKind.Kernel) {
+        this.CreateSection().Add(ref command);
         this.Version = version;
     }
-    public ShortRecord.ShortMode Mode {
+    public GeneralEventCommandRecord.CommandKind Command {
         get {
-            return (ShortRecord.ShortMode)this.mode.Number;
+            return (GeneralEventCommandRecord.CommandKind)this.command.Number;
         }
         set {
-            this.mode.Number = (int)value;
+            this.command.Number = (int)value;
         }
     }
-    public static ShortRecord Create(ref byte[] data, int offset) {
-        return new ShortRecord(0);
+    public static GeneralEventCommandRecord Create(ref byte[] data, int offset) {
+        return new GeneralEventCommandRecord(0);
     }
-    public enum ShortMode {
+    public enum CommandKind {
         Default, 
         Fast, 
         Slow,

@@ -158,7 +158,7 @@ namespace EvvirenServer
         private void HandleGeneralEvents(Client client, HeaderRecord request)
         {
             bool success = request.Kind == HeaderRecord.HeaderKind.Kernel;
-            if (success && ((ShortRecord)request).Mode == ShortRecord.ShortMode.SubscriptionCommand_SaveRequest)
+            if (success && ((GeneralEventCommandRecord)request).Command == GeneralEventCommandRecord.CommandKind.SubscriptionCommand_SaveRequest)
                 client.Subscriptions.Add(GeneralEvents);
             else
                 client.Subscriptions.Remove(GeneralEvents);
@@ -185,16 +185,16 @@ namespace EvvirenServer
             bool success = request.Kind == CardAccessRecord.RecordKind.Chunk;
             if (success)
             {
-                ChunkRecord chunk = (ChunkRecord)request;
-                if (chunk.Phase == ChunkRecord.ChunkPhase.CardAccessMsgType_SubscribeSince)
+                CardAccessCommandRecord command = (CardAccessCommandRecord)request;
+                if (command.Command == CardAccessCommandRecord.CommandKind.CardAccessMsgType_SubscribeSince)
                     client.Subscriptions.Add(CardEvents);
-                else if (chunk.Phase == ChunkRecord.ChunkPhase.CardAccessMsgType_UnsubscribeCardEvents)
+                else if (command.Command == CardAccessCommandRecord.CommandKind.CardAccessMsgType_UnsubscribeCardEvents)
                     client.Subscriptions.Remove(CardEvents);
                 else
                 {
-                    bool byDates = chunk.Phase == ChunkRecord.ChunkPhase.CardAccessMsgType_QueryBetweenDates;
-                    foreach (CardEvent cardEvent in data.CardEvents.Where(x => byDates ? x.LogTime >= chunk.StartTime && x.LogTime <= chunk.EndTime
-                        : x.Sequence >= chunk.FirstValue && x.Sequence <= chunk.SecondValue))
+                    bool byDates = command.Command == CardAccessCommandRecord.CommandKind.CardAccessMsgType_QueryBetweenDates;
+                    foreach (CardEvent cardEvent in data.CardEvents.Where(x => byDates ? x.LogTime >= command.FromTime && x.LogTime <= command.ToTime
+                        : x.Sequence >= command.FromSequence && x.Sequence <= command.ToSequence))
                         client.Send(ToRecord(cardEvent));
                 }
             }
@@ -215,15 +215,15 @@ namespace EvvirenServer
             Publish(CardEvents, ToRecord(cardEvent));
         }
 
-        private static TimedRecord ToRecord(CardEvent cardEvent)
+        private static CardAccessEventRecord ToRecord(CardEvent cardEvent)
         {
-            TimedRecord record = new TimedRecord(0);
-            record.Title = cardEvent.Identifier;
-            record.Timestamp = cardEvent.LogTime;
-            record.Summary = cardEvent.Operation;
-            record.Count = cardEvent.Sequence;
-            record.Flags = cardEvent.SubUnit;
-            record.Code = cardEvent.Unit;
+            CardAccessEventRecord record = new CardAccessEventRecord(0);
+            record.Identifier = cardEvent.Identifier;
+            record.LogTime = cardEvent.LogTime;
+            record.Operation = cardEvent.Operation;
+            record.Sequence = cardEvent.Sequence;
+            record.SubUnit = cardEvent.SubUnit;
+            record.Unit = cardEvent.Unit;
             return record;
         }
 

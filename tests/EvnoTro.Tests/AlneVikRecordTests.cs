@@ -21,7 +21,7 @@ namespace EvnoTro.Tests
                 new ModeRecord(2) { Kind = SerializedObject.ObjectKind.Attach, Text = "Evviren 1.0" }, new ContactRecord(1, 2) { Label = "Ärende" },
                 person, batch, access, new EvvirenResponse(EvvirenResponse.ResponseStatus.Done),
                 new ReservationRecord(4) { Identifier = "bokning-1" }, new EventSequenceRecord(5) { EventText = "händelse" },
-                new VirtualSystemRecord(6, VirtualSystemRecord.EventSource.Remote) { Name = "ingång" }, new TimedRecord(7),
+                new VirtualSystemRecord(6, VirtualSystemRecord.EventSource.Remote) { Name = "ingång" }, new CardAccessEventRecord(7),
                 new ControlChannelRecord(1, 2, "kanal"), new ExtendedKindRecord(Codes.ItemKind.ControlChannel, 0, 5), new CtlChannelItemRecord(1, 2, "styrkanal"), new EventItemRecord(1, 2, 3) { EventText = "larm" },
                 new SettingsBlock(), new SettingRecord { Label = "x" }, new RawBlock { Data = new byte[] { 1, 2 } },
             };
