@@ -109,7 +109,7 @@ internal class EventQueue : IEvvirenEventQueue
         EventQueueCommandRecord un;
         
         un = new EventQueueCommandRecord(EventQueueCommandRecord.CommandKind.GetEvents, RequestIdSequence.NextId);
-        eventList = new EvvirenEventQueueEvents(this, ((EventQueueRecord)un).RequestId);
+        eventList = new EvvirenEventQueueEvents(this, un.RequestId);
         EventReceived += new EventQueueHandler(eventList.OnEvent);
         try
         {
@@ -128,7 +128,7 @@ internal class EventQueue : IEvvirenEventQueue
     {
         using (var q = new SessionChannel(m_eEvvirenSession, false))
         {
-            if (q.SendRequest((RecordFile)gs))
+            if (q.SendRequest(gs))
                 return true;
             else
                 ErrorState = (EvvirenSession.ErrorCodes)q.LastStatus;
@@ -141,7 +141,7 @@ internal class EventQueue : IEvvirenEventQueue
         using (var q = new SessionChannel(m_eEvvirenSession, false))
         {
             q.ResponseReceived += new SessionChannel.ResponseHandler(Callback);
-            if (q.SendRequest((RecordFile)eGEvvirenService))
+            if (q.SendRequest(eGEvvirenService))
             {
                 if (q.ReceiveResponse())
                 {
@@ -195,7 +195,7 @@ internal class EventQueue : IEvvirenEventQueue
         EventQueueCommandRecord eGOService;
         
         eGOService = new EventQueueCommandRecord(EventQueueCommandRecord.CommandKind.Subscribe, RequestIdSequence.NextId);
-        if (!Send((EventQueueRecord)eGOService))
+        if (!Send(eGOService))
             throw new AlneVikException(LastError);
     }
     public void StopSubscribtion()
@@ -203,7 +203,7 @@ internal class EventQueue : IEvvirenEventQueue
         EventQueueCommandRecord eGOService;
         
         eGOService = new EventQueueCommandRecord(EventQueueCommandRecord.CommandKind.Unsubscribe, RequestIdSequence.NextId);
-        if (!Send((EventQueueRecord)eGOService))
+        if (!Send(eGOService))
             throw new AlneVikException(LastError);
 
     }
@@ -214,7 +214,7 @@ internal class EventQueue : IEvvirenEventQueue
         eGOService = new EventItemActionRecord(EventId, EventItemId, RequestIdSequence.NextId);
         eGOService.Action = EventItemActionRecord.ActionKind.Reset;
         eGOService.Text = Text;
-        if (!Send((EventQueueRecord)eGOService))
+        if (!Send(eGOService))
             throw new AlneVikException(LastError);
     }
 
@@ -224,7 +224,7 @@ internal class EventQueue : IEvvirenEventQueue
         
         eGOService = new EventItemActionRecord(EventId, EventItemId, RequestIdSequence.NextId);
         eGOService.Action = EventItemActionRecord.ActionKind.Reset;
-        if (!Send((EventQueueRecord)eGOService))
+        if (!Send(eGOService))
             throw new AlneVikException(LastError);
 
     }
@@ -234,7 +234,7 @@ internal class EventQueue : IEvvirenEventQueue
         
         eGOService = new EventItemActionRecord(EventId, EventItemId, RequestIdSequence.NextId);
         eGOService.Action = EventItemActionRecord.ActionKind.Acknowledge;
-        if (!Send((EventQueueRecord)eGOService))
+        if (!Send(eGOService))
             throw new AlneVikException(LastError);
 
     }
@@ -244,7 +244,7 @@ internal class EventQueue : IEvvirenEventQueue
         
         eGOService = new EventItemActionRecord(EventId, EventItemId, RequestIdSequence.NextId);
         eGOService.Action = EventItemActionRecord.ActionKind.Silence;
-        if (!Send((EventQueueRecord)eGOService))
+        if (!Send(eGOService))
             throw new AlneVikException(LastError);
 
     }
@@ -257,7 +257,7 @@ internal class EventQueue : IEvvirenEventQueue
             eGOService.Action = EventItemActionRecord.ActionKind.Activate;
         else
             eGOService.Action = EventItemActionRecord.ActionKind.Deactivate;
-        if (!Send((EventQueueRecord)eGOService))
+        if (!Send(eGOService))
             throw new AlneVikException(LastError);
 
     }
@@ -267,7 +267,7 @@ internal class EventQueue : IEvvirenEventQueue
         
         eGOService = new EventItemActionRecord(EventId, EventItemId, RequestIdSequence.NextId);
         eGOService.Action = EventItemActionRecord.ActionKind.Terminate;
-        if (!Send((EventQueueRecord)eGOService))
+        if (!Send(eGOService))
             throw new AlneVikException(LastError);
 
     }
@@ -277,7 +277,7 @@ internal class EventQueue : IEvvirenEventQueue
         
         eGOService = new EventItemActionRecord(EventId, EventItemId, RequestIdSequence.NextId);
         eGOService.Action = EventItemActionRecord.ActionKind.Delete;
-        if (!Send((EventQueueRecord)eGOService))
+        if (!Send(eGOService))
             throw new AlneVikException(LastError);
 
     }

@@ -320,7 +320,7 @@ namespace AlneVik {
     /// <param name="s">Class</param>
     /// <param name="data"><see cref="EvvirenMessage"/> structure of the event</param>
     private void _OnPrPerson(object s, EvvirenMessage data) {
-      if (((RecordFile)data).Type != RecordFile.RecordType.OTPDG_FILE_PERSONAL) return;
+      if (data.Type != RecordFile.RecordType.OTPDG_FILE_PERSONAL) return;
       switch (data.this_id) {
         case EvvirenMessage.MessageType.OTPDG_PERS_PERSON_ID:
           RouteChange((EvvirenRecord)data);
@@ -502,8 +502,8 @@ namespace AlneVik {
       PersonRecord _tmp = MapPerson(Person);
 
       switch (_tmp.otpdg_status) {
-        case 255: _tmp.otpdg_data_type = EvvirenRecord.RecordOperation.OTPDG_DATATYPE_DELETE; break;
-        case 256: _tmp.otpdg_data_type = EvvirenRecord.RecordOperation.OTPDG_DATATYPE_REMOVE; break;
+        case (int)PersonState.Wasted: _tmp.otpdg_data_type = EvvirenRecord.RecordOperation.OTPDG_DATATYPE_DELETE; break;
+        case (int)PersonState.Deleted: _tmp.otpdg_data_type = EvvirenRecord.RecordOperation.OTPDG_DATATYPE_REMOVE; break;
         default: _tmp.otpdg_data_type = EvvirenRecord.RecordOperation.OTPDG_DATATYPE_UPDATE; break;
       }
 

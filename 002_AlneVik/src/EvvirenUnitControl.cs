@@ -31,11 +31,11 @@ internal class EvvirenUnitControl : EventRouter, IEvvirenUnitControl
         UnitList list;
         s = new UnitRecord(0, "");
         s.RequestId = RequestIdSequence.NextId;
-        list = new UnitList(this, ((Record)s).RequestId);
+        list = new UnitList(this, s.RequestId);
         StatusReceived += new StatusEventHandler(list.OnUnitEvent);
         try
         {
-            if (!SendEventMessageAndWait((Record)s))
+            if (!SendEventMessageAndWait(s))
                 throw new AlneVikException(LastError);
 
             return list;
@@ -60,12 +60,12 @@ internal class EvvirenUnitControl : EventRouter, IEvvirenUnitControl
         s.UnitId = unitId;
         
         s.Rank = 0;
-        list = new AccessGroupList(((Entity)s).Size);
+        list = new AccessGroupList(s.Size);
 
         ResponseReceived += new ResponseEventHandler(list.OnAccessGroupEvent);
         try
         {
-            if (!SendRequest((Entity)s))
+            if (!SendRequest(s))
                 throw new AlneVikException(LastError);
             return list;
         }
@@ -87,12 +87,12 @@ internal class EvvirenUnitControl : EventRouter, IEvvirenUnitControl
         UnitItemRecord s;
         UnitItemList list;
         s = new UnitItemRecord(0, 0, null);
-        ((Record)s).RequestId = RequestIdSequence.NextId;
-        list = new UnitItemList(this, ((Record)s).RequestId);
+        s.RequestId = RequestIdSequence.NextId;
+        list = new UnitItemList(this, s.RequestId);
         ItemReceived += new ItemEventHandler(list.OnUnitItemEvent);
         try
         {
-            if (!SendEventMessageAndWait((Record)s))
+            if (!SendEventMessageAndWait(s))
                 throw new AlneVikException(LastError);
 
             return list;
@@ -112,15 +112,15 @@ internal class EvvirenUnitControl : EventRouter, IEvvirenUnitControl
         CtlChannelItemList list;
         
         s = new CtlChannelItemRecord(unitId, 0, null);
-        ((Record)s).RequestId = RequestIdSequence.NextId;
+        s.RequestId = RequestIdSequence.NextId;
         s.SetFlags((int)visible);
         
         
-        list = new CtlChannelItemList(this, ((Record)s).RequestId);
+        list = new CtlChannelItemList(this, s.RequestId);
         ItemReceived += new ItemEventHandler(list.OnCtlChannelItemEvent);
         try
         {
-            if (!SendEventMessageAndWait((Record)s))
+            if (!SendEventMessageAndWait(s))
                 throw new AlneVikException(LastError);
 
             return list;
@@ -135,12 +135,12 @@ internal class EvvirenUnitControl : EventRouter, IEvvirenUnitControl
         AccessGroupItemRecord s;
         AccessGroupItemList list;
         s = new AccessGroupItemRecord(unitId, 0, null);
-        ((Record)s).RequestId = RequestIdSequence.NextId;
-        list = new AccessGroupItemList(this, ((Record)s).RequestId);
+        s.RequestId = RequestIdSequence.NextId;
+        list = new AccessGroupItemList(this, s.RequestId);
         ItemReceived += new ItemEventHandler(list.OnAccessGroupItemEvent);
         try
         {
-            if (!SendEventMessageAndWait((Record)s))
+            if (!SendEventMessageAndWait(s))
                 throw new AlneVikException(LastError);
 
             return list;

@@ -121,9 +121,8 @@ internal class SessionChannel :IDisposable {
             return status;
         }
         set {
-            int _notRunningValue = 1;
-            if (value != 3) {
-                if(value!=_notRunningValue) {
+            if (value != (int)AlneVik.EvvirenSession.ErrorCodes.QueryComplete) {
+                if(value!=(int)AlneVik.EvvirenSession.ErrorCodes.ACK) {
                     status=value;
                 }
             }
@@ -278,7 +277,7 @@ internal class SessionChannel :IDisposable {
         ModeEntry entry = FindMatchingResponse();
         while(entry==null) {
             if(!responseEvent.WaitOne(ReceiveTimeout,false)) {
-                LastStatus=-1;
+                LastStatus=(int)AlneVik.EvvirenSession.ErrorCodes.TimeOut;
                 return false;
             }
             entry=FindMatchingResponse();
@@ -294,7 +293,7 @@ internal class SessionChannel :IDisposable {
         RecordFile imsg = DequeueMessage();
         while(imsg==null) {
             if(!responseEvent.WaitOne(SendTimeout,false)) {
-                LastStatus=-1;
+                LastStatus=(int)AlneVik.EvvirenSession.ErrorCodes.TimeOut;
                 return false;
             }
             imsg=DequeueMessage();
@@ -316,7 +315,7 @@ internal class SessionChannel :IDisposable {
         ModeEntry entry = FindMatchingResponse();
         while(entry==null) {
             if(!responseEvent.WaitOne(SendTimeout,false)) {
-                LastStatus=-1;
+                LastStatus=(int)AlneVik.EvvirenSession.ErrorCodes.TimeOut;
                 return false;
             }
             entry=FindMatchingResponse();
@@ -386,7 +385,7 @@ internal class SessionChannel :IDisposable {
         }
         ClearPending();
         if(!session.SendMessage(ref imsg)) {
-            LastStatus=-2;
+            LastStatus=(int)AlneVik.EvvirenSession.ErrorCodes.CommunicationsError;
             return false;
         }
         return ReceiveResponse();
@@ -415,7 +414,7 @@ internal class SessionChannel :IDisposable {
         }
         ClearPending();
         if(!session.SendMessage(ref imsg)) {
-            LastStatus=-2;
+            LastStatus=(int)AlneVik.EvvirenSession.ErrorCodes.CommunicationsError;
             return false;
         }
         return WaitForReply();
