@@ -5,12 +5,12 @@ internal class ByteEntry : SerializedObject
     private IntValue thirdField = new IntValue();
     private BytesValue dataField = new BytesValue();
 
-    public ByteEntry() : base(ObjectKind.Value0, 0)
+    public ByteEntry() : base(ObjectKind.None, 0)
     {
         this.RegisterFields();
     }
 
-    public ByteEntry(int id, int first, int second, byte[] data) : base(ObjectKind.Value17, id)
+    public ByteEntry(int id, int first, int second, byte[] data) : base(ObjectKind.ByteEntry, id)
     {
         First = first;
         Second = second;

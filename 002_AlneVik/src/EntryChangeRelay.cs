@@ -14,39 +14,39 @@ internal class EntryChangeRelay
         ObjectRegistry entry = registry.Find(record.Id);
         switch (record.Kind)
         {
-            case SerializedObject.ObjectKind.Value3:
+            case SerializedObject.ObjectKind.ModeRecord:
                 registry.Add(((ModeRecord)record).Count);
                 if (Changed != null)
                 {
                     Changed(this, new ItemEventArgs(((ModeRecord)record).Count, false));
                 }
                 break;
-            case SerializedObject.ObjectKind.Value6:
+            case SerializedObject.ObjectKind.TimestampedRecord:
                 if (entry != null)
                 {
                     entry.Add((TimestampedRecord)record);
                 }
                 break;
-            case SerializedObject.ObjectKind.Value7:
+            case SerializedObject.ObjectKind.CountedRecord:
                 if (entry != null)
                 {
                     entry.Remove(((CountedRecord)record).Count);
                 }
                 break;
-            case SerializedObject.ObjectKind.Value9:
+            case SerializedObject.ObjectKind.IndexRangeRecord:
                 if (entry != null)
                 {
                     entry.Add((IndexRangeRecord)record);
                 }
                 break;
-            case SerializedObject.ObjectKind.Value11:
+            case SerializedObject.ObjectKind.RangeRecord:
                 registry.Add(((RangeRecord)record).Start);
                 if (Changed != null)
                 {
                     Changed(this, new ItemEventArgs(((ModeRecord)record).Count, true));
                 }
                 break;
-            case SerializedObject.ObjectKind.Value16:
+            case SerializedObject.ObjectKind.TripleRecord:
                 if (entry != null)
                 {
                     entry.Add((TripleRecord)record);

@@ -9,12 +9,12 @@ internal class IndexRangeRecord : SerializedObject
     private IntValue rightField = new IntValue();
     private IntValue flagsField = new IntValue();
 
-    public IndexRangeRecord() : base(ObjectKind.Value0, 0)
+    public IndexRangeRecord() : base(ObjectKind.None, 0)
     {
         this.RegisterFields();
     }
 
-    public IndexRangeRecord(Codes.ItemKind kind, int id, int index, int start, int end) : base(ObjectKind.Value9, id)
+    public IndexRangeRecord(Codes.ItemKind kind, int id, int index, int start, int end) : base(ObjectKind.IndexRangeRecord, id)
     {
         ItemKind = kind;
         Index = index;

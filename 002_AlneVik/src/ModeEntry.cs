@@ -4,7 +4,7 @@ internal class ModeEntry : SerializedObject
     private IntValue valueField = new IntValue();
     private IntValue countField = new IntValue();
 
-    public ModeEntry() : base(ObjectKind.Value1, 0)
+    public ModeEntry() : base(ObjectKind.ModeEntry, 0)
     {
         FieldList fields = this.CreateSection();
         Mode = ModeKind.Value0;
@@ -13,7 +13,7 @@ internal class ModeEntry : SerializedObject
         fields.Add(ref countField);
     }
 
-    public ModeEntry(ModeKind mode, int id) : base(ObjectKind.Value1, id)
+    public ModeEntry(ModeKind mode, int id) : base(ObjectKind.ModeEntry, id)
     {
         FieldList fields = this.CreateSection();
         Mode = mode;

@@ -46,67 +46,67 @@ internal class SerializedObject : RecordFile
         int headerSize = (int)IntValue.SwapEndian(reader.ReadUInt32());
         switch ((ObjectKind)(int)IntValue.SwapEndian(reader.ReadUInt32()))
         {
-            case ObjectKind.Value1:
+            case ObjectKind.ModeEntry:
                 result = ModeEntry.FromBytes(ref data, offset + 4);
                 break;
-            case ObjectKind.Value2:
+            case ObjectKind.NamedRecord:
                 result = NamedRecord.FromBytes(ref data, offset + 4);
                 break;
-            case ObjectKind.Value3:
+            case ObjectKind.ModeRecord:
                 result = ModeRecord.FromBytes(ref data, offset + 4);
                 break;
-            case ObjectKind.Value4:
+            case ObjectKind.TimestampRecord:
                 result = TimestampRecord.FromBytes(ref data, offset + 4);
                 break;
-            case ObjectKind.Value5:
+            case ObjectKind.KindRecord:
                 result = KindRecord.FromBytes(ref data, offset + headerSize);
                 break;
-            case ObjectKind.Value6:
+            case ObjectKind.TimestampedRecord:
                 result = TimestampedRecord.FromBytes(ref data, offset + 4);
                 break;
-            case ObjectKind.Value7:
+            case ObjectKind.CountedRecord:
                 result = CountedRecord.FromBytes(ref data, offset + 4);
                 break;
-            case ObjectKind.Value8:
+            case ObjectKind.SimpleKindRecord:
                 result = SimpleKindRecord.FromBytes(ref data, offset + headerSize);
                 break;
-            case ObjectKind.Value9:
+            case ObjectKind.IndexRangeRecord:
                 result = IndexRangeRecord.FromBytes(ref data, offset + 4);
                 break;
-            case ObjectKind.Value10:
+            case ObjectKind.TaggedRecord:
                 result = TaggedRecord.Deserialize(ref data, offset + 4);
                 break;
-            case ObjectKind.Value11:
+            case ObjectKind.RangeRecord:
                 result = RangeRecord.Deserialize(ref data, offset + 4);
                 break;
-            case ObjectKind.Value12:
+            case ObjectKind.BoxRecord:
                 result = BoxRecord.FromBytes(ref data, offset + 4);
                 break;
-            case ObjectKind.Value13:
+            case ObjectKind.ValueRecord:
                 result = ValueRecord.FromBytes(ref data, offset + 4);
                 break;
-            case ObjectKind.Value14:
+            case ObjectKind.TypeRecord:
                 result = TypeRecord.FromBytes(ref data, offset + 4);
                 break;
-            case ObjectKind.Value15:
+            case ObjectKind.DetailedRecord:
                 result = DetailedRecord.FromBytes(ref data, offset + 4);
                 break;
-            case ObjectKind.Value16:
+            case ObjectKind.TripleRecord:
                 result = TripleRecord.Deserialize(ref data, offset + 4);
                 break;
-            case ObjectKind.Value17:
+            case ObjectKind.ByteEntry:
                 result = ByteEntry.FromBytes(ref data, offset + 4);
                 break;
-            case ObjectKind.Value18:
+            case ObjectKind.MeasureRecord:
                 result = MeasureRecord.Deserialize(ref data, offset + 4);
                 break;
-            case ObjectKind.Value19:
+            case ObjectKind.LabeledRecord:
                 result = LabeledRecord.FromBytes(ref data, offset + 4);
                 break;
-            case ObjectKind.Value20:
+            case ObjectKind.ExtendedRecord:
                 result = ExtendedRecord.FromBytes(ref data, offset + 4);
                 break;
-            case ObjectKind.Value21:
+            case ObjectKind.EventRecord:
                 result = EventRecord.Deserialize(ref data, offset + 4);
                 break;
             default:

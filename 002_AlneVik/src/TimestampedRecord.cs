@@ -16,12 +16,12 @@ internal class TimestampedRecord : SerializedObject
     private StringValue noteField = new StringValue();
     private IntValue extraField = new IntValue();
 
-    public TimestampedRecord() : base(ObjectKind.Value0, 0)
+    public TimestampedRecord() : base(ObjectKind.None, 0)
     {
         this.RegisterFields();
     }
 
-    public TimestampedRecord(Codes.ItemKind kind, int id, int size, string label) : base(ObjectKind.Value6, id)
+    public TimestampedRecord(Codes.ItemKind kind, int id, int size, string label) : base(ObjectKind.TimestampedRecord, id)
     {
         ItemKind = kind;
         ObjectId = size;
