@@ -8,9 +8,9 @@ class ObjectRegistry
     private int mOwnerId;
     private Dictionary<int, SerializedObject> mObjects = new Dictionary<int, SerializedObject>();
 
-    public ObjectRegistry(int pKey)
+    public ObjectRegistry(int pOwnerId)
     {
-        mOwnerId = pKey;
+        mOwnerId = pOwnerId;
     }
 
     public int OwnerId

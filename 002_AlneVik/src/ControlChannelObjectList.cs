@@ -6,9 +6,9 @@ internal class ControlChannelObjectList : List<IEvvirenObject>
     private ControlChannelController controller;
     private int requestId;
 
-	public ControlChannelObjectList(ControlChannelController session, int requestId)
+	public ControlChannelObjectList(ControlChannelController controller, int requestId)
 	{
-        controller = session;
+        this.controller = controller;
         this.requestId = requestId;
 	}
 

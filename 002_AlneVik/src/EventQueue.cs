@@ -136,12 +136,12 @@ internal class EventQueue : IEvvirenEventQueue
         return false;
     }
     
-    internal bool ExecuteWaiting(EventQueueRecord eGEvvirenService)
+    internal bool ExecuteWaiting(EventQueueRecord request)
     {
         using (var q = new SessionChannel(m_eEvvirenSession, false))
         {
             q.ResponseReceived += new SessionChannel.ResponseHandler(Callback);
-            if (q.SendRequest(eGEvvirenService))
+            if (q.SendRequest(request))
             {
                 if (q.ReceiveResponse())
                 {
@@ -192,92 +192,92 @@ internal class EventQueue : IEvvirenEventQueue
 
     public void SubscribeToEventQueue()
     {
-        EventQueueCommandRecord eGOService;
+        EventQueueCommandRecord request;
         
-        eGOService = new EventQueueCommandRecord(EventQueueCommandRecord.CommandKind.Subscribe, RequestIdSequence.NextId);
-        if (!Send(eGOService))
+        request = new EventQueueCommandRecord(EventQueueCommandRecord.CommandKind.Subscribe, RequestIdSequence.NextId);
+        if (!Send(request))
             throw new AlneVikException(LastError);
     }
     public void StopSubscribtion()
     {
-        EventQueueCommandRecord eGOService;
+        EventQueueCommandRecord request;
         
-        eGOService = new EventQueueCommandRecord(EventQueueCommandRecord.CommandKind.Unsubscribe, RequestIdSequence.NextId);
-        if (!Send(eGOService))
+        request = new EventQueueCommandRecord(EventQueueCommandRecord.CommandKind.Unsubscribe, RequestIdSequence.NextId);
+        if (!Send(request))
             throw new AlneVikException(LastError);
 
     }
     public void ResetEvent(int EventId, int EventItemId, string Text)
     {
-        EventItemActionRecord eGOService;
+        EventItemActionRecord request;
         
-        eGOService = new EventItemActionRecord(EventId, EventItemId, RequestIdSequence.NextId);
-        eGOService.Action = EventItemActionRecord.ActionKind.Reset;
-        eGOService.Text = Text;
-        if (!Send(eGOService))
+        request = new EventItemActionRecord(EventId, EventItemId, RequestIdSequence.NextId);
+        request.Action = EventItemActionRecord.ActionKind.Reset;
+        request.Text = Text;
+        if (!Send(request))
             throw new AlneVikException(LastError);
     }
 
     public void ResetEvent(int EventId, int EventItemId)
     {
-        EventItemActionRecord eGOService;
+        EventItemActionRecord request;
         
-        eGOService = new EventItemActionRecord(EventId, EventItemId, RequestIdSequence.NextId);
-        eGOService.Action = EventItemActionRecord.ActionKind.Reset;
-        if (!Send(eGOService))
+        request = new EventItemActionRecord(EventId, EventItemId, RequestIdSequence.NextId);
+        request.Action = EventItemActionRecord.ActionKind.Reset;
+        if (!Send(request))
             throw new AlneVikException(LastError);
 
     }
     public void Acknowledge(int EventId, int EventItemId)
     {
-        EventItemActionRecord eGOService;
+        EventItemActionRecord request;
         
-        eGOService = new EventItemActionRecord(EventId, EventItemId, RequestIdSequence.NextId);
-        eGOService.Action = EventItemActionRecord.ActionKind.Acknowledge;
-        if (!Send(eGOService))
+        request = new EventItemActionRecord(EventId, EventItemId, RequestIdSequence.NextId);
+        request.Action = EventItemActionRecord.ActionKind.Acknowledge;
+        if (!Send(request))
             throw new AlneVikException(LastError);
 
     }
     public void Silence(int EventId, int EventItemId)
     {
-        EventItemActionRecord eGOService;
+        EventItemActionRecord request;
         
-        eGOService = new EventItemActionRecord(EventId, EventItemId, RequestIdSequence.NextId);
-        eGOService.Action = EventItemActionRecord.ActionKind.Silence;
-        if (!Send(eGOService))
+        request = new EventItemActionRecord(EventId, EventItemId, RequestIdSequence.NextId);
+        request.Action = EventItemActionRecord.ActionKind.Silence;
+        if (!Send(request))
             throw new AlneVikException(LastError);
 
     }
     public void SetActive(int EventId, int EventItemId, bool Active)
     {
-        EventItemActionRecord eGOService;
+        EventItemActionRecord request;
         
-        eGOService = new EventItemActionRecord(EventId, EventItemId, RequestIdSequence.NextId);
+        request = new EventItemActionRecord(EventId, EventItemId, RequestIdSequence.NextId);
         if (Active == true)
-            eGOService.Action = EventItemActionRecord.ActionKind.Activate;
+            request.Action = EventItemActionRecord.ActionKind.Activate;
         else
-            eGOService.Action = EventItemActionRecord.ActionKind.Deactivate;
-        if (!Send(eGOService))
+            request.Action = EventItemActionRecord.ActionKind.Deactivate;
+        if (!Send(request))
             throw new AlneVikException(LastError);
 
     }
     public void Terminate(int EventId, int EventItemId)
     {
-        EventItemActionRecord eGOService;
+        EventItemActionRecord request;
         
-        eGOService = new EventItemActionRecord(EventId, EventItemId, RequestIdSequence.NextId);
-        eGOService.Action = EventItemActionRecord.ActionKind.Terminate;
-        if (!Send(eGOService))
+        request = new EventItemActionRecord(EventId, EventItemId, RequestIdSequence.NextId);
+        request.Action = EventItemActionRecord.ActionKind.Terminate;
+        if (!Send(request))
             throw new AlneVikException(LastError);
 
     }
     public void Delete(int EventId, int EventItemId)
     {
-        EventItemActionRecord eGOService;
+        EventItemActionRecord request;
         
-        eGOService = new EventItemActionRecord(EventId, EventItemId, RequestIdSequence.NextId);
-        eGOService.Action = EventItemActionRecord.ActionKind.Delete;
-        if (!Send(eGOService))
+        request = new EventItemActionRecord(EventId, EventItemId, RequestIdSequence.NextId);
+        request.Action = EventItemActionRecord.ActionKind.Delete;
+        if (!Send(request))
             throw new AlneVikException(LastError);
 
     }

@@ -226,16 +226,16 @@ namespace AlneVik
     /// </summary>
     public class EvvirenOrganizations : List<IEvvirenOrganization>
     {
-        int ParentId;
+        int requestId;
 
-        internal EvvirenOrganizations(int pId)
+        internal EvvirenOrganizations(int requestId)
         {
-            this.ParentId = pId;
+            this.requestId = requestId;
         }
 
         internal void AddMatchingOrganization(object sender, ref OrganizationRecord args)
         {
-            if (args.RequestId == ParentId)
+            if (args.RequestId == requestId)
             {
                 EvvirenOrganization u = new EvvirenOrganization(args);
                 base.Add(u);
@@ -248,16 +248,16 @@ namespace AlneVik
     /// </summary>
     public class EvvirenDepartments : List<IEvvirenDepartment>
     {
-        int ParentId;
+        int requestId;
 
-        internal EvvirenDepartments(int pId)
+        internal EvvirenDepartments(int requestId)
         {
-            this.ParentId = pId;
+            this.requestId = requestId;
         }
 
         internal void AddMatchingDepartment(object sender, ref DepartmentRecord args)
         {
-            if (args.RequestId == ParentId)
+            if (args.RequestId == requestId)
             {
                 EvvirenDepartment u = new EvvirenDepartment(args);
                 base.Add(u);

@@ -394,8 +394,7 @@ internal class TcpConnection
 	{
 		for (int i = this.filters.Count; i > 0; i--)
 		{
-			byte[] array = this.filters[i - 1].Wrap(ref data);
-			data = array;
+			data = this.filters[i - 1].Wrap(ref data);
 		}
 		this.WriteBytes(data);
 	}
