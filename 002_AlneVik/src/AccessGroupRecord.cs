@@ -1,6 +1,6 @@
 using System;
 
-internal class AccessGroupRecord : Entity
+internal class AccessGroupRecord : ReservationMessage
 {
     private IntValue accessGroupIdField = new IntValue();
     private StringValue accessGroupTextField = new StringValue();
@@ -8,7 +8,7 @@ internal class AccessGroupRecord : Entity
     private StringValue unitTextField = new StringValue();
 
     public AccessGroupRecord(Int32 size) :
-        base(EntityKind.AccessGroup)
+        base(MessageKind.AccessGroup)
     {
         FieldList fields = this.CreateSection();
         fields.Add(ref this.accessGroupIdField);

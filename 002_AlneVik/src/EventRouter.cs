@@ -98,7 +98,7 @@ internal class EventRouter
                 break;
 
             case RecordFile.RecordType.EntityReply:
-                if (((Entity)response).Kind == Entity.EntityKind.AccessGroup)
+                if (((ReservationMessage)response).Kind == ReservationMessage.MessageKind.AccessGroup)
                 {
                     AccessGroupRecord item = (AccessGroupRecord)response;
                     if (ResponseReceived != null)
@@ -133,7 +133,7 @@ internal class EventRouter
         return false;
     }
 
-    internal bool SendRequest(Entity request)
+    internal bool SendRequest(ReservationMessage request)
     {
         using (SessionChannel channel = new SessionChannel(session, false))
         {

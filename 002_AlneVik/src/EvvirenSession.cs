@@ -202,7 +202,7 @@ namespace AlneVik {
                 }
                 case RecordFile.RecordType.Item:
                 {
-                    Item item = (Item)tmpMsg;
+                    VirtualSystemMessage item = (VirtualSystemMessage)tmpMsg;
                     var tmp = SystemStatusHdlr;
                     if (tmp != null) {
                         tmp(this, item);
@@ -232,7 +232,7 @@ namespace AlneVik {
                 }
                 case RecordFile.RecordType.Entity:
                 {
-                    Entity entity = (Entity)tmpMsg;
+                    ReservationMessage entity = (ReservationMessage)tmpMsg;
                     var tmp = SystemStatusHdlr;
                     if (tmp != null) {
                         tmp(this, entity);
@@ -354,7 +354,7 @@ namespace AlneVik {
             }
 
             if (MsgOut.Type == RecordFile.RecordType.Item) {
-                Item item = (Item)MsgOut;
+                VirtualSystemMessage item = (VirtualSystemMessage)MsgOut;
                 if (item.Size == 0)
                     item.Size = RequestIdSequence.NextId;
             }

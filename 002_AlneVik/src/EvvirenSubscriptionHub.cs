@@ -207,20 +207,20 @@ class EvvirenSubscriptionHub : IEvvirenSubscriptions
                 {
                     if(ReservationObjectSubscribing)
                     {
-                        Entity rc = (Entity)ac;
+                        ReservationMessage rc = (ReservationMessage)ac;
                         switch (rc.Kind)
                         {
-                            case Entity.EntityKind.ReservationType_ObjectDistribution:
+                            case ReservationMessage.MessageKind.ReservationType_ObjectDistribution:
                                 handleReservationObject((ReservationObjectRecord)rc);
                                 return;
                         }
                     }
                     if (IsSubscribingToReservations)
                     {
-                        Entity rc = (Entity)ac;
+                        ReservationMessage rc = (ReservationMessage)ac;
                         switch (rc.Kind)
                         {
-                            case Entity.EntityKind.ReservationType_ReservationDistribution:
+                            case ReservationMessage.MessageKind.ReservationType_ReservationDistribution:
                                 handleReservation((ReservationRecord)rc);
                                 return;
                         }

@@ -1,6 +1,6 @@
 using System;
 
-internal class InputStateRecord : Item
+internal class InputStateRecord : VirtualSystemMessage
 {
     private IntValue inputField = new IntValue();
     private IntValue personIdField = new IntValue();
@@ -9,7 +9,7 @@ internal class InputStateRecord : Item
     private IntValue secondaryStateField = new IntValue();
 
     public InputStateRecord(Int32 size) :
-        base(ItemKind.Flag)
+        base(MessageKind.Flag)
     {
         FieldList fields = this.CreateSection();
         fields.Add(ref this.inputField);

@@ -1051,13 +1051,13 @@ internal class RecordFile : System.ICloneable
                 result = EvvirenMessage.Deserialize(ref data, 8);
                 break;
             case RecordType.Entity:
-                result = Entity.Deserialize(ref data, 8);
+                result = ReservationMessage.Deserialize(ref data, 8);
                 break;
             case RecordType.Header:
                 result = HeaderRecord.Read(ref data, 8);
                 break;
             case RecordType.Item:
-                result = Item.Deserialize(ref data, 8);
+                result = VirtualSystemMessage.Deserialize(ref data, 8);
                 break;
             case RecordType.CardAccess:
                 result = CardAccessRecord.Read(ref data, 8);

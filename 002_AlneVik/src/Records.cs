@@ -58,7 +58,7 @@ internal class SettingsBlock : PolymorphicRecord {
         return new SettingsBlock();
     }
 }
-internal class ReservationUpdateRecord : Entity {
+internal class ReservationUpdateRecord : ReservationMessage {
     private StringValue identifier = new StringValue();
     private StringValue object1 = new StringValue();
     private StringValue object2 = new StringValue();
@@ -73,7 +73,7 @@ internal class ReservationUpdateRecord : Entity {
     private StringValue extraText = new StringValue();
     private StringValue label = new StringValue();
     private IntValue sequence = new IntValue();
-    public ReservationUpdateRecord(int size) : base(Entity.EntityKind.Composite) {
+    public ReservationUpdateRecord(int size) : base(ReservationMessage.MessageKind.Composite) {
         FieldList fields = this.CreateSection();
         fields.Add(ref identifier);
         fields.Add(ref object1);
@@ -416,11 +416,11 @@ internal class CardAccessCommandRecord : CardAccessRecord {
         CardAccessMsgType_QueryBetweenSeq = Stopped,
     }
 }
-internal class ReservationDeleteRecord : Entity {
+internal class ReservationDeleteRecord : ReservationMessage {
     private IntValue mode = new IntValue();
     private IntValue reservationId = new IntValue();
     private StringValue identifier = new StringValue();
-    public ReservationDeleteRecord(int size) : base(Entity.EntityKind.Validated) {
+    public ReservationDeleteRecord(int size) : base(ReservationMessage.MessageKind.Validated) {
         FieldList fields = this.CreateSection();
         fields.Add(ref mode);
         fields.Add(ref reservationId);
@@ -1345,10 +1345,10 @@ internal class GeneralEventCommandRecord : HeaderRecord {
         SubscriptionCommand_RestoreCurrentRequest = Slow,
     }
 }
-internal class ReservationListRequest : Entity {
+internal class ReservationListRequest : ReservationMessage {
     private IntValue kind = new IntValue();
     private StringValue text = new StringValue();
-    public ReservationListRequest(int size) : base(Entity.EntityKind.Tagged) {
+    public ReservationListRequest(int size) : base(ReservationMessage.MessageKind.Tagged) {
         FieldList fields = this.CreateSection();
         fields.Add(ref kind);
         fields.Add(ref text);

@@ -1,6 +1,6 @@
 using System;
 
-internal class ReservationCommandRecord : Entity
+internal class ReservationCommandRecord : ReservationMessage
 {
     private IntValue commandField = new IntValue();
     private IntValue targetField = new IntValue();
@@ -8,7 +8,7 @@ internal class ReservationCommandRecord : Entity
     private IntValue rankField = new IntValue();
 
     public ReservationCommandRecord(Int32 size) :
-        base(EntityKind.Command)
+        base(MessageKind.Command)
     {
         FieldList fields = this.CreateSection();
         fields.Add(ref this.commandField);

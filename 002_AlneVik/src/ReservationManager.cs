@@ -70,7 +70,7 @@ internal class ReservationManager : IEvvirenReservations
 
     public System.Collections.Generic.IList<IEvvirenReservationObject> GetAllReservationObjects()
     {
-        Entity req = new Entity(Entity.EntityKind.ReservationObjectRequest)
+        ReservationMessage req = new ReservationMessage(ReservationMessage.MessageKind.ReservationObjectRequest)
         {
             Size = RequestIdSequence.NextId
         };
@@ -119,7 +119,7 @@ internal class ReservationManager : IEvvirenReservations
         }            
     }
 
-    private bool ReceiveReply(Entity req)
+    private bool ReceiveReply(ReservationMessage req)
     {
         using (SessionChannel query = new SessionChannel(session,false))
         {
@@ -139,10 +139,10 @@ internal class ReservationManager : IEvvirenReservations
         if (o.Type != RecordFile.RecordType.ReservationData)
             return;
 
-        Entity entity = (Entity)o;
+        ReservationMessage entity = (ReservationMessage)o;
         switch (entity.Kind)
         {
-            case Entity.EntityKind.Reservation:
+            case ReservationMessage.MessageKind.Reservation:
                 {
                     ReservationRecord response = (ReservationRecord)o;
                     if (ReservationChanged != null)
@@ -152,7 +152,7 @@ internal class ReservationManager : IEvvirenReservations
                 }
                 break;
 
-            case Entity.EntityKind.ReservationObject:
+            case ReservationMessage.MessageKind.ReservationObject:
                 {
                     ReservationObjectRecord response = (ReservationObjectRecord)o;
                     if (ReservationObjectChanged != null)
@@ -162,7 +162,7 @@ internal class ReservationManager : IEvvirenReservations
                 }
                 break;
 
-            case Entity.EntityKind.AccessGroup:
+            case ReservationMessage.MessageKind.AccessGroup:
                 {
                     AccessGroupRecord groupEntry = (AccessGroupRecord)o;
                     if (AccessGroupsChanged != null)
@@ -176,7 +176,7 @@ internal class ReservationManager : IEvvirenReservations
 
     }
 
-    private bool Send(Entity req)
+    private bool Send(ReservationMessage req)
     {
         using (SessionChannel query = new SessionChannel(session,false))
         {

@@ -1,6 +1,6 @@
 using System;
 
-internal class ReservationObjectRecord : Entity
+internal class ReservationObjectRecord : ReservationMessage
 {
     private StringValue object1Field = new StringValue();
     private StringValue object2Field = new StringValue();
@@ -13,7 +13,7 @@ internal class ReservationObjectRecord : Entity
     private StringValue accessGroupTextField = new StringValue();
 
     public ReservationObjectRecord(Int32 size) :
-        base(EntityKind.ReservationObject)
+        base(MessageKind.ReservationObject)
     {
         FieldList fields = this.CreateSection();
         fields.Add(ref this.object1Field);

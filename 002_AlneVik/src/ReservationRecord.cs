@@ -1,7 +1,7 @@
 using System;
 using System.Text.RegularExpressions;
 
-internal class ReservationRecord : Entity
+internal class ReservationRecord : ReservationMessage
 {
     private StringValue identifierField = new StringValue();
     private StringValue object1Field = new StringValue();
@@ -21,7 +21,7 @@ internal class ReservationRecord : Entity
     private IntValue revisionField = new IntValue();
 
     public ReservationRecord(Int32 size) :
-        base(EntityKind.Reservation)
+        base(MessageKind.Reservation)
     {
         FieldList fields = this.CreateSection();
         fields.Add(ref this.identifierField);

@@ -185,7 +185,7 @@ internal class SessionChannel :IDisposable {
         tid=((SerializedObject)imsg).Size;
         break;
         case RecordType.ERRCOMP:
-        tid=((Item)imsg).Size;
+        tid=((VirtualSystemMessage)imsg).Size;
         break;
         case RecordType.BREAK:
         break;
@@ -339,7 +339,7 @@ internal class SessionChannel :IDisposable {
     /// <returns><c>False</c> for an unsupported message type, a failed send (status -2) or a failed reply.</returns>
     public bool SendRequest(RecordFile imsg) {
         if(imsg.Type==RecordType.ERRCOMP) {
-            Item item = (Item)imsg;
+            VirtualSystemMessage item = (VirtualSystemMessage)imsg;
             if(item.Size==0) {
                 item.Size=RequestIdSequence.NextId;
             }
@@ -363,7 +363,7 @@ internal class SessionChannel :IDisposable {
             }
             requestId=record.Version;
         } else if(imsg.Type==RecordType.ENTITY) {
-            Entity entity = (Entity)imsg;
+            ReservationMessage entity = (ReservationMessage)imsg;
             if(entity.Size==0) {
                 entity.Size=RequestIdSequence.NextId;
             }
@@ -398,7 +398,7 @@ internal class SessionChannel :IDisposable {
     /// <returns><c>False</c> for an unsupported message type, a failed send (status -2) or a failed reply.</returns>
     public bool SendAndWait(RecordFile imsg) {
         if(imsg.Type==RecordType.ERRCOMP) {
-            Item item = (Item)imsg;
+            VirtualSystemMessage item = (VirtualSystemMessage)imsg;
             if(item.Size==0) {
                 item.Size=RequestIdSequence.NextId;
             }

@@ -32,15 +32,15 @@ class VirtualSystem : IVirtualSystem
     {
         if (message.Type != RecordFile.RecordType.Item)
             return;
-        Item item = (Item)message;
+        VirtualSystemMessage item = (VirtualSystemMessage)message;
         switch (item.Kind)
         {
-            case Item.ItemKind.Event:
+            case VirtualSystemMessage.MessageKind.Event:
                 VirtualSystemRecord definition = (VirtualSystemRecord)item;
                 if (DefinitionReceived != null)
                     DefinitionReceived(this, ref definition);
                 break;
-            case Item.ItemKind.Note:
+            case VirtualSystemMessage.MessageKind.Note:
                 VirtualSystemActionRecord note = (VirtualSystemActionRecord)item;
                 VirtualSystemActionRequest request = new VirtualSystemActionRequest(note.Action, this, note.Count);
                 request.Input = note.Input;
@@ -62,7 +62,7 @@ class VirtualSystem : IVirtualSystem
         OnActionRequest(this, request);
     }
 
-    void Send(Item request)
+    void Send(VirtualSystemMessage request)
     {
         using (SessionChannel channel = new SessionChannel(session, false))
         {

@@ -1,13 +1,13 @@
 using System;
 
-internal class VirtualSystemActionRecord : Item
+internal class VirtualSystemActionRecord : VirtualSystemMessage
 {
     private IntValue actionField = new IntValue();
     private IntValue inputField = new IntValue();
     private StringValue textField = new StringValue();
 
     public VirtualSystemActionRecord(Int32 size) :
-        base(ItemKind.Note)
+        base(MessageKind.Note)
     {
         FieldList fields = this.CreateSection();
         fields.Add(ref this.actionField);

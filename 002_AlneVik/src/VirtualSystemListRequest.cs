@@ -1,13 +1,13 @@
 using System;
 
-internal class VirtualSystemListRequest : Item
+internal class VirtualSystemListRequest : VirtualSystemMessage
 {
     private IntValue listTypeField = new IntValue();
     private StringValue nameField = new StringValue();
     private StringValue valueField = new StringValue();
 
     public VirtualSystemListRequest(Int32 listType) :
-        base(ItemKind.Label)
+        base(MessageKind.Label)
     {
         FieldList fields = this.CreateSection();
         fields.Add(ref this.listTypeField);

@@ -1,6 +1,6 @@
 using System;
 
-internal class VirtualSystemRecord : Item
+internal class VirtualSystemRecord : VirtualSystemMessage
 {
     private IntValue sourceField = new IntValue();
     private IntValue eventKindField = new IntValue();
@@ -12,7 +12,7 @@ internal class VirtualSystemRecord : Item
     private StringValue detailField = new StringValue();
 
     public VirtualSystemRecord(Int32 size, EventSource source) :
-        base(ItemKind.Event)
+        base(MessageKind.Event)
     {
         FieldList fields = this.CreateSection();
         fields.Add(ref this.sourceField);

@@ -227,13 +227,13 @@ namespace EvvirenServer
             return record;
         }
 
-        private void HandleVirtualSystem(Client client, Item request)
+        private void HandleVirtualSystem(Client client, VirtualSystemMessage request)
         {
             bool success = true;
             VirtualInput input = null;
             switch (request.Kind)
             {
-                case Item.ItemKind.Label:
+                case VirtualSystemMessage.MessageKind.Label:
                     bool inputList = ((VirtualSystemListRequest)request).ListType == (int)VirtualSystemRecord.MessageType.VirtualSystemMessageType_InputsDefinitions;
                     if (inputList)
                     {
@@ -253,17 +253,17 @@ namespace EvvirenServer
                             });
                     }
                     break;
-                case Item.ItemKind.Event:
+                case VirtualSystemMessage.MessageKind.Event:
                     success = Define(client, (VirtualSystemRecord)request);
                     break;
-                case Item.ItemKind.Flag:
+                case VirtualSystemMessage.MessageKind.Flag:
                     InputStateRecord state = (InputStateRecord)request;
                     input = inputs.FirstOrDefault(x => x.Idx == state.Input);
                     success = input != null;
                     if (success)
                         input.Passive = !state.Active;
                     break;
-                case Item.ItemKind.Note:
+                case VirtualSystemMessage.MessageKind.Note:
                     VirtualSystemActionRecord note = (VirtualSystemActionRecord)request;
                     input = inputs.FirstOrDefault(x => x.Idx == note.Input);
                     success = input != null;

@@ -121,13 +121,13 @@ namespace EvvirenServer
                     HandleRegistry(client, (EvvirenMessage)request);
                     break;
                 case RecordFile.RecordType.Entity:
-                    HandleReservations(client, (Entity)request);
+                    HandleReservations(client, (ReservationMessage)request);
                     break;
                 case RecordFile.RecordType.Header:
                     HandleGeneralEvents(client, (HeaderRecord)request);
                     break;
                 case RecordFile.RecordType.Item:
-                    HandleVirtualSystem(client, (Item)request);
+                    HandleVirtualSystem(client, (VirtualSystemMessage)request);
                     break;
                 case RecordFile.RecordType.CardAccess:
                     HandleCardEvents(client, (CardAccessRecord)request);

@@ -11,23 +11,23 @@ namespace EvvirenServer
         private const string ReservationEvents = "reservations";
         private const string ReservationObjectEvents = "reservationobjects";
 
-        private void HandleReservations(Client client, Entity request)
+        private void HandleReservations(Client client, ReservationMessage request)
         {
             bool success = true;
             int finals = 1;
             switch (request.Kind)
             {
-                case Entity.EntityKind.ReservationObjectRequest:
+                case ReservationMessage.MessageKind.ReservationObjectRequest:
                     foreach (ReservationObject item in data.ReservationObjects)
                         client.Send(ToRecord(item, request.Size, ActionStates.ActionState_Unknown));
                     finals = 2;
                     break;
-                case Entity.EntityKind.Tagged:
+                case ReservationMessage.MessageKind.Tagged:
                     foreach (Reservation reservation in data.Reservations)
                         client.Send(ToRecord(reservation, request.Size));
                     finals = 2;
                     break;
-                case Entity.EntityKind.Command:
+                case ReservationMessage.MessageKind.Command:
                     ReservationCommandRecord command = (ReservationCommandRecord)request;
                     if (command.Command == ReservationCommandRecord.CommandKind.AccessGroup)
                     {
@@ -43,10 +43,10 @@ namespace EvvirenServer
                             client.Subscriptions.Remove(subscription);
                     }
                     break;
-                case Entity.EntityKind.Composite:
+                case ReservationMessage.MessageKind.Composite:
                     success = AddUpdateReservation((ReservationUpdateRecord)request);
                     break;
-                case Entity.EntityKind.Validated:
+                case ReservationMessage.MessageKind.Validated:
                     ReservationDeleteRecord delete = (ReservationDeleteRecord)request;
                     List<Reservation> deleted = data.Reservations.Where(x => delete.Mode == ReservationDeleteRecord.DeleteMode.DelAll
                         || (x.Identifier == delete.Identifier && (delete.ReservationId == 0 || x.ReservationId == delete.ReservationId))).ToList();
@@ -58,7 +58,7 @@ namespace EvvirenServer
                         Publish(ReservationEvents, ToRecord(reservation, 0));
                     }
                     break;
-                case Entity.EntityKind.ReservationObject:
+                case ReservationMessage.MessageKind.ReservationObject:
                     success = UpdateReservationObject((ReservationObjectRecord)request);
                     break;
                 default:

@@ -2,12 +2,12 @@ using System;
 using System.IO;
 using System.Text;
 
-internal class Entity : RecordFile
+internal class ReservationMessage : RecordFile
 {
     private IntValue kindField = new IntValue();
     private IntValue sizeField = new IntValue();
 
-    public Entity(EntityKind kind) :
+    public ReservationMessage(MessageKind kind) :
         base(RecordFile.RecordType.Entity)
     {
         FieldList fields = this.CreateSection();
@@ -16,9 +16,9 @@ internal class Entity : RecordFile
         fields.Add(ref this.sizeField);
     }
 
-    public EntityKind Kind
+    public MessageKind Kind
     {
-        get { return (EntityKind)this.kindField.Number; }
+        get { return (MessageKind)this.kindField.Number; }
         set { this.kindField.Number = (Int32)value; }
     }
 
@@ -28,43 +28,43 @@ internal class Entity : RecordFile
         set { this.sizeField.Number = value; }
     }
 
-    public static Entity Deserialize(ref Byte[] data, Int32 offset)
+    public static ReservationMessage Deserialize(ref Byte[] data, Int32 offset)
     {
         Byte[] buffer = new Byte[data.Length - offset];
         Buffer.BlockCopy(data, offset, buffer, 0, data.Length - offset);
 
         BinaryReader reader = new BinaryReader(new MemoryStream(buffer), Encoding.BigEndianUnicode);
-        Entity entity = null;
+        ReservationMessage entity = null;
         UInt32 headerSize = IntValue.SwapEndian(reader.ReadUInt32());
-        EntityKind kind = (EntityKind)(Int32)IntValue.SwapEndian(reader.ReadUInt32());
+        MessageKind kind = (MessageKind)(Int32)IntValue.SwapEndian(reader.ReadUInt32());
 
         switch (kind)
         {
-            case EntityKind.Plain:
-                entity = new Entity(EntityKind.Plain);
+            case MessageKind.Plain:
+                entity = new ReservationMessage(MessageKind.Plain);
                 break;
-            case EntityKind.ReservationObject:
+            case MessageKind.ReservationObject:
                 entity = ReservationObjectRecord.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
-            case EntityKind.Tagged:
+            case MessageKind.Tagged:
                 entity = ReservationListRequest.Create(ref data, offset + (Int32)headerSize);
                 break;
-            case EntityKind.Reservation:
+            case MessageKind.Reservation:
                 entity = ReservationRecord.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
-            case EntityKind.Validated:
+            case MessageKind.Validated:
                 entity = ReservationDeleteRecord.Create(ref data, offset + (Int32)headerSize);
                 break;
-            case EntityKind.Composite:
+            case MessageKind.Composite:
                 entity = ReservationUpdateRecord.Create(ref data, offset + (Int32)headerSize);
                 break;
-            case EntityKind.Command:
+            case MessageKind.Command:
                 entity = ReservationCommandRecord.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
-            case EntityKind.AccessGroup:
+            case MessageKind.AccessGroup:
                 entity = AccessGroupRecord.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
-            case EntityKind.Unknown:
+            case MessageKind.Unknown:
             default:
                 entity = null;
                 break;
@@ -73,7 +73,7 @@ internal class Entity : RecordFile
         return entity;
     }
 
-    public enum EntityKind : int
+    public enum MessageKind : int
     {
         Unknown = 0,
         Plain = 1,

@@ -2,13 +2,13 @@ using System;
 using System.IO;
 using System.Text;
 
-internal class Item : RecordFile
+internal class VirtualSystemMessage : RecordFile
 {
     private IntValue kindField = new IntValue();
     private IntValue sizeField = new IntValue();
     private IntValue countField = new IntValue();
 
-    public Item(ItemKind kind) :
+    public VirtualSystemMessage(MessageKind kind) :
         base(RecordFile.RecordType.Item)
     {
         FieldList fields = this.CreateSection();
@@ -18,9 +18,9 @@ internal class Item : RecordFile
         fields.Add(ref this.countField);
     }
 
-    public ItemKind Kind
+    public MessageKind Kind
     {
-        get { return (ItemKind)this.kindField.Number; }
+        get { return (MessageKind)this.kindField.Number; }
         set { this.kindField.Number = (Int32)value; }
     }
 
@@ -36,28 +36,28 @@ internal class Item : RecordFile
         set { this.countField.Number = value; }
     }
 
-    public static Item Deserialize(ref Byte[] data, Int32 offset)
+    public static VirtualSystemMessage Deserialize(ref Byte[] data, Int32 offset)
     {
         Byte[] buffer = new Byte[data.Length - offset];
         Buffer.BlockCopy(data, offset, buffer, 0, data.Length - offset);
 
         BinaryReader reader = new BinaryReader(new MemoryStream(buffer), Encoding.BigEndianUnicode);
-        Item item = null;
+        VirtualSystemMessage item = null;
         UInt32 headerSize = IntValue.SwapEndian(reader.ReadUInt32());
-        ItemKind kind = (ItemKind)(Int32)IntValue.SwapEndian(reader.ReadUInt32());
+        MessageKind kind = (MessageKind)(Int32)IntValue.SwapEndian(reader.ReadUInt32());
 
         switch (kind)
         {
-            case ItemKind.Event:
+            case MessageKind.Event:
                 item = VirtualSystemRecord.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
-            case ItemKind.Flag:
+            case MessageKind.Flag:
                 item = InputStateRecord.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
-            case ItemKind.Note:
+            case MessageKind.Note:
                 item = VirtualSystemActionRecord.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
-            case ItemKind.Label:
+            case MessageKind.Label:
                 item = VirtualSystemListRequest.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
             default:
@@ -68,7 +68,7 @@ internal class Item : RecordFile
         return item;
     }
 
-    public enum ItemKind : int
+    public enum MessageKind : int
     {
         Unknown = 0,
         Event = 1,
