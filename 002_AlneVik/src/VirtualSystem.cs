@@ -199,11 +199,11 @@ class VirtualSystem : IVirtualSystem
 /// </summary>
 class VirtualSystemInput : IVirtualSystemInput
 {
-    IVirtualSystem v;
+    IVirtualSystem virtualSystem;
 
-    internal VirtualSystemInput(IVirtualSystem v_, VirtualSystemRecord definition)
+    internal VirtualSystemInput(IVirtualSystem virtualSystem, VirtualSystemRecord definition)
     {
-        v = v_;
+        this.virtualSystem = virtualSystem;
         Id = definition.Code;
         Name = definition.Name;
         CanSetPassive = definition.Enabled;
@@ -221,25 +221,25 @@ class VirtualSystemInput : IVirtualSystemInput
 
     public void SetStatusAndInfoText(string StatusText, string InfoText)
     {
-        v.SetInputStatusText(Id, StatusText, InfoText);
+        virtualSystem.SetInputStatusText(Id, StatusText, InfoText);
         Status = StatusText;
         Info = InfoText;
     }
 
     public void SetActive(bool Active)
     {
-        v.SetInputActive(Id, Active);
+        virtualSystem.SetInputActive(Id, Active);
         IsActive = Active;
     }
 
     public void SetCanSetPassiveFromEvviren(bool PassivationAllowed)
     {
-        v.AddOrUpdateInput(Id, Name, !IsActive, PassivationAllowed);
+        virtualSystem.AddOrUpdateInput(Id, Name, !IsActive, PassivationAllowed);
         CanSetPassive = PassivationAllowed;
     }
 
     public void Reset(string Text = "")
     {
-        v.InputRestored(Id, Text);
+        virtualSystem.InputRestored(Id, Text);
     }
 }

@@ -64,7 +64,7 @@ class VirtualSystemEvent : IVirtualSystemEvent
 {
     string EventName;
     int EventID_;
-    IVirtualSystem v;
+    IVirtualSystem virtualSystem;
     
     public string Name
     {
@@ -89,41 +89,40 @@ class VirtualSystemEvent : IVirtualSystemEvent
             EventID_ = value;
         }
     }
-    internal VirtualSystemEvent(IVirtualSystem v_, VirtualSystemRecord EDescr)
+    internal VirtualSystemEvent(IVirtualSystem virtualSystem, VirtualSystemRecord EDescr)
     {
         Name = EDescr.Name;
         Id = EDescr.Code;
-        v = v_;
+        this.virtualSystem = virtualSystem;
     }
 
     public void SignalEvent(int Input, VirtualSystemEventReset ResetAllowed)
     {
-       v.SendEvent(Input, EventID_, false, ResetAllowed);
+       virtualSystem.SendEvent(Input, EventID_, false, ResetAllowed);
     }
 
     public void RevertEvent(int Input)
     {
-       v.SendEvent(Input, EventID_, true, VirtualSystemEventReset.EventReset_UseEvvirenSettings);
+       virtualSystem.SendEvent(Input, EventID_, true, VirtualSystemEventReset.EventReset_UseEvvirenSettings);
     }
 }
 class VirtualSystemEventList:List<IVirtualSystemEvent>
 {
-    int Library;
-    IVirtualSystem v;
-    internal VirtualSystemEventList(IVirtualSystem v_, int Library_)
+    int requestId;
+    IVirtualSystem virtualSystem;
+    internal VirtualSystemEventList(IVirtualSystem virtualSystem, int requestId)
     {
-        Library = Library_;
-        v = v_;
+        this.requestId = requestId;
+        this.virtualSystem = virtualSystem;
     }
     internal void CollectMatchingEvent(object q, ref VirtualSystemRecord EMessage)
     {
-        int Library_ = EMessage.Size;
-        if (Library != Library_)
+        if (requestId != EMessage.Size)
             return;
         if (EMessage.EventKind != VirtualSystemRecord.MessageType.VirtualSystemMessageType_EventsDefinitions)
             return;
 
-        VirtualSystemEvent e = new VirtualSystemEvent(v, EMessage);
+        VirtualSystemEvent e = new VirtualSystemEvent(virtualSystem, EMessage);
         Add(e);
     }
 }
