@@ -230,12 +230,12 @@ namespace AlneVik {
 
                     break;
                 }
-                case RecordFile.RecordType.Entity:
+                case RecordFile.RecordType.ReservationData:
                 {
-                    ReservationMessage entity = (ReservationMessage)tmpMsg;
+                    ReservationMessage reservationMessage = (ReservationMessage)tmpMsg;
                     var tmp = SystemStatusHdlr;
                     if (tmp != null) {
-                        tmp(this, entity);
+                        tmp(this, reservationMessage);
                     }
 
                     break;

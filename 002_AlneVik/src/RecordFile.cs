@@ -1050,7 +1050,7 @@ internal class RecordFile : System.ICloneable
             case RecordType.Message:
                 result = EvvirenMessage.Deserialize(ref data, 8);
                 break;
-            case RecordType.Entity:
+            case RecordType.ReservationData:
                 result = ReservationMessage.Deserialize(ref data, 8);
                 break;
             case RecordType.Header:

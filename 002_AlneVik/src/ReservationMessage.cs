@@ -8,7 +8,7 @@ internal class ReservationMessage : RecordFile
     private IntValue sizeField = new IntValue();
 
     public ReservationMessage(MessageKind kind) :
-        base(RecordFile.RecordType.Entity)
+        base(RecordFile.RecordType.ReservationData)
     {
         FieldList fields = this.CreateSection();
         this.Kind = kind;

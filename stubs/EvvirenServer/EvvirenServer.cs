@@ -120,7 +120,7 @@ namespace EvvirenServer
                 case RecordFile.RecordType.Message:
                     HandleRegistry(client, (EvvirenMessage)request);
                     break;
-                case RecordFile.RecordType.Entity:
+                case RecordFile.RecordType.ReservationData:
                     HandleReservations(client, (ReservationMessage)request);
                     break;
                 case RecordFile.RecordType.Header:
