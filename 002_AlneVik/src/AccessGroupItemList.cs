@@ -15,7 +15,7 @@ internal class AccessGroupItemList : List<IEvvirenAccessGroupItem>
 	internal void OnAccessGroupItemEvent(object sender, ItemRecord type)
     {
         int unitId = type.RequestId;
-        if (type.Form == ItemRecord.ItemForm.Arc)
+        if (type.Form == ItemRecord.ItemForm.AccessGroup)
         {
             if (unitId == this.unitId)
             {

@@ -15,7 +15,7 @@ internal class CtlChannelItemList : List<IEvvirenCtlChannelItem>
     internal void OnCtlChannelItemEvent(object sender, ItemRecord type)
     {
         int unitId = type.RequestId;
-        if (type.Form == ItemRecord.ItemForm.Flag)
+        if (type.Form == ItemRecord.ItemForm.CtlChannel)
         {
             if (unitId == this.unitId)
             {

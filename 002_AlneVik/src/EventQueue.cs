@@ -161,7 +161,7 @@ internal class EventQueue : IEvvirenEventQueue
                 {
                     switch ((eMessage as EventQueueRecord).Kind)
                     {
-                        case EventQueueRecord.TypedKind.EventItem:
+                        case EventQueueRecord.MessageKind.EventItem:
                             {
                                 EventItemRecord received = (EventItemRecord)eMessage;
                                 if (m_NotifyCallBack != null)

@@ -19,7 +19,7 @@ namespace AlneVik
             
             iRemoteEventQueueId = gsReceived.RequestId;
             iLocEventQueueId = m_iLocEventQueueId;
-            if (gsReceived.Kind == EventQueueRecord.TypedKind.EventItem)
+            if (gsReceived.Kind == EventQueueRecord.MessageKind.EventItem)
             {
                 if (iRemoteEventQueueId == iLocEventQueueId)
                 {

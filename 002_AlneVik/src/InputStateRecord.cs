@@ -9,7 +9,7 @@ internal class InputStateRecord : VirtualSystemMessage
     private IntValue secondaryStateField = new IntValue();
 
     public InputStateRecord(Int32 size) :
-        base(MessageKind.Flag)
+        base(MessageKind.InputState)
     {
         FieldList fields = this.CreateSection();
         fields.Add(ref this.inputField);

@@ -32,11 +32,11 @@ internal class ItemRecord : Record
 
         switch (form)
         {
-            case ItemForm.Line:
+            case ItemForm.Unit:
                 return new UnitItemRecord(0, 0, null);
-            case ItemForm.Flag:
+            case ItemForm.CtlChannel:
                 return new CtlChannelItemRecord(0, 0, null);
-            case ItemForm.Arc:
+            case ItemForm.AccessGroup:
                 return new AccessGroupItemRecord(0, 0, null);
             default:
                 return null;
@@ -46,16 +46,16 @@ internal class ItemRecord : Record
     public enum ItemForm : int
     {
         Unknown = 0,
-        Line = 1,
-        Flag = 2,
-        Arc = 3,
+        Unit = 1,
+        CtlChannel = 2,
+        AccessGroup = 3,
     }
 }
 
 internal class UnitItemRecord : ItemRecord
 {
     public UnitItemRecord(Int32 unitId, Int32 deviceId, String name) :
-        base(ItemForm.Line, unitId, deviceId, name)
+        base(ItemForm.Unit, unitId, deviceId, name)
     {
     }
 }
@@ -65,7 +65,7 @@ internal class CtlChannelItemRecord : ItemRecord
     private IntValue flagsField = new IntValue();
 
     public CtlChannelItemRecord(Int32 unitId, Int32 deviceId, String name) :
-        base(ItemForm.Flag, unitId, deviceId, name)
+        base(ItemForm.CtlChannel, unitId, deviceId, name)
     {
         this.CreateSection().Add(ref this.flagsField);
     }
@@ -84,7 +84,7 @@ internal class CtlChannelItemRecord : ItemRecord
 internal class AccessGroupItemRecord : ItemRecord
 {
     public AccessGroupItemRecord(Int32 unitId, Int32 deviceId, String name) :
-        base(ItemForm.Arc, unitId, deviceId, name)
+        base(ItemForm.AccessGroup, unitId, deviceId, name)
     {
     }
 }

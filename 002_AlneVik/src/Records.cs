@@ -234,7 +234,7 @@ internal class CardAccessEventRecord : CardAccessRecord {
     private IntValue subUnit = new IntValue();
     private StringValue identifier = new StringValue();
     private StringValue operation = new StringValue();
-    public CardAccessEventRecord(int version) : base(CardAccessRecord.RecordKind.Timed) {
+    public CardAccessEventRecord(int version) : base(CardAccessRecord.RecordKind.Event) {
         FieldList fields = this.CreateSection();
         fields.Add(ref sequence);
         fields.Add(ref logTime);
@@ -328,9 +328,9 @@ internal class CardAccessRecord : RecordFile {
         uint headerSize = IntValue.SwapEndian(reader.ReadUInt32());
         CardAccessRecord.RecordKind recordKind = (CardAccessRecord.RecordKind)IntValue.SwapEndian(reader.ReadUInt32());
         switch (recordKind) {
-        case CardAccessRecord.RecordKind.Chunk:
+        case CardAccessRecord.RecordKind.Command:
             return CardAccessCommandRecord.Create(ref data, offset + (int)headerSize);
-        case CardAccessRecord.RecordKind.Timed:
+        case CardAccessRecord.RecordKind.Event:
             return CardAccessEventRecord.Create(ref data, offset + (int)headerSize);
         default:
             return null;
@@ -338,9 +338,9 @@ internal class CardAccessRecord : RecordFile {
     }
     public enum RecordKind {
         None, 
-        Chunk, 
-        Timed,
-        CardAccessMsgType_SubscribeReceivedCardEvents = Timed,
+        Command, 
+        Event,
+        CardAccessMsgType_SubscribeReceivedCardEvents = Event,
     }
 }
 internal class CardAccessCommandRecord : CardAccessRecord {
@@ -349,7 +349,7 @@ internal class CardAccessCommandRecord : CardAccessRecord {
     private LongValue toTime = new LongValue();
     private IntValue fromSequence = new IntValue();
     private IntValue toSequence = new IntValue();
-    public CardAccessCommandRecord(int version) : base(CardAccessRecord.RecordKind.Chunk) {
+    public CardAccessCommandRecord(int version) : base(CardAccessRecord.RecordKind.Command) {
         FieldList fields = this.CreateSection();
         this.Command = CardAccessCommandRecord.CommandKind.Pending;
         fields.Add(ref command);
@@ -473,7 +473,7 @@ internal class ReservationDeleteRecord : ReservationMessage {
 internal class EventItemActionRecord : EventQueueRecord {
     private IntValue action = new IntValue();
     private StringValue text = new StringValue();
-    public EventItemActionRecord(int eventId, int eventItemId, int requestId) : base(EventQueueRecord.TypedKind.Sized) {
+    public EventItemActionRecord(int eventId, int eventItemId, int requestId) : base(EventQueueRecord.MessageKind.ItemAction) {
         FieldList fields = this.CreateSection();
         fields.Add(ref action);
         fields.Add(ref text);
@@ -523,17 +523,17 @@ internal class EventQueueRecord : RecordFile {
     private IntValue requestId = new IntValue();
     private IntValue eventId = new IntValue();
     private IntValue eventItemId = new IntValue();
-    public EventQueueRecord(EventQueueRecord.TypedKind typedKind) : base(RecordFile.RecordType.EventQueue) {
+    public EventQueueRecord(EventQueueRecord.MessageKind messageKind) : base(RecordFile.RecordType.EventQueue) {
         FieldList fields = this.CreateSection();
-        this.Kind = typedKind;
+        this.Kind = messageKind;
         fields.Add(ref kind);
         fields.Add(ref requestId);
         fields.Add(ref eventId);
         fields.Add(ref eventItemId);
     }
-    public EventQueueRecord.TypedKind Kind {
+    public EventQueueRecord.MessageKind Kind {
         get {
-            return (EventQueueRecord.TypedKind)this.kind.Number;
+            return (EventQueueRecord.MessageKind)this.kind.Number;
         }
         set {
             this.kind.Number = (int)value;
@@ -568,23 +568,23 @@ internal class EventQueueRecord : RecordFile {
         System.Buffer.BlockCopy(data, offset, buffer, 0, data.Length - offset);
         System.IO.BinaryReader reader = new System.IO.BinaryReader(new System.IO.MemoryStream(buffer), System.Text.Encoding.BigEndianUnicode);
         uint headerSize = IntValue.SwapEndian(reader.ReadUInt32());
-        EventQueueRecord.TypedKind typedKind = (EventQueueRecord.TypedKind)IntValue.SwapEndian(reader.ReadUInt32());
-        switch (typedKind) {
-        case EventQueueRecord.TypedKind.Stage:
+        EventQueueRecord.MessageKind messageKind = (EventQueueRecord.MessageKind)IntValue.SwapEndian(reader.ReadUInt32());
+        switch (messageKind) {
+        case EventQueueRecord.MessageKind.Command:
             return EventQueueCommandRecord.Create(ref data, offset + (int)headerSize);
-        case EventQueueRecord.TypedKind.Large:
+        case EventQueueRecord.MessageKind.EventItem:
             return EventItemRecord.Create(ref data, offset + (int)headerSize);
-        case EventQueueRecord.TypedKind.Sized:
+        case EventQueueRecord.MessageKind.ItemAction:
             return EventItemActionRecord.Create(ref data, offset + (int)headerSize);
         default:
             return null;
         }
     }
-    public enum TypedKind {
+    public enum MessageKind {
         None, 
-        Stage, 
+        Command, 
         Large, 
-        Sized,
+        ItemAction,
         EventItem = Large,
     }
 }
@@ -626,7 +626,7 @@ internal class EventItemRecord : EventQueueRecord {
     private StringValue eventTypeName = new StringValue();
     private StringValue closedText = new StringValue();
     private StringValue actionPlan = new StringValue();
-    public EventItemRecord(int eventId, int eventItemId, int requestId) : base(EventQueueRecord.TypedKind.Large) {
+    public EventItemRecord(int eventId, int eventItemId, int requestId) : base(EventQueueRecord.MessageKind.EventItem) {
         FieldList fields = this.CreateSection();
         fields.Add(ref primaryFlags);
         fields.Add(ref unit);
@@ -1015,9 +1015,9 @@ internal class EventItemRecord : EventQueueRecord {
 }
 internal class EventQueueCommandRecord : EventQueueRecord {
     private IntValue command = new IntValue();
-    public EventQueueCommandRecord(EventQueueCommandRecord.CommandKind stageKind, int requestId) : base(EventQueueRecord.TypedKind.Stage) {
+    public EventQueueCommandRecord(EventQueueCommandRecord.CommandKind commandKind, int requestId) : base(EventQueueRecord.MessageKind.Command) {
         this.CreateSection().Add(ref command);
-        this.Command = stageKind;
+        this.Command = commandKind;
         this.RequestId = requestId;
     }
     public EventQueueCommandRecord.CommandKind Command {
@@ -1067,7 +1067,7 @@ internal class EventSequenceRecord : HeaderRecord {
     private StringValue personRemark = new StringValue();
     private IntValue personId = new IntValue();
     private StringValue text9 = new StringValue();
-    public EventSequenceRecord(int version) : base(HeaderRecord.HeaderKind.Table) {
+    public EventSequenceRecord(int version) : base(HeaderRecord.HeaderKind.EventSequence) {
         FieldList fields = this.CreateSection();
         fields.Add(ref logNumber);
         fields.Add(ref logTime);
@@ -1305,9 +1305,9 @@ internal class HeaderRecord : RecordFile {
         uint headerSize = IntValue.SwapEndian(reader.ReadUInt32());
         HeaderRecord.HeaderKind headerKind = (HeaderRecord.HeaderKind)IntValue.SwapEndian(reader.ReadUInt32());
         switch (headerKind) {
-        case HeaderRecord.HeaderKind.Kernel:
+        case HeaderRecord.HeaderKind.Command:
             return GeneralEventCommandRecord.Create(ref data, offset + (int)headerSize);
-        case HeaderRecord.HeaderKind.Table:
+        case HeaderRecord.HeaderKind.EventSequence:
             return EventSequenceRecord.Create(ref data, offset + (int)headerSize);
         default:
             return null;
@@ -1315,14 +1315,14 @@ internal class HeaderRecord : RecordFile {
     }
     public enum HeaderKind {
         None, 
-        Kernel, 
-        Table,
-        SystemMessageCode_eventSequence = Table,
+        Command, 
+        EventSequence,
+        SystemMessageCode_eventSequence = EventSequence,
     }
 }
 internal class GeneralEventCommandRecord : HeaderRecord {
     private IntValue command = new IntValue();
-    public GeneralEventCommandRecord(int version) : base(HeaderRecord.HeaderKind.Kernel) {
+    public GeneralEventCommandRecord(int version) : base(HeaderRecord.HeaderKind.Command) {
         this.CreateSection().Add(ref command);
         this.Version = version;
     }

@@ -15,7 +15,7 @@ internal class UnitItemList : List<IEvvirenUnitItem>
     internal void OnUnitItemEvent(object sender, ItemRecord type)
     {
         int unitId = type.RequestId;
-        if (type.Form == ItemRecord.ItemForm.Line)
+        if (type.Form == ItemRecord.ItemForm.Unit)
         {
             if (unitId == this.unitId)
             {

@@ -40,7 +40,7 @@ class VirtualSystem : IVirtualSystem
                 if (DefinitionReceived != null)
                     DefinitionReceived(this, ref definition);
                 break;
-            case VirtualSystemMessage.MessageKind.Note:
+            case VirtualSystemMessage.MessageKind.Action:
                 VirtualSystemActionRecord note = (VirtualSystemActionRecord)item;
                 VirtualSystemActionRequest request = new VirtualSystemActionRequest(note.Action, this, note.Count);
                 request.Input = note.Input;

@@ -7,7 +7,7 @@ internal class VirtualSystemActionRecord : VirtualSystemMessage
     private StringValue textField = new StringValue();
 
     public VirtualSystemActionRecord(Int32 size) :
-        base(MessageKind.Note)
+        base(MessageKind.Action)
     {
         FieldList fields = this.CreateSection();
         fields.Add(ref this.actionField);

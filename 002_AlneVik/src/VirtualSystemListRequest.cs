@@ -7,7 +7,7 @@ internal class VirtualSystemListRequest : VirtualSystemMessage
     private StringValue valueField = new StringValue();
 
     public VirtualSystemListRequest(Int32 listType) :
-        base(MessageKind.Label)
+        base(MessageKind.ListRequest)
     {
         FieldList fields = this.CreateSection();
         fields.Add(ref this.listTypeField);

@@ -51,13 +51,13 @@ internal class VirtualSystemMessage : RecordFile
             case MessageKind.Event:
                 item = VirtualSystemRecord.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
-            case MessageKind.Flag:
+            case MessageKind.InputState:
                 item = InputStateRecord.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
-            case MessageKind.Note:
+            case MessageKind.Action:
                 item = VirtualSystemActionRecord.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
-            case MessageKind.Label:
+            case MessageKind.ListRequest:
                 item = VirtualSystemListRequest.FromBytes(ref data, offset + (Int32)headerSize);
                 break;
             default:
@@ -72,8 +72,8 @@ internal class VirtualSystemMessage : RecordFile
     {
         Unknown = 0,
         Event = 1,
-        Flag = 2,
-        Note = 3,
-        Label = 4,
+        InputState = 2,
+        Action = 3,
+        ListRequest = 4,
     }
 }

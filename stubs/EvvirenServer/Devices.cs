@@ -159,11 +159,11 @@ namespace EvvirenServer
         private void SendItems(Client client, ItemRecord request)
         {
             List<ItemRecord> items = new List<ItemRecord>();
-            if (request.Form == ItemRecord.ItemForm.Line)
+            if (request.Form == ItemRecord.ItemForm.Unit)
                 items.AddRange(data.Units.Select(x => new UnitItemRecord(x.Id, x.Code, x.Name)));
-            else if (request.Form == ItemRecord.ItemForm.Arc)
+            else if (request.Form == ItemRecord.ItemForm.AccessGroup)
                 items.AddRange(data.AccessGroups.Where(x => x.UnitId == request.UnitId).Select(x => new AccessGroupItemRecord(x.UnitId, x.Id, x.Name)));
-            else if (request.Form == ItemRecord.ItemForm.Flag)
+            else if (request.Form == ItemRecord.ItemForm.CtlChannel)
             {
                 int visible = ((CtlChannelItemRecord)request).GetFlags();
                 foreach (Device channel in data.ControlChannels.Where(x => x.UnitId == request.UnitId && (visible == 0 || (x.Visibility & (1 << visible)) != 0)))

@@ -30,7 +30,7 @@ namespace EvvirenServer
         {
             bool success = true;
             int finals = 1;
-            if (request.Kind == EventQueueRecord.TypedKind.Stage)
+            if (request.Kind == EventQueueRecord.MessageKind.Command)
             {
                 EventQueueCommandRecord stage = (EventQueueCommandRecord)request;
                 if (stage.Command == EventQueueCommandRecord.CommandKind.GetEvents)
@@ -44,7 +44,7 @@ namespace EvvirenServer
                 else
                     client.Subscriptions.Remove(EventQueueEvents);
             }
-            else if (request.Kind == EventQueueRecord.TypedKind.Sized)
+            else if (request.Kind == EventQueueRecord.MessageKind.ItemAction)
                 success = Act((EventItemActionRecord)request);
             else
                 success = false;
@@ -157,7 +157,7 @@ namespace EvvirenServer
 
         private void HandleGeneralEvents(Client client, HeaderRecord request)
         {
-            bool success = request.Kind == HeaderRecord.HeaderKind.Kernel;
+            bool success = request.Kind == HeaderRecord.HeaderKind.Command;
             if (success && ((GeneralEventCommandRecord)request).Command == GeneralEventCommandRecord.CommandKind.SubscriptionCommand_SaveRequest)
                 client.Subscriptions.Add(GeneralEvents);
             else
@@ -182,7 +182,7 @@ namespace EvvirenServer
 
         private void HandleCardEvents(Client client, CardAccessRecord request)
         {
-            bool success = request.Kind == CardAccessRecord.RecordKind.Chunk;
+            bool success = request.Kind == CardAccessRecord.RecordKind.Command;
             if (success)
             {
                 CardAccessCommandRecord command = (CardAccessCommandRecord)request;
@@ -233,7 +233,7 @@ namespace EvvirenServer
             VirtualInput input = null;
             switch (request.Kind)
             {
-                case VirtualSystemMessage.MessageKind.Label:
+                case VirtualSystemMessage.MessageKind.ListRequest:
                     bool inputList = ((VirtualSystemListRequest)request).ListType == (int)VirtualSystemRecord.MessageType.VirtualSystemMessageType_InputsDefinitions;
                     if (inputList)
                     {
@@ -256,14 +256,14 @@ namespace EvvirenServer
                 case VirtualSystemMessage.MessageKind.Event:
                     success = Define(client, (VirtualSystemRecord)request);
                     break;
-                case VirtualSystemMessage.MessageKind.Flag:
+                case VirtualSystemMessage.MessageKind.InputState:
                     InputStateRecord state = (InputStateRecord)request;
                     input = inputs.FirstOrDefault(x => x.Idx == state.Input);
                     success = input != null;
                     if (success)
                         input.Passive = !state.Active;
                     break;
-                case VirtualSystemMessage.MessageKind.Note:
+                case VirtualSystemMessage.MessageKind.Action:
                     VirtualSystemActionRecord note = (VirtualSystemActionRecord)request;
                     input = inputs.FirstOrDefault(x => x.Idx == note.Input);
                     success = input != null;
