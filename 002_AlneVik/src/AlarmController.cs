@@ -22,7 +22,7 @@ class AlarmController : EventRouter, IEvvirenAlarmControl
         // create a basic request 
         AlarmGroupRecord request = new AlarmGroupRecord(0, 0, "");
         request.RequestId = RequestIdSequence.NextId;
-        request.Phase = AlarmGroupRecord.AlarmGroupPhase.Get;
+        request.Command = AlarmGroupRecord.CommandKind.Get;
         AlarmGroupList retList = new AlarmGroupList(this,request.RequestId);
         StatusReceived += new StatusEventHandler(retList.AddMatching);
         try
@@ -42,7 +42,7 @@ class AlarmController : EventRouter, IEvvirenAlarmControl
     {
         AlarmGroupRecord request = new AlarmGroupRecord(UnitID, AlarmGroupID, "");
         request.RequestId = RequestIdSequence.NextId;
-        request.Phase = AlarmGroupRecord.AlarmGroupPhase.Set;
+        request.Command = AlarmGroupRecord.CommandKind.Set;
 
         if (!SendEventMessage(request))
             throw new AlneVikException(LastError);
@@ -52,7 +52,7 @@ class AlarmController : EventRouter, IEvvirenAlarmControl
     {
         AlarmGroupRecord request = new AlarmGroupRecord(UnitID, AlarmGroupID, "");
         request.RequestId = RequestIdSequence.NextId;
-        request.Phase = AlarmGroupRecord.AlarmGroupPhase.UnSet;
+        request.Command = AlarmGroupRecord.CommandKind.UnSet;
 
         if (!SendEventMessage(request))
             throw new AlneVikException(LastError);
@@ -62,7 +62,7 @@ class AlarmController : EventRouter, IEvvirenAlarmControl
     {
         AlarmGroupRecord request = new AlarmGroupRecord(UnitID, 0, "");
         request.RequestId = RequestIdSequence.NextId;
-        request.Phase = AlarmGroupRecord.AlarmGroupPhase.Subscribe;
+        request.Command = AlarmGroupRecord.CommandKind.Subscribe;
 
         if (!SendEventMessage(request))
             throw new AlneVikException(LastError);
@@ -72,7 +72,7 @@ class AlarmController : EventRouter, IEvvirenAlarmControl
     {
         AlarmGroupRecord request = new AlarmGroupRecord(UnitID, 0, "");
         request.RequestId = RequestIdSequence.NextId;
-        request.Phase = AlarmGroupRecord.AlarmGroupPhase.UnSubscribe;
+        request.Command = AlarmGroupRecord.CommandKind.UnSubscribe;
 
         if (!SendEventMessage(request))
             throw new AlneVikException(LastError);

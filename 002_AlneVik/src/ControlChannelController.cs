@@ -70,7 +70,7 @@ internal class ControlChannelController : EventRouter, IEvvirenControlChannelCon
 	{
         ControlChannelRecord requestStream = new ControlChannelRecord(unitId, 0, "");
 		requestStream.RequestId = RequestIdSequence.NextId;
-		requestStream.Phase = ControlChannelRecord.ControlChannelPhase.List;
+		requestStream.Command = ControlChannelRecord.CommandKind.List;
 
 		ControlChannelList controlChannels = new ControlChannelList(this, requestStream.RequestId);
 		
@@ -93,7 +93,7 @@ internal class ControlChannelController : EventRouter, IEvvirenControlChannelCon
     {
         ControlChannelRecord requestStream = new ControlChannelRecord(unitId, controlChannelId, "");
         requestStream.RequestId = RequestIdSequence.NextId;
-        requestStream.Phase = ControlChannelRecord.ControlChannelPhase.SetOn;
+        requestStream.Command = ControlChannelRecord.CommandKind.SetOn;
 
         if (!SendEventMessage(requestStream))
             throw new AlneVikException(LastError);
@@ -103,7 +103,7 @@ internal class ControlChannelController : EventRouter, IEvvirenControlChannelCon
 	{
         ControlChannelRecord requestStream = new ControlChannelRecord(unitId, controlChannelId, "");
         requestStream.RequestId = RequestIdSequence.NextId;
-		requestStream.Phase = ControlChannelRecord.ControlChannelPhase.SetOff;
+		requestStream.Command = ControlChannelRecord.CommandKind.SetOff;
 
 		if (!SendEventMessage(requestStream))
 			throw new AlneVikException(LastError);
@@ -113,7 +113,7 @@ internal class ControlChannelController : EventRouter, IEvvirenControlChannelCon
     {
         ControlChannelRecord requestStream = new ControlChannelRecord(unitId, controlChannelId, "");
         requestStream.RequestId = RequestIdSequence.NextId;
-        requestStream.Phase = ControlChannelRecord.ControlChannelPhase.SetAuto;
+        requestStream.Command = ControlChannelRecord.CommandKind.SetAuto;
 
         if (!SendEventMessage(requestStream))
             throw new AlneVikException(LastError);
@@ -123,7 +123,7 @@ internal class ControlChannelController : EventRouter, IEvvirenControlChannelCon
     {
         ControlChannelRecord requestStream = new ControlChannelRecord(unitId, 0, "");
         requestStream.RequestId = RequestIdSequence.NextId;
-        requestStream.Phase = ControlChannelRecord.ControlChannelPhase.Subscribe;
+        requestStream.Command = ControlChannelRecord.CommandKind.Subscribe;
 
         if (!SendEventMessage(requestStream))
             throw new AlneVikException(LastError);
@@ -133,7 +133,7 @@ internal class ControlChannelController : EventRouter, IEvvirenControlChannelCon
     {
         ControlChannelRecord requestStream = new ControlChannelRecord(unitId, 0, "");
         requestStream.RequestId = RequestIdSequence.NextId;
-        requestStream.Phase = ControlChannelRecord.ControlChannelPhase.Unsubscribe;
+        requestStream.Command = ControlChannelRecord.CommandKind.Unsubscribe;
 
         if (!SendEventMessage(requestStream))
             throw new AlneVikException(LastError);

@@ -3,7 +3,7 @@ using System;
 internal class ControlChannelRecord : Record
 {
     private IntValue modeField = new IntValue();
-    private IntValue phaseField = new IntValue();
+    private IntValue commandField = new IntValue();
     private IntValue flagsField = new IntValue();
 
     public ControlChannelRecord(Int32 unitId, Int32 deviceId, String name) :
@@ -11,7 +11,7 @@ internal class ControlChannelRecord : Record
     {
         FieldList fields = this.CreateSection();
         fields.Add(ref this.modeField);
-        fields.Add(ref this.phaseField);
+        fields.Add(ref this.commandField);
         fields.Add(ref this.flagsField);
         this.UnitId = unitId;
         this.DeviceId = deviceId;
@@ -24,10 +24,10 @@ internal class ControlChannelRecord : Record
         set { this.modeField.Number = (Int32)value; }
     }
 
-    public ControlChannelPhase Phase
+    public CommandKind Command
     {
-        get { return (ControlChannelPhase)this.phaseField.Number; }
-        set { this.phaseField.Number = (Int32)value; }
+        get { return (CommandKind)this.commandField.Number; }
+        set { this.commandField.Number = (Int32)value; }
     }
 
     public Int32 Flags
@@ -57,7 +57,7 @@ internal class ControlChannelRecord : Record
         Scrapped = 6,
     }
 
-    public enum ControlChannelPhase : int
+    public enum CommandKind : int
     {
         Standby = 0,
         Patrol = 1,

@@ -21,7 +21,7 @@ internal class DoorController : EventRouter, IEvvirenDoorControl
         // create a basic request 
         DoorRecord request = new DoorRecord(0, 0, "");
         request.RequestId = RequestIdSequence.NextId;
-        request.Phase = DoorRecord.DoorPhase.Get;
+        request.Command = DoorRecord.CommandKind.Get;
         DoorList retList = new DoorList(this, request.RequestId);
         StatusReceived += new StatusEventHandler(retList.AddMatching);
         try
@@ -65,7 +65,7 @@ internal class DoorController : EventRouter, IEvvirenDoorControl
     {
         DoorRecord request = new DoorRecord(UnitID, DoorID, "");
         request.RequestId = RequestIdSequence.NextId;
-        request.Phase = DoorRecord.DoorPhase.Open;
+        request.Command = DoorRecord.CommandKind.Open;
 
         if (!SendEventMessage(request))
             throw new AlneVikException(LastError);
@@ -75,7 +75,7 @@ internal class DoorController : EventRouter, IEvvirenDoorControl
     {
         DoorRecord request = new DoorRecord(UnitID, DoorID, "");
         request.RequestId = RequestIdSequence.NextId;
-        request.Phase = DoorRecord.DoorPhase.Close;
+        request.Command = DoorRecord.CommandKind.Close;
 
         if (!SendEventMessage(request))
             throw new AlneVikException(LastError);
@@ -85,7 +85,7 @@ internal class DoorController : EventRouter, IEvvirenDoorControl
     {
         DoorRecord request = new DoorRecord(UnitID, DoorID, "");
         request.RequestId = RequestIdSequence.NextId;
-        request.Phase = DoorRecord.DoorPhase.SetOpen;
+        request.Command = DoorRecord.CommandKind.SetOpen;
 
         if (!SendEventMessage(request))
             throw new AlneVikException(LastError);
@@ -95,7 +95,7 @@ internal class DoorController : EventRouter, IEvvirenDoorControl
     {
         DoorRecord request = new DoorRecord(UnitId, 0, "");
         request.RequestId = RequestIdSequence.NextId;
-        request.Phase = DoorRecord.DoorPhase.Subscribe;
+        request.Command = DoorRecord.CommandKind.Subscribe;
 
         if (!SendEventMessage(request))
             throw new AlneVikException(LastError);
@@ -105,7 +105,7 @@ internal class DoorController : EventRouter, IEvvirenDoorControl
     {
         DoorRecord request = new DoorRecord(UnitId, 0, "");
         request.RequestId = RequestIdSequence.NextId;
-        request.Phase = DoorRecord.DoorPhase.UnSubscribe;
+        request.Command = DoorRecord.CommandKind.UnSubscribe;
 
         if (!SendEventMessage(request))
             throw new AlneVikException(LastError);

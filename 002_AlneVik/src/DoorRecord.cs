@@ -3,7 +3,7 @@ using System;
 internal class DoorRecord : Record
 {
     private IntValue modeField = new IntValue();
-    private IntValue phaseField = new IntValue();
+    private IntValue commandField = new IntValue();
     private IntValue flagsField = new IntValue();
     private LongValue timestampField = new LongValue();
     private StringValue labelField = new StringValue();
@@ -13,7 +13,7 @@ internal class DoorRecord : Record
     {
         FieldList fields = this.CreateSection();
         fields.Add(ref this.modeField);
-        fields.Add(ref this.phaseField);
+        fields.Add(ref this.commandField);
         fields.Add(ref this.flagsField);
         fields.Add(ref this.timestampField);
         fields.Add(ref this.labelField);
@@ -28,10 +28,10 @@ internal class DoorRecord : Record
         set { this.modeField.Number = (Int32)value; }
     }
 
-    public DoorPhase Phase
+    public CommandKind Command
     {
-        get { return (DoorPhase)this.phaseField.Number; }
-        set { this.phaseField.Number = (Int32)value; }
+        get { return (CommandKind)this.commandField.Number; }
+        set { this.commandField.Number = (Int32)value; }
     }
 
     public Int32 Flags
@@ -75,7 +75,7 @@ internal class DoorRecord : Record
         Expired = 8,
     }
 
-    public enum DoorPhase : int
+    public enum CommandKind : int
     {
         Unknown = 0,
         Entering = 1,

@@ -26,21 +26,21 @@ namespace EvvirenServer
                     break;
                 case Record.RecordKind.Action:
                     DoorRecord door = (DoorRecord)request;
-                    success = Operate(client, "doors", data.Doors, door, (int)door.Phase, (int)DoorRecord.DoorPhase.Get, (int)DoorRecord.DoorPhase.Subscribe,
-                        (int)DoorRecord.DoorPhase.UnSubscribe, DoorAction((DoorRecord.DoorPhase)door.Phase), (d, id) => ToRecord(new DoorRecord(d.UnitId, d.Id, d.Name), d, id));
-                    finals = door.Phase == DoorRecord.DoorPhase.Get ? 2 : 1;
+                    success = Operate(client, "doors", data.Doors, door, (int)door.Command, (int)DoorRecord.CommandKind.Get, (int)DoorRecord.CommandKind.Subscribe,
+                        (int)DoorRecord.CommandKind.UnSubscribe, DoorAction((DoorRecord.CommandKind)door.Command), (d, id) => ToRecord(new DoorRecord(d.UnitId, d.Id, d.Name), d, id));
+                    finals = door.Command == DoorRecord.CommandKind.Get ? 2 : 1;
                     break;
                 case Record.RecordKind.EventStatus:
                     AlarmGroupRecord alarm = (AlarmGroupRecord)request;
-                    success = Operate(client, "alarmgroups", data.AlarmGroups, alarm, (int)alarm.Phase, (int)AlarmGroupRecord.AlarmGroupPhase.Get, (int)AlarmGroupRecord.AlarmGroupPhase.Subscribe,
-                        (int)AlarmGroupRecord.AlarmGroupPhase.UnSubscribe, AlarmAction(alarm.Phase), (d, id) => ToRecord(new AlarmGroupRecord(d.UnitId, d.Id, d.Name), d, id));
-                    finals = alarm.Phase == AlarmGroupRecord.AlarmGroupPhase.Get ? 2 : 1;
+                    success = Operate(client, "alarmgroups", data.AlarmGroups, alarm, (int)alarm.Command, (int)AlarmGroupRecord.CommandKind.Get, (int)AlarmGroupRecord.CommandKind.Subscribe,
+                        (int)AlarmGroupRecord.CommandKind.UnSubscribe, AlarmAction(alarm.Command), (d, id) => ToRecord(new AlarmGroupRecord(d.UnitId, d.Id, d.Name), d, id));
+                    finals = alarm.Command == AlarmGroupRecord.CommandKind.Get ? 2 : 1;
                     break;
                 case Record.RecordKind.ControlChannel:
                     ControlChannelRecord channel = (ControlChannelRecord)request;
-                    success = Operate(client, "controlchannels", data.ControlChannels, channel, (int)channel.Phase, (int)ControlChannelRecord.ControlChannelPhase.List, (int)ControlChannelRecord.ControlChannelPhase.Subscribe,
-                        (int)ControlChannelRecord.ControlChannelPhase.Unsubscribe, ChannelAction(channel.Phase), (d, id) => ToRecord(new ControlChannelRecord(d.UnitId, d.Id, d.Name), d, id));
-                    finals = channel.Phase == ControlChannelRecord.ControlChannelPhase.List ? 2 : 1;
+                    success = Operate(client, "controlchannels", data.ControlChannels, channel, (int)channel.Command, (int)ControlChannelRecord.CommandKind.List, (int)ControlChannelRecord.CommandKind.Subscribe,
+                        (int)ControlChannelRecord.CommandKind.Unsubscribe, ChannelAction(channel.Command), (d, id) => ToRecord(new ControlChannelRecord(d.UnitId, d.Id, d.Name), d, id));
+                    finals = channel.Command == ControlChannelRecord.CommandKind.List ? 2 : 1;
                     break;
                 default:
                     success = false;
@@ -59,34 +59,34 @@ namespace EvvirenServer
             public string Text;
         }
 
-        private static DeviceAction DoorAction(DoorRecord.DoorPhase phase)
+        private static DeviceAction DoorAction(DoorRecord.CommandKind phase)
         {
             switch (phase)
             {
-                case DoorRecord.DoorPhase.Open: return new DeviceAction { Authority = (int)DoorActionAuthority.eAuth_Open, Status = (int)DoorStatus.DoorState_Unlocked, Text = "Unlocked" };
-                case DoorRecord.DoorPhase.Close: return new DeviceAction { Authority = (int)DoorActionAuthority.eAuth_SetClosed, Status = (int)DoorStatus.DoorState_Locked, Text = "Locked" };
-                case DoorRecord.DoorPhase.SetOpen: return new DeviceAction { Authority = (int)DoorActionAuthority.eAuth_SetOpen, Status = (int)DoorStatus.DoorState_ControlOpen, Text = "ControlOpen" };
+                case DoorRecord.CommandKind.Open: return new DeviceAction { Authority = (int)DoorActionAuthority.eAuth_Open, Status = (int)DoorStatus.DoorState_Unlocked, Text = "Unlocked" };
+                case DoorRecord.CommandKind.Close: return new DeviceAction { Authority = (int)DoorActionAuthority.eAuth_SetClosed, Status = (int)DoorStatus.DoorState_Locked, Text = "Locked" };
+                case DoorRecord.CommandKind.SetOpen: return new DeviceAction { Authority = (int)DoorActionAuthority.eAuth_SetOpen, Status = (int)DoorStatus.DoorState_ControlOpen, Text = "ControlOpen" };
                 default: return null;
             }
         }
 
-        private static DeviceAction AlarmAction(AlarmGroupRecord.AlarmGroupPhase phase)
+        private static DeviceAction AlarmAction(AlarmGroupRecord.CommandKind phase)
         {
             switch (phase)
             {
-                case AlarmGroupRecord.AlarmGroupPhase.Set: return new DeviceAction { Authority = (int)AlarmGroupActionAuthority.eAuth_Set, Status = (int)AlarmGroupStatus.AlarmGroupState_Set, Text = "Set" };
-                case AlarmGroupRecord.AlarmGroupPhase.UnSet: return new DeviceAction { Authority = (int)AlarmGroupActionAuthority.eAuth_UnSet, Status = (int)AlarmGroupStatus.AlarmGroupState_UnSet, Text = "UnSet" };
+                case AlarmGroupRecord.CommandKind.Set: return new DeviceAction { Authority = (int)AlarmGroupActionAuthority.eAuth_Set, Status = (int)AlarmGroupStatus.AlarmGroupState_Set, Text = "Set" };
+                case AlarmGroupRecord.CommandKind.UnSet: return new DeviceAction { Authority = (int)AlarmGroupActionAuthority.eAuth_UnSet, Status = (int)AlarmGroupStatus.AlarmGroupState_UnSet, Text = "UnSet" };
                 default: return null;
             }
         }
 
-        private static DeviceAction ChannelAction(ControlChannelRecord.ControlChannelPhase phase)
+        private static DeviceAction ChannelAction(ControlChannelRecord.CommandKind phase)
         {
             switch (phase)
             {
-                case ControlChannelRecord.ControlChannelPhase.SetOn: return new DeviceAction { Authority = (int)ControlChannelActionAuthority.eAuth_SetOn, Status = (int)ControlChannelStatus.CtlState_ON, Text = "ON" };
-                case ControlChannelRecord.ControlChannelPhase.SetOff: return new DeviceAction { Authority = (int)ControlChannelActionAuthority.eAuth_SetOff, Status = (int)ControlChannelStatus.CtlState_OFF, Text = "OFF" };
-                case ControlChannelRecord.ControlChannelPhase.SetAuto: return new DeviceAction { Authority = (int)ControlChannelActionAuthority.eAuth_SetAuto, Status = (int)ControlChannelStatus.CtlState_AUTO, Text = "AUTO" };
+                case ControlChannelRecord.CommandKind.SetOn: return new DeviceAction { Authority = (int)ControlChannelActionAuthority.eAuth_SetOn, Status = (int)ControlChannelStatus.CtlState_ON, Text = "ON" };
+                case ControlChannelRecord.CommandKind.SetOff: return new DeviceAction { Authority = (int)ControlChannelActionAuthority.eAuth_SetOff, Status = (int)ControlChannelStatus.CtlState_OFF, Text = "OFF" };
+                case ControlChannelRecord.CommandKind.SetAuto: return new DeviceAction { Authority = (int)ControlChannelActionAuthority.eAuth_SetAuto, Status = (int)ControlChannelStatus.CtlState_AUTO, Text = "AUTO" };
                 default: return null;
             }
         }
