@@ -10,7 +10,7 @@ class AlarmGroupItem : IEvvirenAlarmGroup
         this.Name = answer.Name;
         this.UnitID = answer.UnitId;
         this.Status = (AlarmGroupStatus)answer.Mode;
-        this.AlarmGroupID = answer.DeviceId;
+        this.AlarmGroupID = answer.ObjectId;
         _control = control;
         _actionlevel = answer.Flags;
     }

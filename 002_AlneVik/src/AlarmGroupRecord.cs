@@ -6,7 +6,7 @@ internal class AlarmGroupRecord : Record
     private IntValue commandField = new IntValue();
     private IntValue flagsField = new IntValue();
 
-    public AlarmGroupRecord(Int32 unitId, Int32 deviceId, String name) :
+    public AlarmGroupRecord(Int32 unitId, Int32 objectId, String name) :
         base(RecordKind.EventStatus)
     {
         FieldList fields = this.CreateSection();
@@ -14,7 +14,7 @@ internal class AlarmGroupRecord : Record
         fields.Add(ref this.commandField);
         fields.Add(ref this.flagsField);
         this.UnitId = unitId;
-        this.DeviceId = deviceId;
+        this.ObjectId = objectId;
         this.Name = name;
     }
 

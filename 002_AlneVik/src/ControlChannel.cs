@@ -12,7 +12,7 @@ internal class ControlChannel : IEvvirenControlChannel
         this.UnitID = cc.UnitId;
         this.Status = (ControlChannelStatus)cc.Mode;
 
-        this.ControlChannelID = cc.DeviceId;
+        this.ControlChannelID = cc.ObjectId;
 
         _myServer = server;
 

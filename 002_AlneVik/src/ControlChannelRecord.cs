@@ -6,7 +6,7 @@ internal class ControlChannelRecord : Record
     private IntValue commandField = new IntValue();
     private IntValue flagsField = new IntValue();
 
-    public ControlChannelRecord(Int32 unitId, Int32 deviceId, String name) :
+    public ControlChannelRecord(Int32 unitId, Int32 objectId, String name) :
         base(RecordKind.ControlChannel)
     {
         FieldList fields = this.CreateSection();
@@ -14,7 +14,7 @@ internal class ControlChannelRecord : Record
         fields.Add(ref this.commandField);
         fields.Add(ref this.flagsField);
         this.UnitId = unitId;
-        this.DeviceId = deviceId;
+        this.ObjectId = objectId;
         this.Name = name;
     }
 

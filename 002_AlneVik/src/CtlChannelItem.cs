@@ -13,7 +13,7 @@ internal class CtlChannelItem : IEvvirenCtlChannelItem
     {
         Name = apiQt.Name;
         UnitID = apiQt.UnitId;
-        CtlChannelId = apiQt.DeviceId;
+        CtlChannelId = apiQt.ObjectId;
         this.api = api;
         VisibilityFlags = apiQt.GetFlags();
     }

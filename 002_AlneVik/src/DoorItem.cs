@@ -10,7 +10,7 @@ class DoorItem : IEvvirenDoor
         this.Name = answer.Name;
         this.UnitID = answer.UnitId;
         this.Status = (DoorStatus)answer.Mode;
-        this.DoorID = answer.DeviceId;
+        this.DoorID = answer.ObjectId;
         _control = control;
         _actionlevel = answer.Flags;
     }

@@ -8,7 +8,7 @@ internal class DoorRecord : Record
     private LongValue timestampField = new LongValue();
     private StringValue labelField = new StringValue();
 
-    public DoorRecord(Int32 unitId, Int32 deviceId, String name) :
+    public DoorRecord(Int32 unitId, Int32 objectId, String name) :
         base(RecordKind.Action)
     {
         FieldList fields = this.CreateSection();
@@ -18,7 +18,7 @@ internal class DoorRecord : Record
         fields.Add(ref this.timestampField);
         fields.Add(ref this.labelField);
         this.UnitId = unitId;
-        this.DeviceId = deviceId;
+        this.ObjectId = objectId;
         this.Name = name;
     }
 

@@ -13,7 +13,7 @@ namespace AlneVik
         {
             Name = apiAccessGroup.Name;
             UnitID = apiAccessGroup.UnitId;
-            AccessGroupId = apiAccessGroup.DeviceId;
+            AccessGroupId = apiAccessGroup.ObjectId;
 			this.api = api;
 		}
 

@@ -6,14 +6,14 @@ internal class ItemRecord : Record
 {
     private IntValue formField = new IntValue();
 
-    public ItemRecord(ItemForm form, Int32 unitId, Int32 deviceId, String name) :
+    public ItemRecord(ItemForm form, Int32 unitId, Int32 objectId, String name) :
         base(RecordKind.Status)
     {
         FieldList fields = this.CreateSection();
         this.Form = form;
         fields.Add(ref this.formField);
         this.UnitId = unitId;
-        this.DeviceId = deviceId;
+        this.ObjectId = objectId;
         this.Name = name;
     }
 
@@ -54,8 +54,8 @@ internal class ItemRecord : Record
 
 internal class UnitItemRecord : ItemRecord
 {
-    public UnitItemRecord(Int32 unitId, Int32 deviceId, String name) :
-        base(ItemForm.Unit, unitId, deviceId, name)
+    public UnitItemRecord(Int32 unitId, Int32 objectId, String name) :
+        base(ItemForm.Unit, unitId, objectId, name)
     {
     }
 }
@@ -64,8 +64,8 @@ internal class CtlChannelItemRecord : ItemRecord
 {
     private IntValue flagsField = new IntValue();
 
-    public CtlChannelItemRecord(Int32 unitId, Int32 deviceId, String name) :
-        base(ItemForm.CtlChannel, unitId, deviceId, name)
+    public CtlChannelItemRecord(Int32 unitId, Int32 objectId, String name) :
+        base(ItemForm.CtlChannel, unitId, objectId, name)
     {
         this.CreateSection().Add(ref this.flagsField);
     }
@@ -83,8 +83,8 @@ internal class CtlChannelItemRecord : ItemRecord
 
 internal class AccessGroupItemRecord : ItemRecord
 {
-    public AccessGroupItemRecord(Int32 unitId, Int32 deviceId, String name) :
-        base(ItemForm.AccessGroup, unitId, deviceId, name)
+    public AccessGroupItemRecord(Int32 unitId, Int32 objectId, String name) :
+        base(ItemForm.AccessGroup, unitId, objectId, name)
     {
     }
 }

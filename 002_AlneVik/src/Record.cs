@@ -7,7 +7,7 @@ internal class Record : RecordFile
     private IntValue kindField = new IntValue();
     private IntValue requestIdField = new IntValue();
     private IntValue unitIdField = new IntValue();
-    private IntValue deviceIdField = new IntValue();
+    private IntValue objectIdField = new IntValue();
     private StringValue nameField = new StringValue();
 
     public Record(RecordKind kind) :
@@ -18,7 +18,7 @@ internal class Record : RecordFile
         fields.Add(ref this.kindField);
         fields.Add(ref this.requestIdField);
         fields.Add(ref this.unitIdField);
-        fields.Add(ref this.deviceIdField);
+        fields.Add(ref this.objectIdField);
         fields.Add(ref this.nameField);
     }
 
@@ -40,10 +40,10 @@ internal class Record : RecordFile
         set { this.unitIdField.Number = value; }
     }
 
-    public Int32 DeviceId
+    public Int32 ObjectId
     {
-        get { return this.deviceIdField.Number; }
-        set { this.deviceIdField.Number = value; }
+        get { return this.objectIdField.Number; }
+        set { this.objectIdField.Number = value; }
     }
 
     public String Name

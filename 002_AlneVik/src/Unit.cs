@@ -13,7 +13,7 @@ internal class Unit : IEvvirenUnit
     {
         Name = apiUnit.Name;
         UnitID = apiUnit.UnitId;
-        UnitCode = apiUnit.DeviceId;
+        UnitCode = apiUnit.ObjectId;
 		this.api = api;
 	}
 

@@ -12,7 +12,7 @@ internal class UnitItem : IEvvirenUnitItem
     {
         Name = apiItem.Name;
         UnitID = apiItem.UnitId;
-        ItemCode = apiItem.DeviceId;
+        ItemCode = apiItem.ObjectId;
         this.api = api;
     }
 

@@ -6,7 +6,7 @@ internal class UnitRecord : Record
         base(RecordKind.Unit)
     {
         this.UnitId = unitId;
-        this.DeviceId = 0;
+        this.ObjectId = 0;
         this.Name = name;
     }
 

@@ -17,7 +17,7 @@ namespace EvvirenServer
             {
                 case Record.RecordKind.Unit:
                     foreach (NamedItem unit in data.Units)
-                        client.Send(new UnitRecord(unit.Id, unit.Name) { DeviceId = unit.Code, RequestId = request.RequestId });
+                        client.Send(new UnitRecord(unit.Id, unit.Name) { ObjectId = unit.Code, RequestId = request.RequestId });
                     finals = 2;
                     break;
                 case Record.RecordKind.Status:
@@ -112,7 +112,7 @@ namespace EvvirenServer
                     client.Subscriptions.Remove(subscription + ":" + request.UnitId);
                 return true;
             }
-            Device target = devices.FirstOrDefault(x => x.UnitId == request.UnitId && x.Id == request.DeviceId);
+            Device target = devices.FirstOrDefault(x => x.UnitId == request.UnitId && x.Id == request.ObjectId);
             if (action == null || target == null || (target.Authority & (1 << action.Authority)) == 0)
                 return false;
             if (target.Status != action.Status)
