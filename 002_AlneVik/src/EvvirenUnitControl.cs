@@ -13,7 +13,7 @@ internal class EvvirenUnitControl : EventRouter, IEvvirenUnitControl
     }
 
     #region EvvirenInterface
-    internal override void OnConfigMessage(TextRecord cEvent)
+    internal override void OnConfigMessage(UnitRecord cEvent)
     {
         if (OnUnit == null)
             return;
@@ -27,15 +27,15 @@ internal class EvvirenUnitControl : EventRouter, IEvvirenUnitControl
     #region IEvvirenUnit
     public IList<IEvvirenUnit> GetAllUnits()
     {
-        TextRecord s;
+        UnitRecord s;
         UnitList list;
-        s = new TextRecord(0, "");
-        s.Count = RequestIdSequence.NextId;
-        list = new UnitList(this, ((Record)s).Count);
+        s = new UnitRecord(0, "");
+        s.RequestId = RequestIdSequence.NextId;
+        list = new UnitList(this, s.RequestId);
         StatusReceived += new StatusEventHandler(list.OnUnitEvent);
         try
         {
-            if (!SendEventMessageAndWait((Record)s))
+            if (!SendEventMessageAndWait(s))
                 throw new AlneVikException(LastError);
 
             return list;
@@ -52,20 +52,20 @@ internal class EvvirenUnitControl : EventRouter, IEvvirenUnitControl
     }
     public IList<IEvvirenAccessGroup> GetAllAccessGroups(int unitId)
     {
-        ScoreRecord s;
+        ReservationCommandRecord s;
         AccessGroupList list;
-        s = new ScoreRecord(RequestIdSequence.NextId);
-        s.Period = ScoreRecord.ScoreKind.AccessGroup;
-        s.Tier = ScoreRecord.ScoreLevel.All;
-        s.Points = unitId;
+        s = new ReservationCommandRecord(RequestIdSequence.NextId);
+        s.Command = ReservationCommandRecord.CommandKind.AccessGroup;
+        s.Target = ReservationCommandRecord.TargetKind.All;
+        s.UnitId = unitId;
         
         s.Rank = 0;
-        list = new AccessGroupList(((Entity)s).Size);
+        list = new AccessGroupList(s.Size);
 
         ResponseReceived += new ResponseEventHandler(list.OnAccessGroupEvent);
         try
         {
-            if (!SendRequest((Entity)s))
+            if (!SendRequest(s))
                 throw new AlneVikException(LastError);
             return list;
         }
@@ -84,22 +84,22 @@ internal class EvvirenUnitControl : EventRouter, IEvvirenUnitControl
     #region IEvvirenUnitItem
     public IList<IEvvirenUnitItem> GetAllUnitItems()
     {
-        LineShape s;
+        UnitItemRecord s;
         UnitItemList list;
-        s = new LineShape(0, 0, null);
-        ((Record)s).Count = RequestIdSequence.NextId;
-        list = new UnitItemList(this, ((Record)s).Count);
-        AlarmReceived += new AlarmEventHandler(list.OnUnitItemEvent);
+        s = new UnitItemRecord(0, 0, null);
+        s.RequestId = RequestIdSequence.NextId;
+        list = new UnitItemList(this, s.RequestId);
+        ItemReceived += new ItemEventHandler(list.OnUnitItemEvent);
         try
         {
-            if (!SendEventMessageAndWait((Record)s))
+            if (!SendEventMessageAndWait(s))
                 throw new AlneVikException(LastError);
 
             return list;
         }
         finally
         {
-            AlarmReceived -= new AlarmEventHandler(list.OnUnitItemEvent);
+            ItemReceived -= new ItemEventHandler(list.OnUnitItemEvent);
         }
     }
     public IList<IEvvirenCtlChannelItem> GetAllControlChannelItems(int unitId)
@@ -108,46 +108,46 @@ internal class EvvirenUnitControl : EventRouter, IEvvirenUnitControl
     }
     public IList<IEvvirenCtlChannelItem> GetControlChannelItems(int unitId, VisibleTo visible)
     {
-        FlagShape s;
+        CtlChannelItemRecord s;
         CtlChannelItemList list;
         
-        s = new FlagShape(unitId, 0, null);
-        ((Record)s).Count = RequestIdSequence.NextId;
+        s = new CtlChannelItemRecord(unitId, 0, null);
+        s.RequestId = RequestIdSequence.NextId;
         s.SetFlags((int)visible);
         
         
-        list = new CtlChannelItemList(this, ((Record)s).Count);
-        AlarmReceived += new AlarmEventHandler(list.OnCtlChannelItemEvent);
+        list = new CtlChannelItemList(this, s.RequestId);
+        ItemReceived += new ItemEventHandler(list.OnCtlChannelItemEvent);
         try
         {
-            if (!SendEventMessageAndWait((Record)s))
+            if (!SendEventMessageAndWait(s))
                 throw new AlneVikException(LastError);
 
             return list;
         }
         finally
         {
-            AlarmReceived -= new AlarmEventHandler(list.OnCtlChannelItemEvent);
+            ItemReceived -= new ItemEventHandler(list.OnCtlChannelItemEvent);
         }
     }
     public IList<IEvvirenAccessGroupItem> GetAllAccessGroupItems(int unitId)
     {
-        ArcShape s;
+        AccessGroupItemRecord s;
         AccessGroupItemList list;
-        s = new ArcShape(unitId, 0, null);
-        ((Record)s).Count = RequestIdSequence.NextId;
-        list = new AccessGroupItemList(this, ((Record)s).Count);
-        AlarmReceived += new AlarmEventHandler(list.OnAccessGroupItemEvent);
+        s = new AccessGroupItemRecord(unitId, 0, null);
+        s.RequestId = RequestIdSequence.NextId;
+        list = new AccessGroupItemList(this, s.RequestId);
+        ItemReceived += new ItemEventHandler(list.OnAccessGroupItemEvent);
         try
         {
-            if (!SendEventMessageAndWait((Record)s))
+            if (!SendEventMessageAndWait(s))
                 throw new AlneVikException(LastError);
 
             return list;
         }
         finally
         {
-            AlarmReceived -= new AlarmEventHandler(list.OnAccessGroupItemEvent);
+            ItemReceived -= new ItemEventHandler(list.OnAccessGroupItemEvent);
         }
 
 

@@ -17,36 +17,36 @@ namespace EvvirenServer
             {
                 case Record.RecordKind.Unit:
                     foreach (NamedItem unit in data.Units)
-                        client.Send(new TextRecord(unit.Id, unit.Name) { Height = unit.Code, Count = request.Count });
+                        client.Send(new UnitRecord(unit.Id, unit.Name) { ObjectId = unit.Code, RequestId = request.RequestId });
                     finals = 2;
                     break;
                 case Record.RecordKind.Status:
-                    SendItems(client, (ShapeRecord)request);
+                    SendItems(client, (ItemRecord)request);
                     finals = 2;
                     break;
                 case Record.RecordKind.Action:
-                    CheckpointRecord door = (CheckpointRecord)request;
-                    success = Operate(client, "doors", data.Doors, door, (int)door.Phase, (int)CheckpointRecord.CheckpointPhase.Get, (int)CheckpointRecord.CheckpointPhase.Subscribe,
-                        (int)CheckpointRecord.CheckpointPhase.UnSubscribe, DoorAction((CheckpointRecord.CheckpointPhase)door.Phase), (d, id) => ToRecord(new CheckpointRecord(d.UnitId, d.Id, d.Name), d, id));
-                    finals = door.Phase == CheckpointRecord.CheckpointPhase.Get ? 2 : 1;
+                    DoorRecord door = (DoorRecord)request;
+                    success = Operate(client, "doors", data.Doors, door, (int)door.Command, (int)DoorRecord.CommandKind.Get, (int)DoorRecord.CommandKind.Subscribe,
+                        (int)DoorRecord.CommandKind.UnSubscribe, DoorAction((DoorRecord.CommandKind)door.Command), (d, id) => ToRecord(new DoorRecord(d.UnitId, d.Id, d.Name), d, id));
+                    finals = door.Command == DoorRecord.CommandKind.Get ? 2 : 1;
                     break;
                 case Record.RecordKind.EventStatus:
-                    ActorRecord alarm = (ActorRecord)request;
-                    success = Operate(client, "alarmgroups", data.AlarmGroups, alarm, (int)alarm.Phase, (int)ActorRecord.ActorPhase.Get, (int)ActorRecord.ActorPhase.Subscribe,
-                        (int)ActorRecord.ActorPhase.UnSubscribe, AlarmAction(alarm.Phase), (d, id) => ToRecord(new ActorRecord(d.UnitId, d.Id, d.Name), d, id));
-                    finals = alarm.Phase == ActorRecord.ActorPhase.Get ? 2 : 1;
+                    AlarmGroupRecord alarm = (AlarmGroupRecord)request;
+                    success = Operate(client, "alarmgroups", data.AlarmGroups, alarm, (int)alarm.Command, (int)AlarmGroupRecord.CommandKind.Get, (int)AlarmGroupRecord.CommandKind.Subscribe,
+                        (int)AlarmGroupRecord.CommandKind.UnSubscribe, AlarmAction(alarm.Command), (d, id) => ToRecord(new AlarmGroupRecord(d.UnitId, d.Id, d.Name), d, id));
+                    finals = alarm.Command == AlarmGroupRecord.CommandKind.Get ? 2 : 1;
                     break;
                 case Record.RecordKind.ControlChannel:
-                    ShipRecord channel = (ShipRecord)request;
-                    success = Operate(client, "controlchannels", data.ControlChannels, channel, (int)channel.Phase, (int)ShipRecord.ShipPhase.List, (int)ShipRecord.ShipPhase.Subscribe,
-                        (int)ShipRecord.ShipPhase.Unsubscribe, ChannelAction(channel.Phase), (d, id) => ToRecord(new ShipRecord(d.UnitId, d.Id, d.Name), d, id));
-                    finals = channel.Phase == ShipRecord.ShipPhase.List ? 2 : 1;
+                    ControlChannelRecord channel = (ControlChannelRecord)request;
+                    success = Operate(client, "controlchannels", data.ControlChannels, channel, (int)channel.Command, (int)ControlChannelRecord.CommandKind.List, (int)ControlChannelRecord.CommandKind.Subscribe,
+                        (int)ControlChannelRecord.CommandKind.Unsubscribe, ChannelAction(channel.Command), (d, id) => ToRecord(new ControlChannelRecord(d.UnitId, d.Id, d.Name), d, id));
+                    finals = channel.Command == ControlChannelRecord.CommandKind.List ? 2 : 1;
                     break;
                 default:
                     success = false;
                     break;
             }
-            Final(client, request.Count, success, finals);
+            Final(client, request.RequestId, success, finals);
         }
 
         /// <summary>
@@ -59,34 +59,34 @@ namespace EvvirenServer
             public string Text;
         }
 
-        private static DeviceAction DoorAction(CheckpointRecord.CheckpointPhase phase)
+        private static DeviceAction DoorAction(DoorRecord.CommandKind phase)
         {
             switch (phase)
             {
-                case CheckpointRecord.CheckpointPhase.Open: return new DeviceAction { Authority = (int)DoorActionAuthority.eAuth_Open, Status = (int)DoorStatus.DoorState_Unlocked, Text = "Unlocked" };
-                case CheckpointRecord.CheckpointPhase.Close: return new DeviceAction { Authority = (int)DoorActionAuthority.eAuth_SetClosed, Status = (int)DoorStatus.DoorState_Locked, Text = "Locked" };
-                case CheckpointRecord.CheckpointPhase.SetOpen: return new DeviceAction { Authority = (int)DoorActionAuthority.eAuth_SetOpen, Status = (int)DoorStatus.DoorState_ControlOpen, Text = "ControlOpen" };
+                case DoorRecord.CommandKind.Open: return new DeviceAction { Authority = (int)DoorActionAuthority.eAuth_Open, Status = (int)DoorStatus.DoorState_Unlocked, Text = "Unlocked" };
+                case DoorRecord.CommandKind.Close: return new DeviceAction { Authority = (int)DoorActionAuthority.eAuth_SetClosed, Status = (int)DoorStatus.DoorState_Locked, Text = "Locked" };
+                case DoorRecord.CommandKind.SetOpen: return new DeviceAction { Authority = (int)DoorActionAuthority.eAuth_SetOpen, Status = (int)DoorStatus.DoorState_ControlOpen, Text = "ControlOpen" };
                 default: return null;
             }
         }
 
-        private static DeviceAction AlarmAction(ActorRecord.ActorPhase phase)
+        private static DeviceAction AlarmAction(AlarmGroupRecord.CommandKind phase)
         {
             switch (phase)
             {
-                case ActorRecord.ActorPhase.Set: return new DeviceAction { Authority = (int)AlarmGroupActionAuthority.eAuth_Set, Status = (int)AlarmGroupStatus.AlarmGroupState_Set, Text = "Set" };
-                case ActorRecord.ActorPhase.UnSet: return new DeviceAction { Authority = (int)AlarmGroupActionAuthority.eAuth_UnSet, Status = (int)AlarmGroupStatus.AlarmGroupState_UnSet, Text = "UnSet" };
+                case AlarmGroupRecord.CommandKind.Set: return new DeviceAction { Authority = (int)AlarmGroupActionAuthority.eAuth_Set, Status = (int)AlarmGroupStatus.AlarmGroupState_Set, Text = "Set" };
+                case AlarmGroupRecord.CommandKind.UnSet: return new DeviceAction { Authority = (int)AlarmGroupActionAuthority.eAuth_UnSet, Status = (int)AlarmGroupStatus.AlarmGroupState_UnSet, Text = "UnSet" };
                 default: return null;
             }
         }
 
-        private static DeviceAction ChannelAction(ShipRecord.ShipPhase phase)
+        private static DeviceAction ChannelAction(ControlChannelRecord.CommandKind phase)
         {
             switch (phase)
             {
-                case ShipRecord.ShipPhase.OperationFive: return new DeviceAction { Authority = (int)ControlChannelActionAuthority.eAuth_SetOn, Status = (int)ControlChannelStatus.CtlState_ON, Text = "ON" };
-                case ShipRecord.ShipPhase.OperationFour: return new DeviceAction { Authority = (int)ControlChannelActionAuthority.eAuth_SetOff, Status = (int)ControlChannelStatus.CtlState_OFF, Text = "OFF" };
-                case ShipRecord.ShipPhase.OperationSix: return new DeviceAction { Authority = (int)ControlChannelActionAuthority.eAuth_SetAuto, Status = (int)ControlChannelStatus.CtlState_AUTO, Text = "AUTO" };
+                case ControlChannelRecord.CommandKind.SetOn: return new DeviceAction { Authority = (int)ControlChannelActionAuthority.eAuth_SetOn, Status = (int)ControlChannelStatus.CtlState_ON, Text = "ON" };
+                case ControlChannelRecord.CommandKind.SetOff: return new DeviceAction { Authority = (int)ControlChannelActionAuthority.eAuth_SetOff, Status = (int)ControlChannelStatus.CtlState_OFF, Text = "OFF" };
+                case ControlChannelRecord.CommandKind.SetAuto: return new DeviceAction { Authority = (int)ControlChannelActionAuthority.eAuth_SetAuto, Status = (int)ControlChannelStatus.CtlState_AUTO, Text = "AUTO" };
                 default: return null;
             }
         }
@@ -100,19 +100,19 @@ namespace EvvirenServer
         {
             if (phase == list)
             {
-                foreach (Device device in devices.Where(x => request.Width == 0 || x.UnitId == request.Width))
-                    client.Send(toRecord(device, request.Count));
+                foreach (Device device in devices.Where(x => request.UnitId == 0 || x.UnitId == request.UnitId))
+                    client.Send(toRecord(device, request.RequestId));
                 return true;
             }
             if (phase == subscribe || phase == unsubscribe)
             {
                 if (phase == subscribe)
-                    client.Subscriptions.Add(subscription + ":" + request.Width);
+                    client.Subscriptions.Add(subscription + ":" + request.UnitId);
                 else
-                    client.Subscriptions.Remove(subscription + ":" + request.Width);
+                    client.Subscriptions.Remove(subscription + ":" + request.UnitId);
                 return true;
             }
-            Device target = devices.FirstOrDefault(x => x.UnitId == request.Width && x.Id == request.Height);
+            Device target = devices.FirstOrDefault(x => x.UnitId == request.UnitId && x.Id == request.ObjectId);
             if (action == null || target == null || (target.Authority & (1 << action.Authority)) == 0)
                 return false;
             if (target.Status != action.Status)
@@ -128,27 +128,27 @@ namespace EvvirenServer
             return true;
         }
 
-        private static Record ToRecord(CheckpointRecord record, Device device, int requestId)
+        private static Record ToRecord(DoorRecord record, Device device, int requestId)
         {
-            record.Mode = (CheckpointRecord.CheckpointMode)device.Status;
+            record.Mode = (DoorRecord.DoorMode)device.Status;
             record.Flags = device.Authority;
-            record.Count = requestId;
+            record.RequestId = requestId;
             return record;
         }
 
-        private static Record ToRecord(ActorRecord record, Device device, int requestId)
+        private static Record ToRecord(AlarmGroupRecord record, Device device, int requestId)
         {
-            record.Mode = (ActorRecord.ActorMode)device.Status;
+            record.Mode = (AlarmGroupRecord.AlarmGroupMode)device.Status;
             record.Flags = device.Authority;
-            record.Count = requestId;
+            record.RequestId = requestId;
             return record;
         }
 
-        private static Record ToRecord(ShipRecord record, Device device, int requestId)
+        private static Record ToRecord(ControlChannelRecord record, Device device, int requestId)
         {
-            record.Mode = (ShipRecord.ShipMode)device.Status;
+            record.Mode = (ControlChannelRecord.ControlChannelMode)device.Status;
             record.Flags = device.Authority;
-            record.Count = requestId;
+            record.RequestId = requestId;
             return record;
         }
 
@@ -156,26 +156,26 @@ namespace EvvirenServer
         /// Unit items (lines), the control channel items of a unit (flags: a VisibleTo value to filter by, 0 for all)
         /// and the access group items of a unit (arcs).
         /// </summary>
-        private void SendItems(Client client, ShapeRecord request)
+        private void SendItems(Client client, ItemRecord request)
         {
-            List<ShapeRecord> items = new List<ShapeRecord>();
-            if (request.Form == ShapeRecord.ShapeKind.Line)
-                items.AddRange(data.Units.Select(x => new LineShape(x.Id, x.Code, x.Name)));
-            else if (request.Form == ShapeRecord.ShapeKind.Arc)
-                items.AddRange(data.AccessGroups.Where(x => x.UnitId == request.Width).Select(x => new ArcShape(x.UnitId, x.Id, x.Name)));
-            else if (request.Form == ShapeRecord.ShapeKind.Flag)
+            List<ItemRecord> items = new List<ItemRecord>();
+            if (request.Form == ItemRecord.ItemForm.Unit)
+                items.AddRange(data.Units.Select(x => new UnitItemRecord(x.Id, x.Code, x.Name)));
+            else if (request.Form == ItemRecord.ItemForm.AccessGroup)
+                items.AddRange(data.AccessGroups.Where(x => x.UnitId == request.UnitId).Select(x => new AccessGroupItemRecord(x.UnitId, x.Id, x.Name)));
+            else if (request.Form == ItemRecord.ItemForm.CtlChannel)
             {
-                int visible = ((FlagShape)request).GetFlags();
-                foreach (Device channel in data.ControlChannels.Where(x => x.UnitId == request.Width && (visible == 0 || (x.Visibility & (1 << visible)) != 0)))
+                int visible = ((CtlChannelItemRecord)request).GetFlags();
+                foreach (Device channel in data.ControlChannels.Where(x => x.UnitId == request.UnitId && (visible == 0 || (x.Visibility & (1 << visible)) != 0)))
                 {
-                    FlagShape item = new FlagShape(channel.UnitId, channel.Id, channel.Name);
+                    CtlChannelItemRecord item = new CtlChannelItemRecord(channel.UnitId, channel.Id, channel.Name);
                     item.SetFlags(channel.Visibility);
                     items.Add(item);
                 }
             }
-            foreach (ShapeRecord item in items)
+            foreach (ItemRecord item in items)
             {
-                item.Count = request.Count;
+                item.RequestId = request.RequestId;
                 client.Send(item);
             }
         }

@@ -26,83 +26,83 @@ namespace EvvirenServer
             public Client Owner;
         }
 
-        private void HandleEventQueue(Client client, TypedRecordBase request)
+        private void HandleEventQueue(Client client, EventQueueRecord request)
         {
             bool success = true;
             int finals = 1;
-            if (request.Kind == TypedRecordBase.TypedKind.Stage)
+            if (request.Kind == EventQueueRecord.MessageKind.Command)
             {
-                StageRecord stage = (StageRecord)request;
-                if (stage.Stage == StageRecord.StageKind.GetEvents)
+                EventQueueCommandRecord stage = (EventQueueCommandRecord)request;
+                if (stage.Command == EventQueueCommandRecord.CommandKind.GetEvents)
                 {
                     foreach (EventItem item in data.EventItems)
-                        client.Send(ToRecord(item, request.Tertiary));
+                        client.Send(ToRecord(item, request.RequestId));
                     finals = 2;
                 }
-                else if (stage.Stage == StageRecord.StageKind.Subscribe)
+                else if (stage.Command == EventQueueCommandRecord.CommandKind.Subscribe)
                     client.Subscriptions.Add(EventQueueEvents);
                 else
                     client.Subscriptions.Remove(EventQueueEvents);
             }
-            else if (request.Kind == TypedRecordBase.TypedKind.Sized)
-                success = Act((SizedRecord)request);
+            else if (request.Kind == EventQueueRecord.MessageKind.ItemAction)
+                success = Act((EventItemActionRecord)request);
             else
                 success = false;
-            Final(client, request.Tertiary, success, finals);
+            Final(client, request.RequestId, success, finals);
         }
 
         /// <summary>
         /// Acts on an event item when its action flags allow it. Reset and (de)activation of an item that a virtual
         /// input raised are asked of the client that owns the input.
         /// </summary>
-        private bool Act(SizedRecord request)
+        private bool Act(EventItemActionRecord request)
         {
-            EventItem item = data.EventItems.FirstOrDefault(x => x.EventId == request.Primary && x.EventItemId == request.Secondary);
+            EventItem item = data.EventItems.FirstOrDefault(x => x.EventId == request.EventId && x.EventItemId == request.EventItemId);
             if (item == null)
                 return false;
             ActionAuthorities needed;
-            switch (request.Slot)
+            switch (request.Action)
             {
-                case SizedRecord.SlotKind.Reset: needed = ActionAuthorities.eAa_Reset; break;
-                case SizedRecord.SlotKind.Acknowledge: needed = ActionAuthorities.eAa_Ack; break;
-                case SizedRecord.SlotKind.Silence: needed = ActionAuthorities.eAa_SirenSilence; break;
-                case SizedRecord.SlotKind.Terminate: needed = ActionAuthorities.eAa_SirenTerminate; break;
-                case SizedRecord.SlotKind.Delete: needed = ActionAuthorities.eAa_DeleteInactive; break;
+                case EventItemActionRecord.ActionKind.Reset: needed = ActionAuthorities.eAa_Reset; break;
+                case EventItemActionRecord.ActionKind.Acknowledge: needed = ActionAuthorities.eAa_Ack; break;
+                case EventItemActionRecord.ActionKind.Silence: needed = ActionAuthorities.eAa_SirenSilence; break;
+                case EventItemActionRecord.ActionKind.Terminate: needed = ActionAuthorities.eAa_SirenTerminate; break;
+                case EventItemActionRecord.ActionKind.Delete: needed = ActionAuthorities.eAa_DeleteInactive; break;
                 default: needed = ActionAuthorities.eAa_SectCtrl; break;
             }
             if ((item.ActionFlags & (1 << (int)needed)) == 0)
                 return false;
             VirtualInput input = inputs.FirstOrDefault(x => x.Idx == item.InputIdx);
-            switch (request.Slot)
+            switch (request.Action)
             {
-                case SizedRecord.SlotKind.Reset:
-                    if (Has(item, EventStatuses.eEs_ResetTextMandatory) && string.IsNullOrEmpty(request.Caption))
+                case EventItemActionRecord.ActionKind.Reset:
+                    if (Has(item, EventStatuses.eEs_ResetTextMandatory) && string.IsNullOrEmpty(request.Text))
                         return false;
                     if (input != null)
-                        return AskOwner(input, VirtualSystemActions.VirtualAction_ResetRequest, request.Caption);
+                        return AskOwner(input, VirtualSystemActions.VirtualAction_ResetRequest, request.Text);
                     item.ClosedTime = DateTime.Now;
-                    item.ClosedText = request.Caption;
+                    item.ClosedText = request.Text;
                     Deactivate(item);
                     break;
-                case SizedRecord.SlotKind.Acknowledge:
+                case EventItemActionRecord.ActionKind.Acknowledge:
                     item.EventFlags |= 1 << (int)EventStatuses.eEs_Acked;
                     item.AckedTime = DateTime.Now;
                     break;
-                case SizedRecord.SlotKind.Silence:
+                case EventItemActionRecord.ActionKind.Silence:
                     item.ActionFlags &= ~(int)EventActionFlags.SirenSilence;
                     break;
-                case SizedRecord.SlotKind.Terminate:
+                case EventItemActionRecord.ActionKind.Terminate:
                     item.ActionFlags &= ~(int)EventActionFlags.SirenTerminate;
                     break;
-                case SizedRecord.SlotKind.Delete:
+                case EventItemActionRecord.ActionKind.Delete:
                     if (Has(item, EventStatuses.eEs_Alert))
                         return false;
                     data.EventItems.Remove(item);
                     return true;
                 default:
-                    bool active = request.Slot == SizedRecord.SlotKind.Activate;
+                    bool active = request.Action == EventItemActionRecord.ActionKind.Activate;
                     if (input != null)
-                        return AskOwner(input, active ? VirtualSystemActions.VirtualAction_SetActive : VirtualSystemActions.VirtualAction_SetPassive, request.Caption);
+                        return AskOwner(input, active ? VirtualSystemActions.VirtualAction_SetActive : VirtualSystemActions.VirtualAction_SetPassive, request.Text);
                     if (active)
                         item.EventFlags = (item.EventFlags | (1 << (int)EventStatuses.eEs_Alert)) & ~(1 << (int)EventStatuses.eEs_Inactive);
                     else
@@ -127,38 +127,38 @@ namespace EvvirenServer
         {
             if (!clients.Contains(input.Owner))
                 return false;
-            NoteRecord note = new NoteRecord(0);
-            note.Kind16 = (NoteRecord.NoteKind)action;
-            note.Priority = input.Idx;
-            note.Body = text;
+            VirtualSystemActionRecord note = new VirtualSystemActionRecord(0);
+            note.Action = (VirtualSystemActionRecord.ActionKind)action;
+            note.Input = input.Idx;
+            note.Text = text;
             input.Owner.Send(note);
             return true;
         }
 
-        private static LargeRecord ToRecord(EventItem item, int requestId)
+        private static EventItemRecord ToRecord(EventItem item, int requestId)
         {
-            LargeRecord record = new LargeRecord(item.EventId, item.EventItemId, requestId);
-            record.Counter8 = item.Event;
-            record.Text5 = item.EventText;
-            record.Counter1 = item.UnitId;
-            record.Text1 = item.UnitName;
-            record.Counter5 = item.Priority;
+            EventItemRecord record = new EventItemRecord(item.EventId, item.EventItemId, requestId);
+            record.Event = item.Event;
+            record.EventText = item.EventText;
+            record.Unit = item.UnitId;
+            record.UnitName = item.UnitName;
+            record.Priority = item.Priority;
             record.PrimaryFlags = item.ActionFlags;
             record.SecondaryFlags = item.EventFlags;
-            record.Moment3 = item.AlarmTime;
-            record.Moment1 = item.AlarmTime;
-            record.Moment5 = item.AckedTime;
-            record.Moment2 = item.ClosedTime;
-            record.Text14 = item.ClosedText;
-            record.Counter11 = item.InputIdx;
-            record.Mode = item.InputIdx >= 0 ? (LargeRecord.LargeMode)SystemTypes.eSt_Virtual : (LargeRecord.LargeMode)SystemTypes.eSt_Localnet;
+            record.AlarmTime = item.AlarmTime;
+            record.OpenedTime = item.AlarmTime;
+            record.AckedTime = item.AckedTime;
+            record.ClosedTime = item.ClosedTime;
+            record.ClosedText = item.ClosedText;
+            record.SubUnit = item.InputIdx;
+            record.Mode = item.InputIdx >= 0 ? (EventItemRecord.SystemMode)SystemTypes.eSt_Virtual : (EventItemRecord.SystemMode)SystemTypes.eSt_Localnet;
             return record;
         }
 
         private void HandleGeneralEvents(Client client, HeaderRecord request)
         {
-            bool success = request.Kind == HeaderRecord.HeaderKind.Kernel;
-            if (success && ((ShortRecord)request).Mode == ShortRecord.ShortMode.SubscriptionCommand_SaveRequest)
+            bool success = request.Kind == HeaderRecord.HeaderKind.Command;
+            if (success && ((GeneralEventCommandRecord)request).Command == GeneralEventCommandRecord.CommandKind.SubscriptionCommand_SaveRequest)
                 client.Subscriptions.Add(GeneralEvents);
             else
                 client.Subscriptions.Remove(GeneralEvents);
@@ -170,31 +170,31 @@ namespace EvvirenServer
         /// </summary>
         private void GeneralEvent(Client client, int unitId, string text)
         {
-            ExtendedRecord4 record = new ExtendedRecord4(0);
-            record.Counter1 = ++logNumber;
-            record.Moment1 = DateTime.Now;
-            record.Text1 = text;
-            record.Counter5 = unitId;
-            record.Text2 = UnitName(unitId);
-            record.Text6 = client.Identifier;
+            EventSequenceRecord record = new EventSequenceRecord(0);
+            record.LogNumber = ++logNumber;
+            record.LogTime = DateTime.Now;
+            record.EventText = text;
+            record.Unit = unitId;
+            record.UnitText = UnitName(unitId);
+            record.PersonName = client.Identifier;
             Publish(GeneralEvents, record);
         }
 
-        private void HandleCardEvents(Client client, RecordBase2 request)
+        private void HandleCardEvents(Client client, CardAccessRecord request)
         {
-            bool success = request.Kind == RecordBase2.RecordKind.Chunk;
+            bool success = request.Kind == CardAccessRecord.RecordKind.Command;
             if (success)
             {
-                ChunkRecord chunk = (ChunkRecord)request;
-                if (chunk.Phase == ChunkRecord.ChunkPhase.CardAccessMsgType_SubscribeSince)
+                CardAccessCommandRecord command = (CardAccessCommandRecord)request;
+                if (command.Command == CardAccessCommandRecord.CommandKind.CardAccessMsgType_SubscribeSince)
                     client.Subscriptions.Add(CardEvents);
-                else if (chunk.Phase == ChunkRecord.ChunkPhase.CardAccessMsgType_UnsubscribeCardEvents)
+                else if (command.Command == CardAccessCommandRecord.CommandKind.CardAccessMsgType_UnsubscribeCardEvents)
                     client.Subscriptions.Remove(CardEvents);
                 else
                 {
-                    bool byDates = chunk.Phase == ChunkRecord.ChunkPhase.CardAccessMsgType_QueryBetweenDates;
-                    foreach (CardEvent cardEvent in data.CardEvents.Where(x => byDates ? x.LogTime >= chunk.StartTime && x.LogTime <= chunk.EndTime
-                        : x.Sequence >= chunk.FirstValue && x.Sequence <= chunk.SecondValue))
+                    bool byDates = command.Command == CardAccessCommandRecord.CommandKind.CardAccessMsgType_QueryBetweenDates;
+                    foreach (CardEvent cardEvent in data.CardEvents.Where(x => byDates ? x.LogTime >= command.FromTime && x.LogTime <= command.ToTime
+                        : x.Sequence >= command.FromSequence && x.Sequence <= command.ToSequence))
                         client.Send(ToRecord(cardEvent));
                 }
             }
@@ -215,60 +215,60 @@ namespace EvvirenServer
             Publish(CardEvents, ToRecord(cardEvent));
         }
 
-        private static TimedRecord ToRecord(CardEvent cardEvent)
+        private static CardAccessEventRecord ToRecord(CardEvent cardEvent)
         {
-            TimedRecord record = new TimedRecord(0);
-            record.Title = cardEvent.Identifier;
-            record.Timestamp = cardEvent.LogTime;
-            record.Summary = cardEvent.Operation;
-            record.Count = cardEvent.Sequence;
-            record.Flags = cardEvent.SubUnit;
-            record.Code = cardEvent.Unit;
+            CardAccessEventRecord record = new CardAccessEventRecord(0);
+            record.Identifier = cardEvent.Identifier;
+            record.LogTime = cardEvent.LogTime;
+            record.Operation = cardEvent.Operation;
+            record.Sequence = cardEvent.Sequence;
+            record.SubUnit = cardEvent.SubUnit;
+            record.Unit = cardEvent.Unit;
             return record;
         }
 
-        private void HandleVirtualSystem(Client client, Item request)
+        private void HandleVirtualSystem(Client client, VirtualSystemMessage request)
         {
             bool success = true;
             VirtualInput input = null;
             switch (request.Kind)
             {
-                case Item.ItemKind.Label:
-                    bool inputList = ((LabelRecord)request).Order == (int)EventRecord2.EventKind2.VirtualSystemMessageType_InputsDefinitions;
+                case VirtualSystemMessage.MessageKind.ListRequest:
+                    bool inputList = ((VirtualSystemListRequest)request).ListType == (int)VirtualSystemRecord.MessageType.VirtualSystemMessageType_InputsDefinitions;
                     if (inputList)
                     {
                         foreach (VirtualInput item in inputs)
-                            client.Send(new EventRecord2(request.Size, EventRecord2.EventSource.Remote)
+                            client.Send(new VirtualSystemRecord(request.Size, VirtualSystemRecord.EventSource.Remote)
                             {
-                                EventKind = EventRecord2.EventKind2.VirtualSystemMessageType_InputsDefinitions, Code = item.Idx, Name = item.Name,
+                                EventKind = VirtualSystemRecord.MessageType.VirtualSystemMessageType_InputsDefinitions, Code = item.Idx, Name = item.Name,
                                 Repeat = item.Passive, Enabled = item.CanSetPassive, Message = item.Status, Detail = item.Info
                             });
                     }
                     else
                     {
                         foreach (NamedItem item in virtualEvents)
-                            client.Send(new EventRecord2(request.Size, EventRecord2.EventSource.Remote)
+                            client.Send(new VirtualSystemRecord(request.Size, VirtualSystemRecord.EventSource.Remote)
                             {
-                                EventKind = EventRecord2.EventKind2.VirtualSystemMessageType_EventsDefinitions, Code = item.Id, Name = item.Name
+                                EventKind = VirtualSystemRecord.MessageType.VirtualSystemMessageType_EventsDefinitions, Code = item.Id, Name = item.Name
                             });
                     }
                     break;
-                case Item.ItemKind.Event:
-                    success = Define(client, (EventRecord2)request);
+                case VirtualSystemMessage.MessageKind.Event:
+                    success = Define(client, (VirtualSystemRecord)request);
                     break;
-                case Item.ItemKind.Flag:
-                    FlagRecord state = (FlagRecord)request;
-                    input = inputs.FirstOrDefault(x => x.Idx == state.Revision);
+                case VirtualSystemMessage.MessageKind.InputState:
+                    InputStateRecord state = (InputStateRecord)request;
+                    input = inputs.FirstOrDefault(x => x.Idx == state.Input);
                     success = input != null;
                     if (success)
                         input.Passive = !state.Active;
                     break;
-                case Item.ItemKind.Note:
-                    NoteRecord note = (NoteRecord)request;
-                    input = inputs.FirstOrDefault(x => x.Idx == note.Priority);
+                case VirtualSystemMessage.MessageKind.Action:
+                    VirtualSystemActionRecord note = (VirtualSystemActionRecord)request;
+                    input = inputs.FirstOrDefault(x => x.Idx == note.Input);
                     success = input != null;
                     if (success)
-                        Restore(input, note.Body);
+                        Restore(input, note.Text);
                     break;
                 default:
                     success = false;
@@ -277,13 +277,13 @@ namespace EvvirenServer
             Final(client, request.Size, success);
         }
 
-        private bool Define(Client client, EventRecord2 request)
+        private bool Define(Client client, VirtualSystemRecord request)
         {
-            VirtualInput input = inputs.FirstOrDefault(x => x.Idx == (request.EventKind == EventRecord2.EventKind2.VirtualSystemMessageType_SendEvent ? request.Count : request.Code));
+            VirtualInput input = inputs.FirstOrDefault(x => x.Idx == (request.EventKind == VirtualSystemRecord.MessageType.VirtualSystemMessageType_SendEvent ? request.Count : request.Code));
             NamedItem virtualEvent = virtualEvents.FirstOrDefault(x => x.Id == request.Code);
             switch (request.EventKind)
             {
-                case EventRecord2.EventKind2.VirtualSystemMessageType_InputsDefinitions:
+                case VirtualSystemRecord.MessageType.VirtualSystemMessageType_InputsDefinitions:
                     if (input == null)
                     {
                         input = new VirtualInput { Idx = request.Code };
@@ -294,15 +294,15 @@ namespace EvvirenServer
                     input.CanSetPassive = request.Enabled;
                     input.Owner = client;
                     return true;
-                case EventRecord2.EventKind2.VirtualSystemMessageType_InputStatus:
+                case VirtualSystemRecord.MessageType.VirtualSystemMessageType_InputStatus:
                     if (input == null)
                         return false;
                     input.Status = request.Message;
                     input.Info = request.Detail;
                     return true;
-                case EventRecord2.EventKind2.VirtualSystemMessageType_DeleteInput:
+                case VirtualSystemRecord.MessageType.VirtualSystemMessageType_DeleteInput:
                     return inputs.Remove(input);
-                case EventRecord2.EventKind2.VirtualSystemMessageType_EventsDefinitions:
+                case VirtualSystemRecord.MessageType.VirtualSystemMessageType_EventsDefinitions:
                     if (virtualEvent == null)
                     {
                         virtualEvent = new NamedItem { Id = request.Code };
@@ -310,9 +310,9 @@ namespace EvvirenServer
                     }
                     virtualEvent.Name = request.Name;
                     return true;
-                case EventRecord2.EventKind2.VirtualSystemMessageType_DeleteEvent:
+                case VirtualSystemRecord.MessageType.VirtualSystemMessageType_DeleteEvent:
                     return virtualEvents.Remove(virtualEvent);
-                case EventRecord2.EventKind2.VirtualSystemMessageType_SendEvent:
+                case VirtualSystemRecord.MessageType.VirtualSystemMessageType_SendEvent:
                     if (input == null || virtualEvent == null)
                         return false;
                     if (request.Repeat)

@@ -18,11 +18,11 @@ namespace EvnoTro.Tests
             access._otpdg_pfeAdd(new StateRecord { Id = 5, Start = new DateTime(2026, 1, 1) });
             var records = new List<RecordFile>
             {
-                new ModeRecord(2) { Kind = SerializedObject.ObjectKind.Attach, Text = "Evviren 1.0" }, new ExtendedRecord3(1, 2) { Label = "Ärende" },
+                new ModeRecord(2) { Kind = SerializedObject.ObjectKind.Attach, Text = "Evviren 1.0" }, new ContactRecord(1, 2) { Label = "Ärende" },
                 person, batch, access, new EvvirenResponse(EvvirenResponse.ResponseStatus.Done),
-                new ReportRecord(4) { Title = "bokning-1" }, new ExtendedRecord4(5) { Text1 = "händelse" },
-                new EventRecord2(6, EventRecord2.EventSource.Remote) { Name = "ingång" }, new TimedRecord(7),
-                new ShipRecord(1, 2, "kanal"), new ExtendedKindRecord(Codes.ItemKind.ControlChannel, 0, 5), new FlagShape(1, 2, "styrkanal"), new LargeRecord(1, 2, 3) { Text5 = "larm" },
+                new ReservationRecord(4) { Identifier = "bokning-1" }, new EventSequenceRecord(5) { EventText = "händelse" },
+                new VirtualSystemRecord(6, VirtualSystemRecord.EventSource.Remote) { Name = "ingång" }, new CardAccessEventRecord(7),
+                new ControlChannelRecord(1, 2, "kanal"), new ExtendedKindRecord(Codes.ItemKind.ControlChannel, 0, 5), new CtlChannelItemRecord(1, 2, "styrkanal"), new EventItemRecord(1, 2, 3) { EventText = "larm" },
                 new SettingsBlock(), new SettingRecord { Label = "x" }, new RawBlock { Data = new byte[] { 1, 2 } },
             };
             foreach (var record in records)
@@ -35,30 +35,30 @@ namespace EvnoTro.Tests
             var loadedBatch = (RequestBatch)RecordFile.Load(batch.Serialize());
             int index = 0;
             var loadedPerson = (PersonRecord)loadedBatch.ReadInfoObject(ref index);
-            Assert.Equal("Åsa", loadedPerson.dut);
-            Assert.Equal("Öberg", loadedPerson.dvc);
+            Assert.Equal("Åsa", loadedPerson.Name);
+            Assert.Equal("Öberg", loadedPerson.LastName);
             index = 0;
-            Assert.Equal("A1B2", loadedPerson.cst(ref index).CardCode);
-            Assert.Null(loadedPerson.cst(ref index));
-            Assert.Equal(Codes.ItemKind.ControlChannel, ((TimestampedRecord)RecordFile.Load(new TimestampedRecord(Codes.ItemKind.ControlChannel, 1, 2, "kanal").Serialize())).Kind13);
-            Assert.Equal(Codes.ItemKind.ControlChannel, ((ExtendedRecord2)RecordFile.Load(new ExtendedRecord2(Codes.ItemKind.ControlChannel, 1, 2, 3, 4).Serialize())).Kind12);
+            Assert.Equal("A1B2", loadedPerson.ReadCard(ref index).CardCode);
+            Assert.Null(loadedPerson.ReadCard(ref index));
+            Assert.Equal(Codes.ItemKind.ControlChannel, ((TimestampedRecord)RecordFile.Load(new TimestampedRecord(Codes.ItemKind.ControlChannel, 1, 2, "kanal").Serialize())).ItemKind);
+            Assert.Equal(Codes.ItemKind.ControlChannel, ((IndexRangeRecord)RecordFile.Load(new IndexRangeRecord(Codes.ItemKind.ControlChannel, 1, 2, 3, 4).Serialize())).ItemKind);
         }
 
         [Fact]
         public void FramingCutsAStreamArrivingInPieces()
         {
-            var sender = new LoginObserver();
+            var sender = new LengthPrefixFilter();
             var first = new NamedRecord("Östra grind").Serialize();
             var second = new TimestampRecord(0) { Ticks = 42 }.Serialize();
-            var stream = sender.cwh(ref first).Concat(sender.cwh(ref second)).ToArray();
-            var receiver = new LoginObserver();
+            var stream = sender.Wrap(ref first).Concat(sender.Wrap(ref second)).ToArray();
+            var receiver = new LengthPrefixFilter();
             var packets = new List<byte[]>();
             for (int i = 0; i < stream.Length; i += 5)
             {
                 var piece = stream.Skip(i).Take(5).ToArray();
-                receiver.cwg(ref piece, piece.Length);
-                while (receiver.dwz > 0)
-                    packets.Add(receiver.cww());
+                receiver.Receive(ref piece, piece.Length);
+                while (receiver.PacketCount > 0)
+                    packets.Add(receiver.TakePacket());
             }
             Assert.Equal(new[] { first, second }, packets);
             Assert.Equal("Östra grind", ((NamedRecord)RecordFile.Load(packets[0])).Name);
