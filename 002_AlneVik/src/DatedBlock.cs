@@ -46,6 +46,6 @@ internal class DatedBlock : ChunkBase
 
     public static DatedBlock FromBytes(ref byte[] data, int offset)
     {
-        return new DatedBlock(0, 0, DateTime.UtcNow, null);
+        return new DatedBlock(0, 0, DateTime.Now, null);
     }
 }

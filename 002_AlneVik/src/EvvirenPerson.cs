@@ -60,7 +60,7 @@ namespace AlneVik
             ValidFrom = s.otpdg_start_date;
             ValidTo = s.otpdg_stop_date;
             this.includedObjects = 0;
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < 32; i++)
             {
                 if (s.HasObject((PersonRecord.PersonField)i))
                     this.includedObjects |= (1 << i);

@@ -150,6 +150,7 @@ internal class EvvirenSessionClient : IDisposable
         }
 
         DetachFromSession();
+        responseSignal.Close();
 
         if (!finalizing)
             System.GC.SuppressFinalize(this);
@@ -163,6 +164,7 @@ internal class EvvirenSessionClient : IDisposable
         if (session != null)
         {
             session.PersonalRegistryEvent -= new EvvirenSession.PersonalRegistryHandler(queue_onMessage);
+            session.ConnectionHandler -= new EvvirenSession.SessionConnectedHandler(session_ConnectionChanged);
         }
     }
 

@@ -1000,7 +1000,7 @@ internal class RecordFile : System.ICloneable
 
     public object Clone()
     {
-        return MemberwiseClone();
+        return Load(Serialize());
     }
 
     private System.Collections.ArrayList sections = new System.Collections.ArrayList();

@@ -37,7 +37,7 @@ internal sealed class RequestIdSequence
         get
         {
             RequestIdSequence instance = Instance;
-            return ++instance.m_sequence;
+            return System.Threading.Interlocked.Increment(ref instance.m_sequence);
         }
     }
 

@@ -11,6 +11,8 @@ internal class RouteRecord : Node
         FieldList fields = this.CreateSection();
         fields.Add(ref this.startField);
         fields.Add(ref this.endField);
+        this.Start = start;
+        this.End = end;
         this.Count = count;
     }
 

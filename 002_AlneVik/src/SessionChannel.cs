@@ -170,6 +170,7 @@ internal class SessionChannel :IDisposable {
         if(session!=null) {
             session.SystemStatusEvent -= new AlneVik.EvvirenSession.SystemStatusHandler(asyncMessageHandler);
         }
+        responseEvent.Close();
     }
     /// <summary>
     /// Releases this <c>SessionChannel</c> object and removes the event handler from the <see cref="AlneVik.EvvirenSession"/> object.

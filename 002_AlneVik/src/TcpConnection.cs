@@ -445,6 +445,8 @@ internal class TcpConnection
 								}
 								Console.WriteLine(StringLookup.Get(13373));
 							}
+							sslStream.Close();
+							this.ReleaseResources();
 							bool result = false;
 							return result;
 						}
@@ -460,6 +462,8 @@ internal class TcpConnection
 								Console.WriteLine(StringLookup.Get(13325));
 								Console.WriteLine(ex2.StackTrace);
 							}
+							sslStream.Close();
+							this.ReleaseResources();
 							bool result = false;
 							return result;
 						}
@@ -508,7 +512,7 @@ internal class TcpConnection
 			ConnectionEventArgs e = new ConnectionEventArgs(false);
 			this.Disconnected(this, e);
 		}
-		return !flag2;
+		return !flag2 && !this.StopRequested;
 	}
 
 	public static X509Certificate SelectClientCertificate(object sender, string targetHost, X509CertificateCollection localCertificates, X509Certificate remoteCertificate, string[] acceptableIssuers)

@@ -40,6 +40,10 @@ namespace EvnoTro.Tests
             index = 0;
             Assert.Equal("A1B2", loadedPerson.ReadCard(ref index).CardCode);
             Assert.Null(loadedPerson.ReadCard(ref index));
+            var clone = (PersonRecord)loadedPerson.Clone();
+            clone.Name = "Eva";
+            Assert.Equal("Åsa", loadedPerson.Name);
+            Assert.True(new AlneVik.EvvirenPerson(new PersonRecord("Åsa", "Öberg", null, 2, 100, 7) { otpdg_object_mask = -1 }).HasObject(AlneVik.EvvirenPerson.PersonObjects.PersonObj_All));
             Assert.Equal(Codes.ItemKind.ControlChannel, ((TimestampedRecord)RecordFile.Load(new TimestampedRecord(Codes.ItemKind.ControlChannel, 1, 2, "kanal").Serialize())).ItemKind);
             Assert.Equal(Codes.ItemKind.ControlChannel, ((IndexRangeRecord)RecordFile.Load(new IndexRangeRecord(Codes.ItemKind.ControlChannel, 1, 2, 3, 4).Serialize())).ItemKind);
         }

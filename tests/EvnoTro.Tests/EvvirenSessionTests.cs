@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading.Tasks;
 using AlneVik;
 using Xunit;
 
@@ -61,7 +62,31 @@ namespace EvnoTro.Tests
                 Assert.True(Evviren.Pump(() => received.Count == 2));
             }
             connection.Shutdown();
+            Assert.False(connection.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port));
+            // A failed TLS handshake releases the connection: the peer reads its end, and it is no longer connected.
+            Task peerClosed = Task.Run(() =>
+            {
+                using (TcpClient peer = listener.AcceptTcpClient())
+                {
+                    peer.ReceiveTimeout = 5000;
+                    peer.GetStream().Write(new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 }, 0, 8);
+                    var buffer = new byte[4096];
+                    while (peer.GetStream().Read(buffer, 0, buffer.Length) > 0) { }
+                }
+            });
+            var tls = new TcpConnection();
+            Assert.False(tls.ConnectWithTls("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, true, "evviren"));
+            peerClosed.Wait();
+            Assert.False(tls.IsConnected);
             listener.Stop();
+        }
+
+        [Fact]
+        public void RequestIdsStayDistinctAcrossThreads()
+        {
+            var ids = new ConcurrentBag<int>();
+            Parallel.For(0, 4, i => { for (int n = 0; n < 100000; n++) ids.Add(RequestIdSequence.NextId); });
+            Assert.Equal(ids.Count, ids.Distinct().Count());
         }
     }
 }
