@@ -266,7 +266,7 @@ namespace EvnoTro.Console.Commands
         }
         private TokenResponse GetToken(Model.EvnoTroConfig evnoTroConfig)
         {
-            var client = new HttpClient();
+            using var client = new HttpClient();
             Dictionary<string, string> body = new Dictionary<string, string>();
             body.Add("Content-Type", "application/x-www-form-urlencoded");
             body.Add("grant_type", "password");

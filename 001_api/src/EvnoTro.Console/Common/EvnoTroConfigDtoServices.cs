@@ -108,7 +108,7 @@ namespace EvnoTro.Console.Common
             {
                 UI.DisplayAndLog("Error updating customer {0}({1}): {2}", customer.Firstname, customer.Email ?? "-", e.Message);
             }
-            return customer;
+            return null;
         }
         private void UpdateCustomer(CustomerQueryResponse customer)
         {
